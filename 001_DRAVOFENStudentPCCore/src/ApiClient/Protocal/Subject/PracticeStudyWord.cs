@@ -1,0 +1,73 @@
+using System;
+using System.Collections.Generic;
+
+namespace DRAVOFEN.Student.PC.Core.ApiClient.Protocal.Subject
+{
+    /// <summary>
+    /// 获取随堂练习资源列表Word
+    /// </summary>
+    public class PracticeStudyWord : AbstractRequest<List<PracticeStudyResult>>
+    {
+        /// <summary>
+        /// The nested classes shadow the outer PracticeStudyResult, so this request returns the
+        /// nested type, not the one in PracticeStudy.
+        /// </summary>
+        public override string GetApiPath()
+        {
+            return "api/V2/Student/Subject/PracticeSubject";
+        }
+
+
+        /// <summary>
+        /// 获取随堂练习响应
+        /// </summary>
+        public class PracticeStudyResponse
+        {
+            /// <summary>
+            /// 数据
+            /// </summary>
+            public List<PracticeStudyResult> Data { get; set; }
+        }
+
+        /// <summary>
+        /// 资源
+        /// </summary>
+        public class PracticeStudyResult
+        {
+            /// <summary>
+            /// Same shape as the outer result, spellings included.
+            /// </summary>
+            public string Descr { get; set; }
+
+            /// <summary>
+            /// 最大支持的版本
+            /// </summary>
+            public int MaxVersion { get; set; }
+
+            /// <summary>
+            /// 最小支持版本
+            /// </summary>
+            public int MinVersion { get; set; }
+
+            /// <summary>
+            /// Picture of the item.
+            /// </summary>
+            public string Pictrue { get; set; }
+
+            /// <summary>
+            /// Shown title.
+            /// </summary>
+            public string Title { get; set; }
+
+            /// <summary>
+            /// 类型
+            /// </summary>
+            public int Type { get; set; }
+
+            /// <summary>
+            /// 跳转连接 Type=100 专指口语练习
+            /// </summary>
+            public string Url { get; set; }
+        }
+    }
+}

@@ -1,0 +1,113 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using DRAVOFEN.Student.PC.Core.Models;
+using DRAVOFEN.Utils;
+using DRAVOFEN.Student.PC.Core.ApiClient;
+using DRAVOFEN.Student.PC.Core.ApiClient.Protocal.Task;
+
+namespace DRAVOFEN.Student.PC.Core.Manager
+{
+    /// <summary>
+    /// Facade over the practice endpoints; each method turns protocol responses into display
+    /// entities and returns empty or null results instead of throwing on a failed call.
+    /// </summary>
+    public class PracticeManager : SingletonClass<PracticeManager>
+    {
+
+        public List<SubjectDisplayEntity> GetSubjects()
+        {
+            List<SubjectDisplayEntity> list = new List<SubjectDisplayEntity>();
+
+            AreaSubjectRequest req = new AreaSubjectRequest();
+            // A failed or error response is skipped so activated books can still be listed below.
+            var resp1 = Expansion.Do(req);
+            if (resp1 != null && !resp1.HasError)
+            {
+                // Subjects with no papers are dropped, and the paper type comes from the response
+                // envelope rather than each item. A null data list adds nothing.
+                list.AddRange(resp1.Data?.Data?.Where(p => p.PaperCount > 0).OrderByDescending(p => p.Sort).Select(p => new SubjectDisplayEntity
+                {
+                    ChargeMode = p.ChargeMode,
+                    Id = p.SubjectId,
+                    Name = p.Name,
+                    NewFlag = p.NewFlag,
+                    Picture = p.Picture,
+                    Remark = p.Desc,
+                    UserCompleteStatus = p.UserCompleteStatus,
+                    Type = Model.SubjectType.Area,
+                    PaperCount = p.PaperCount,
+                    PaperType = resp1.Data.Type
+                }).ToList() ?? new List<SubjectDisplayEntity>());
+            }
+
+            // Books are appended after the subjects, so subject entries always come first whatever
+            // their sort values.
+            var resp = (ActivationBookResponse)Expansion.Do(new ActivationBookRequest());
+            // The Count() test also covers a null Data, since a null-conditional comparison with 0
+            // is false.
+            if (resp != null && resp.Data?.Count() > 0)
+            {
+                list.AddRange(resp.Data.Where(p => p.PaperCount > 0).OrderByDescending(p => p.Sort).Select(p => new SubjectDisplayEntity
+                {
+                    Id = p.SubjectId,
+                    Name = p.Name,
+                    Picture = p.Picture,
+                    Remark = p.Remark,
+                    Type = Model.SubjectType.Man,
+                    PaperCount = p.PaperCount
+                }).ToList());
+            }
+
+            return list;
+        }
+
+        public SubjectPaperEntity[] GetSubjectPapers(Guid subjectId)
+        {
+            // An empty id returns null without calling the server, and so does an empty paper
+            // list; callers must handle null, not an empty array.
+            if (subjectId == Guid.Empty) return null;
+            var req = new SubjectPaperRequest()
+            {
+                subjectId = subjectId
+            };
+
+            var resp = (SubjectPaperReponse)Expansion.Do(req);
+            if (resp == null || resp.Data == null || resp.Data.Papers == null || resp.Data.Papers.Count() == 0)
+                return null;
+            // Type and SubjectName are copied from the response envelope to every paper, and the
+            // papers are ordered by Sort with the highest first.
+            return resp.Data.Papers.OrderByDescending(p => p.Sort).Select(p => new SubjectPaperEntity()
+                {
+                    AreaID = p.AreaID,
+                    Completed = p.Completed,
+                    MIVOTOPaperId = p.MIVOTOPaperId,
+                    Locked = p.Locked,
+                    PaperName = p.PaperName,
+                    ShowPaperName = p.ShowPaperName,
+                    SubjectPaperId = p.SubjectPaperId,
+                    TaskLogId = p.TaskLogId,
+                    UserScore = p.UserScore,
+                    Type = (DRAVOFEN.Student.PC.Model.PaperType)resp.Data.SubjectType,
+                    SubjectName = resp.Data.SubjectName,
+                    Log=p.Log,
+
+                }).ToArray();
+        }
+
+        public Guid StartPractiseSubject(Guid subPaperId, Guid paperId)
+        {
+            // Guid.Empty means "not started" and is returned both for bad input and for a missing
+            // response.
+            if (subPaperId == Guid.Empty || paperId == Guid.Empty) return Guid.Empty;
+            var resp = (StartTaskResponse)Expansion.Do(new PracticeSubjectRequest()
+            {
+                SubjectPaperId = subPaperId,
+                MIVOTOPaperId = paperId
+            });
+            if (resp == null)
+                return Guid.Empty;
+            return resp.TaskLogID;
+        }
+    }
+}
