@@ -3,8 +3,6 @@ using System.IO;
 using System.Runtime.InteropServices;
 using Un4seen.Bass;
 using Un4seen.Bass.AddOn.Mix;
-using Un4seen.BassAsio;
-using Un4seen.BassWasapi;
 using NAudio.Wave;
 
 namespace DRAVOFEN.Media

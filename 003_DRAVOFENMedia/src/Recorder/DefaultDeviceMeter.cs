@@ -4,7 +4,7 @@ namespace DRAVOFEN.Media.Recorder
     using System;
     using System.Linq;
 
-    public class DefaultDeviceMeter:IDisposable
+    public class DefaultDeviceMeter:IRecordingDeviceMeter, IDisposable
     {
         private MMDevice m_SelectedDevice;
         private MMDeviceEnumerator m_Enumerator;

@@ -1,0 +1,10 @@
+namespace DRAVOFEN.Media
+{
+    public enum AudioFormat
+    {
+        None,
+        Wav,
+        Mp3,
+        Aiff
+    }
+}

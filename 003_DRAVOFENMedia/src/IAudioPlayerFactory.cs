@@ -1,0 +1,7 @@
+namespace DRAVOFEN.Media
+{
+    public interface IAudioPlayerFactory
+    {
+        IAudioPlayer GetAudioPlayer(string audioPath);
+    }
+}

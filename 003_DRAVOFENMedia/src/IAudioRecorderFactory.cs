@@ -1,0 +1,7 @@
+namespace DRAVOFEN.Media
+{
+    public interface IAudioRecorderFactory
+    {
+        IAudioRecorder GetAudioRecorder(int totalSeconds);
+    }
+}

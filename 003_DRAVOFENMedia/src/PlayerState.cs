@@ -1,0 +1,11 @@
+namespace DRAVOFEN.Media
+{
+    public enum PlayerState
+    {
+        None,
+        Playing,
+        Paused,
+        Stopped,
+        Stop = Stopped
+    }
+}
