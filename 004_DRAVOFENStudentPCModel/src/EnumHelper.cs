@@ -17,6 +17,10 @@ namespace DRAVOFEN.Student.PC.Model
         /// </summary>
         [EnumDescr("图书专题")]
         BookSubject,
+        [EnumDescr("区域专题")]
+        Area = AreaSubject,
+        [EnumDescr("图书专题")]
+        Man = BookSubject,
     }
 
 
@@ -73,6 +77,23 @@ namespace DRAVOFEN.Student.PC.Model
         /// 错误
         /// </summary>
         Error = 7,
+
+        // The same states under the names the download task and the download windows use.
+        TaskNotStart = Unknown,
+        TaskWaiting = Wait,
+        Waiting = Wait,
+        TaskProcess = Beginning,
+        Started = Beginning,
+        Processing = Beginning,
+        TaskPause = Pause,
+        Paused = Pause,
+        Suspend = Pause,
+        TaskCancel = Cancel,
+        TaskCompleted = Finished,
+        Completed = Finished,
+        Done = Finished,
+        强制完成 = Finished,
+        TaskError = Error,
     }
 
 
@@ -102,6 +123,23 @@ namespace DRAVOFEN.Student.PC.Model
         /// </summary>
         [EnumDescr("客户端作业")]
         Task,
+
+        // The same kinds under the names other parts of the code use: a task with a record id is
+        // homework, one without is free-study practice.
+        [EnumDescr("客户端作业")]
+        Homework = Task,
+        [EnumDescr("客户端作业")]
+        Exam = Task,
+        [EnumDescr("客户端练习")]
+        Subject = Practice,
+        [EnumDescr("客户端练习")]
+        FreeStudy = Practice,
+        [EnumDescr("客户端练习")]
+        Test = Practice,
+        [EnumDescr("客户端练习")]
+        UnknownTask = Practice,
+        [EnumDescr("客户端练习")]
+        Default = Practice,
     }
 
     /// <summary>
@@ -140,6 +178,10 @@ namespace DRAVOFEN.Student.PC.Model
         /// 智能模式
         /// </summary>
         Intelligence = 1,
+        /// <summary>
+        /// 电台
+        /// </summary>
+        Radio = 2,
     }
 
     /// <summary>
@@ -185,7 +227,48 @@ namespace DRAVOFEN.Student.PC.Model
         /// 课文对话
         /// </summary>
         [EnumDescr("对话")]
-        TextTalk = 7
+        TextTalk = 7,
+        /// <summary>
+        /// 单词各阶段之后
+        /// </summary>
+        Random = 8,
+        SingleChoice = 9,
+        MultipleChoice = 10,
+        [EnumDescr("音标")]
+        Symbol = 11,
+        PracticeSpeaking = 12,
+        互动题目 = 13,
+
+        // The word stages under the names the word managers and views use; Listen, Test,
+        // DictationChinese and DictationSpelling are stepped through with += 1.
+        [EnumDescr("跟读")]
+        Listen = Reading,
+        [EnumDescr("跟读")]
+        Audio = Reading,
+        [EnumDescr("跟读")]
+        Title = Reading,
+        [EnumDescr("选图")]
+        Test = ChoiceImage,
+        [EnumDescr("选图")]
+        Choose = ChoiceImage,
+        [EnumDescr("选图")]
+        Image = ChoiceImage,
+        [EnumDescr("选义")]
+        DictationChinese = ChoiceExplain,
+        [EnumDescr("选义")]
+        Dictation = ChoiceExplain,
+        [EnumDescr("选义")]
+        Choice = ChoiceExplain,
+        [EnumDescr("拼写")]
+        DictationSpelling = Write,
+        [EnumDescr("拼写")]
+        Spell = Write,
+        [EnumDescr("朗读")]
+        Statement = Recite,
+        [EnumDescr("跟读")]
+        Sentence = TextReading,
+        [EnumDescr("跟读")]
+        Card = TextReading,
     }
 
     /// <summary>
@@ -205,6 +288,13 @@ namespace DRAVOFEN.Student.PC.Model
         /// 计分失败
         /// </summary>
         计分失败,
+        Default = 待计分,
+        Ready = 待计分,
+        RandomDone = 计分完成,
+        Success = 计分完成,
+        Scored = 计分完成,
+        成功 = 计分完成,
+        评分完成 = 计分完成,
     }
 
     /// <summary>
@@ -218,7 +308,11 @@ namespace DRAVOFEN.Student.PC.Model
         // 七牛
         QiniuKodo,
         // 阿里
-        AliOss
+        AliOss,
+        // 阿里语音
+        ALY_NLS,
+        Default = Local,
+        ALY_OSS = AliOss,
     }
 
     /// <summary>
@@ -232,7 +326,11 @@ namespace DRAVOFEN.Student.PC.Model
         /// </summary>
         bad = 0,
         middle = 1,
-        good = 2
+        good = 2,
+        Great = 3,
+        Bad = bad,
+        Normal = middle,
+        Good = good,
     }
 
     /// <summary>
@@ -250,6 +348,12 @@ namespace DRAVOFEN.Student.PC.Model
         Experience = 1,
         [EnumDescr("正式会员")]
         Regular = 2,
+        [EnumDescr("至尊会员")]
+        至尊Vip = 3,
+        [EnumDescr("普通用户")]
+        Normal = Common,
+        [EnumDescr("正式会员")]
+        一年Vip = Regular,
     }
 
     /// <summary>
@@ -263,7 +367,9 @@ namespace DRAVOFEN.Student.PC.Model
         Register = 0,
         Binding                 = 1,
         Reset                   = 2,
-        Update                  = 3
+        Update                  = 3,
+        FindPwd = Reset,
+        RESET_PASSWORD = Reset,
     }
 
     /// <summary>
@@ -283,6 +389,28 @@ namespace DRAVOFEN.Student.PC.Model
         /// member above it would renumber it.
         /// </summary>
         NotPublic,//未放出
+
+        // How a score is shown.
+        OnlyScore,
+        WithAnalysis,
+        NoScore,
+        Arrow,
+        Circle,
+        Rectangle,
+        Slide,
+
+        // The same states under the names other parts of the code use.
+        UnKnow = Unknown,
+        None = Unknown,
+        NoLimit = Enable,
+        Detail = Enable,
+        VIP = VipPrivilege,
+        LimitedStandard = VipPrivilege,
+        EnoughCount = VipTrial,
+        Animation = VipTrial,
+        NotEnough = NotPublic,
+        Grade = OnlyScore,
+        GradeAndDetail = WithAnalysis,
     }
 
     /// <summary>
@@ -303,6 +431,15 @@ namespace DRAVOFEN.Student.PC.Model
         /// Takes the value 4, one past VipTrial, because it has no explicit value. Adding a member
         /// between VipTrial and UnCompleted would shift it.
         /// </summary>
-        UnCompleted
+        UnCompleted,
+        错误音素,
+
+        // The same states under the names the pronunciation views use.
+        None = Hide,
+        Free = NeedVip,
+        Vip = Show,
+        完美发音 = Show,
+        OpenVip = VipTrial,
+        完美发音_错误音素 = VipTrial,
     }
 }

@@ -23,7 +23,14 @@ namespace DRAVOFEN.Student.PC.Model
         /// 女
         /// </summary>
         [EnumDescr("女")]
-        Girl
+        Girl,
+
+        /// <summary>
+        /// 未设置，同 Unkown
+        /// </summary>
+        All = Unkown,
+        [EnumDescr("男")]
+        Male = Boy,
     }
 
     /// <summary>
@@ -54,7 +61,12 @@ namespace DRAVOFEN.Student.PC.Model
         /// 九年级
         /// </summary>
         [EnumDescr("九年级")]
-        Nine = 9
+        Nine = 9,
+        Others = Unknown,
+        [EnumDescr("八年级")]
+        八年级 = Eight,
+        [EnumDescr("九年级")]
+        九年级 = Nine,
     }
 
     /// <summary>
@@ -86,6 +98,52 @@ namespace DRAVOFEN.Student.PC.Model
         /// 跟读操
         /// </summary>
         跟读 = 60,
+        扩文 = 70,
+        对话 = 80,
+        Chinese = 90,
+        ManualPaper = 100,
+        RostouBackPaper = 110,
+        专项训练 = 120,
+        段型试卷 = 130,
+        VocabularyV3 = 140,
+        QA = 150,
+        Radio = 160,
+        AbilityFactor = 170,
+        MIVOTO = 180,
+
+        // The same kinds under the names other parts of the code use.
+        Word = 单词,
+        WordReading = 单词,
+        WordSpell = 单词,
+        WORD试卷 = 单词,
+        Speller = 单词,
+        spokenPart = 单词,
+        Text = 课文,
+        TextReading = 课文,
+        TextReview = 课文,
+        文本试卷 = 课文,
+        imitateRead = 课文,
+        Paper = 听说,
+        Listening = 听说,
+        试卷 = 听说,
+        公用音频题试卷 = 听说,
+        QuizzExVivaVoce = 听说,
+        ExVivaVoce = 听说,
+        RotationZero = 听说,
+        TS = 听说,
+        TianShen = 听说,
+        ExamPaper = 读写,
+        StandAlone = 读写,
+        ZW = 作文,
+        ZuiWei = 作文,
+        ReadAloud = 跟读,
+        Symbol = 跟读,
+        DC = 跟读,
+        DianCe = 跟读,
+        KW = 扩文,
+        KongWei = 扩文,
+        DXT = 对话,
+        DanXuan = 对话,
     }
 
     /// <summary>
@@ -99,6 +157,7 @@ namespace DRAVOFEN.Student.PC.Model
         考试中 = 0,
         计分中 = 1,
         已完成 = 2,
+        Commited = 已完成,
     }
 
     /// <summary>
@@ -160,7 +219,39 @@ namespace DRAVOFEN.Student.PC.Model
         /// <summary>
         /// 书面对话
         /// </summary>
-        书面对话 = 22
+        书面对话 = 22,
+        MultipleChoice,
+        Judge,
+        JudgeChoice,
+        /// <summary>
+        /// 答案填写
+        /// </summary>
+        Fill,
+        OptionalTopic,
+        OptionalQuestion,
+        改错,
+        PropositionalType_1,
+
+        // The same kinds under the names of the question views, the answer views and the
+        // submission.
+        CQ = 听后选择,
+        SingleChoice = 听后选择,
+        SimpleChoice = 听后选择,
+        单选 = 听后选择,
+        CPQ = 听后选图,
+        SelectCorrect = 读后选择,
+        BFQ = 听后记录,
+        FillInBlank = 听后记录,
+        FillBlank = 听后记录,
+        ARQ = 读后问答,
+        Ask = 读后问答,
+        ShortAnswer = 读后问答,
+        OralAsk = 听后回答,
+        RQ = 短文朗读,
+        Read = 短文朗读,
+        Reading = 短文朗读,
+        RQ2 = 转述信息,
+        EQ = 书面表达,
     }
 
     /// <summary>
@@ -206,6 +297,44 @@ namespace DRAVOFEN.Student.PC.Model
         /// 朗读
         /// </summary>
         Reading = 10,
+        /// <summary>
+        /// 作文
+        /// </summary>
+        Essay,
+        /// <summary>
+        /// 单元客观能力题-主观题
+        /// </summary>
+        Subjective,
+        /// <summary>
+        /// 判断
+        /// </summary>
+        ChoiceJudge,
+        /// <summary>
+        /// 填空（答题卡视图）
+        /// </summary>
+        FillInBlank,
+        /// <summary>
+        /// 打字
+        /// </summary>
+        Type,
+        /// <summary>
+        /// 图片作文
+        /// </summary>
+        T7,
+
+        // The same kinds under the names the package resolvers and views use.
+        T1 = Choice,
+        ChoiceSingle = Choice,
+        T2 = ChoiceImg,
+        ChoicePicture = ChoiceImg,
+        T3 = Fill,
+        BlankFilling = Fill,
+        T4 = Essay,
+        T5 = Answer,
+        SimpleQral = Answer,
+        T6 = Retell,
+        T10 = Reading,
+        Read = Reading,
     }
 
     /// <summary>
@@ -238,6 +367,10 @@ namespace DRAVOFEN.Student.PC.Model
         Unkown = 0,
         VersionLow = 1,
         NonMember = 2,
+        /// <summary>
+        /// 需要开通会员
+        /// </summary>
+        NeedWx = 3,
     }
 
     /// <summary>
@@ -259,6 +392,7 @@ namespace DRAVOFEN.Student.PC.Model
         /// 句子
         /// </summary>
         Sentence,
+        word = Word,
     }
 
     /// <summary>
@@ -274,6 +408,28 @@ namespace DRAVOFEN.Student.PC.Model
         CommonAudioPackage,
         Installer,
         Normal,
+        /// <summary>
+        /// 作业、专题的试卷资源包
+        /// </summary>
+        SubjectPaperPackage,
+        视频素材,
+        音频素材,
+        CoursewareFile,
+        QuestionFile,
+
+        // The same kinds under the names other parts of the code use.
+        Paper = PaperPackage,
+        CommonAudio = CommonAudioPackage,
+        CommonPackage = CommonAudioPackage,
+        CommonFile = CommonAudioPackage,
+        题目公共音频 = CommonAudioPackage,
+        Setup = Installer,
+        PackageFile = Installer,
+        Update = Installer,
+        File = Normal,
+        Package = SubjectPaperPackage,
+        PaperFile = SubjectPaperPackage,
+        视频文本包 = SubjectPaperPackage,
     }
 
     /// <summary>
@@ -297,6 +453,8 @@ namespace DRAVOFEN.Student.PC.Model
         /// 微课
         /// </summary>
         Microlecture = 3,
+        Textbook = Book,
+        MIVOTOWeb = Book,
     }
 
     /// <summary>
@@ -306,6 +464,7 @@ namespace DRAVOFEN.Student.PC.Model
     {
         Practice,
         Exam,
+        Checkpoint = Exam,
     }
 
     /// <summary>
@@ -329,6 +488,10 @@ namespace DRAVOFEN.Student.PC.Model
         /// 归档
         /// </summary>
         Archived,
+        Waiting = NotStarted,
+        Doing = Started,
+        Done = End,
+        Gone = Archived,
     }
 
     /// <summary>
@@ -348,6 +511,8 @@ namespace DRAVOFEN.Student.PC.Model
         /// 解析
         /// </summary>
         Analysis,
+        Start = Prepare,
+        PaperOutline = Prepare,
     }
 
     /// <summary>
@@ -361,6 +526,22 @@ namespace DRAVOFEN.Student.PC.Model
         View,
         Summary,
         NonSupport,
+        /// <summary>
+        /// 打开作业详情
+        /// </summary>
+        Info,
+        /// <summary>
+        /// 查看结果
+        /// </summary>
+        Review,
+        /// <summary>
+        /// 已结束，不可操作
+        /// </summary>
+        Forbid,
+        /// <summary>
+        /// 请在手机端完成
+        /// </summary>
+        MobileAnswer = NonSupport,
     }
 
     /// <summary>

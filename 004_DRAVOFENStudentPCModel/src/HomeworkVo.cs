@@ -76,7 +76,16 @@ namespace DRAVOFEN.Student.PC.Model
             Success,
             Mute,
             Disable,
-            Error
+            Error,
+            Default,
+            Info,
+            Danger = Error,
+            学习 = Primary,
+            重录 = Warning,
+            去做 = Success,
+            批改中 = Mute,
+            重做 = Disable,
+            批改错误 = Error,
         }
         
         /// <summary>

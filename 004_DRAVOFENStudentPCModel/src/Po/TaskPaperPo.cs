@@ -16,9 +16,9 @@ namespace DRAVOFEN.Student.PC.Model.Po
         /// <summary>
         /// MD5 is stored beside Path so a downloaded paper file can be checked against it.
         /// </summary>
-        [Column]
+        [Column(Name = "package_md5")]
         public string MD5 { get; set; }
-        [Column]
+        [Column(Name = "package_path")]
         public string Path { get; set; }
     }
 }
