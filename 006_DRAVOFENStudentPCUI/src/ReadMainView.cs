@@ -2,16 +2,8 @@ using Gdu.WinFormUI;
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using DRAVOFEN.Student.PC.Exam.ExamPaper;
-using DRAVOFEN.Student.Exam;
 using DRAVOFEN.UI.Custom;
-using DRAVOFEN.Student.PC.Class;
-using DRAVOFEN.Student.PC.Model.Book.TreeModel;
-using DRAVOFEN.Student.PC.Exam;
 using DRAVOFEN.Student.PC.UI.Common;
-using DRAVOFEN.Student.PC.Dal;
-using DRAVOFEN.Student.PC.Model.QueryModel;
-using DRAVOFEN.Student.PC.Dal.CustomModel;
 using DRAVOFEN.Student.PC.Core.Manager;
 using DRAVOFEN.Student.PC.Core.ApiClient.Protocal;
 using DRAVOFEN.Student.PC.Core;
@@ -19,11 +11,9 @@ using DRAVOFEN.Student.PC.Model;
 using DRAVOFEN.Utils;
 using DRAVOFEN.Student.PC.UI.UserControls;
 using DRAVOFEN.Logger;
-using DRAVOFEN.Student.PC.Model.HWItem;
 using DRAVOFEN.Student.PC.UI.PaperView;
 using DRAVOFEN.Student.PC.UI.Custom;
 using DRAVOFEN.Student.PC.UI.Components;
-using DRAVOFEN.Student.Core;
 using DRAVOFEN.Student.PC.UI.Pages;
 
 namespace DRAVOFEN.Student.PC.UI

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using DRAVOFEN.Student.PC.Model.Entity;
 using DRAVOFEN.Student.PC.UI.Dialogs;
 using DRAVOFEN.Utils;
 

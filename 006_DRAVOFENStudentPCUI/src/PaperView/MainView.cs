@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using StudentPC.UI.Components;
 using DRAVOFEN.Utils;
 using DRAVOFEN.Student.PC.Core;
 using DRAVOFEN.Student.PC.Core.TaskProgress.Step;
@@ -9,8 +8,6 @@ using DRAVOFEN.Student.PC.Core.View;
 using DRAVOFEN.Student.PC.Core.Manager;
 using DRAVOFEN.Media;
 using DRAVOFEN.Student.PC.UI.Common;
-using Student.PC.UI.UserControls;
-using StudentPC.UI;
 using DRAVOFEN.Student.PC.UI.UserControls;
 using DRAVOFEN.Logger;
 

@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Windows.Forms;
-using DRAVOFEN.Media.ImageLoader;
 using DRAVOFEN.Student.PC.Core.View;
 
 namespace DRAVOFEN.Student.PC.UI.PaperView

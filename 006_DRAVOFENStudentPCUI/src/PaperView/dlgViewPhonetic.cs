@@ -2,7 +2,6 @@ using Gdu.WinFormUI;
 using System;
 using System.Windows.Forms;
 using DRAVOFEN.Student.PC.Model;
-using DRAVOFEN.Student.PC.Model.HWItem;
 
 namespace DRAVOFEN.Student.PC.UI.PaperView {
     public partial class dlgViewPhonetic : GMForm {

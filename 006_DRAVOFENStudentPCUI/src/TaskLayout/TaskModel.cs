@@ -4,17 +4,12 @@ using DRAVOFEN.Logger;
 using DRAVOFEN.Student.PC.Core;
 using DRAVOFEN.Student.PC.Core.ApiClient;
 using DRAVOFEN.Student.PC.Core.Dao;
-using DRAVOFEN.Student.PC.Core.EnumModel;
-using DRAVOFEN.Student.PC.Core.Interface;
 using DRAVOFEN.Student.PC.Core.Manager;
 using DRAVOFEN.Student.PC.Core.Models;
-using DRAVOFEN.Student.PC.Core.ViewModels;
 using DRAVOFEN.Student.PC.Model;
 using DRAVOFEN.Student.PC.Model.Po;
 using DRAVOFEN.Student.PC.UI.Common;
 using DRAVOFEN.Student.PC.UI.UserControls;
-using DRAVOFEN.Student.PC.UI.UserControls.TaskLayoutControl;
-using DRAVOFEN.Student.PC.UI.Views;
 using DRAVOFEN.Utils;
 
 namespace DRAVOFEN.Student.PC.UI.TaskLayout

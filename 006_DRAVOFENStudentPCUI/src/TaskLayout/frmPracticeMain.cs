@@ -8,7 +8,6 @@ using DRAVOFEN.Student.PC.Core.ApiClient;
 using DRAVOFEN.Student.PC.Core.ApiClient.Protocal.Subject;
 using DRAVOFEN.Student.PC.Core.Manager;
 using DRAVOFEN.Student.PC.Core.Models;
-using DRAVOFEN.Student.PC.Core.StudyManager;
 using DRAVOFEN.Student.PC.UI.Pages;
 using DRAVOFEN.Student.PC.UI.UserControls;
 using DRAVOFEN.Student.PC.UI.UserControls.ucSubject;

@@ -4,10 +4,8 @@ using System.Windows.Forms;
 using DRAVOFEN.Student.PC.Core;
 using DRAVOFEN.Student.PC.Core.Manager;
 using DRAVOFEN.Student.PC.Model;
-using DRAVOFEN.Student.PC.Model.DataModels.Base;
 using DRAVOFEN.Student.PC.UI.Dialogs;
 using DRAVOFEN.Utils;
-using DRAVOFEN.Utils.Expand;
 
 namespace DRAVOFEN.Student.PC.UI.UserCenter
 {

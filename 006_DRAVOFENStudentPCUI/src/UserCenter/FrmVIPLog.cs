@@ -4,13 +4,10 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Gdu.WinFormUI;
 using DRAVOFEN.Student.PC.Core.ApiClient.Protocal.Order;
-using DRAVOFEN.Student.PC.Core.HttpService;
 using DRAVOFEN.Student.PC.Core.Manager;
-using DRAVOFEN.Student.PC.Core.Utils;
 using DRAVOFEN.Student.PC.UI.Pages;
 using DRAVOFEN.UI.Custom;
 using DRAVOFEN.Utils;
-using DRAVOFEN.Student.PC.UI.Controller;
 
 namespace DRAVOFEN.Student.PC.UI.UserCenter
 {

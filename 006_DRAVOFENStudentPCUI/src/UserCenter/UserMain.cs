@@ -7,7 +7,7 @@ using DRAVOFEN.Student.PC.UI.UserControls;
 
 namespace DRAVOFEN.Student.PC.UI.UserCenter
 {
-    public partial class UserMain : Gdu.WinFormUI.View2
+    public partial class UserMain : View2
     {
         public UserMain()
         {
