@@ -53,6 +53,8 @@ namespace DRAVOFEN.Student.PC.UI
             DRAVOFEN.Student.PC.Core.Setting.AppVersion = App.GetVersionStr();
             log.Info($"<<<<<<<<<<程序启动{DRAVOFEN.Student.PC.Core.Setting.AppVersion}>>>>>>>>>>");
             DRAVOFEN.Student.PC.Core.DRAVOFENServer.Instance.Start();
+            // The API client needs the server address before the login form sends its first request.
+            Client.Instance.Init(Properties.PCSettings.Default.ServerUrl);
             // Creating the first form installs the Windows Forms synchronization context on this
             // thread, so SyncContext must be read after this line. Read any earlier, it may be
             // null.
@@ -122,7 +124,7 @@ namespace DRAVOFEN.Student.PC.UI
                     // instead of the raw message.
                     if ((exception.Exception as WebException)?.Status == WebExceptionStatus.NameResolutionFailure)
                     {
-                        msg = AppSettings.ConnFailure;
+                        msg = Properties.PCSettings.Default.ConnFailure;
                     }
 
                     if (MessageBox.Show(MainForm, msg, "提示", MessageBoxButtons.RetryCancel, MessageBoxIcon.Error) == DialogResult.Retry)

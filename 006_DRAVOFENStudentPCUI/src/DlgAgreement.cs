@@ -29,7 +29,7 @@ namespace DRAVOFEN.Student.PC.UI
         {
             // Resolved relative to ServerUrl. If that path does not end in a slash, its last
             // segment is replaced by agreement.html.
-            webBrowser1.Url = new Uri(new Uri(AppSettings.ServerUrl), "agreement.html");
+            webBrowser1.Url = new Uri(new Uri(Properties.PCSettings.Default.ServerUrl), "agreement.html");
         }
 
         protected override void Dispose(bool disposing)

@@ -263,7 +263,7 @@ namespace DRAVOFEN.Student.PC.UI
         /// Builds the current log, shows the view for the paper type, then hides the waiting state
         /// and starts timing the log. An unsupported type returns before the timer is started.
         /// </summary>
-        private void EnterView(PaperType paperType, Guid logId)
+        internal void EnterView(PaperType paperType, Guid logId)
         {
             examManager.CurrentTaskInfo.BuildCurrLog(logId, true);
             switch (paperType)

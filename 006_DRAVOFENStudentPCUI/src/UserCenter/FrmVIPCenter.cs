@@ -89,7 +89,7 @@ namespace DRAVOFEN.Student.PC.UI.UserCenter
         {
             // This handler is wired to lbMore. The relative path is appended directly, so
             // ServerUrl must end with a slash.
-            App.OpenUrl(AppSettings.ServerUrl + "student/Vip/Privilege");
+            App.OpenUrl(Properties.PCSettings.Default.ServerUrl + "student/Vip/Privilege");
         }
 
         /// <summary>

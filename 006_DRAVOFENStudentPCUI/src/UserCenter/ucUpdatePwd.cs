@@ -17,9 +17,9 @@ namespace DRAVOFEN.Student.PC.UI.UserCenter
 		private System.Windows.Forms.Label lbOldMsg;
 		private System.Windows.Forms.Label lbNewMsg;
 		private System.Windows.Forms.Label lbConfirmMsg;
-		private DRAVOFEN.Student.PC.UI.UserControls.ucWaterTextBox tbConfirmPwd;
-		private DRAVOFEN.Student.PC.UI.UserControls.ucWaterTextBox tbNewPwd;
-		private DRAVOFEN.Student.PC.UI.UserControls.ucWaterTextBox tbOldPwd;
+		private DRAVOFEN.Student.PC.UI.UserControls.UcWaterTextBox tbConfirmPwd;
+		private DRAVOFEN.Student.PC.UI.UserControls.UcWaterTextBox tbNewPwd;
+		private DRAVOFEN.Student.PC.UI.UserControls.UcWaterTextBox tbOldPwd;
 		private System.Windows.Forms.Label label2;
 		private System.Windows.Forms.Label lbNew;
 		private System.Windows.Forms.Label lbOld;
@@ -88,9 +88,9 @@ namespace DRAVOFEN.Student.PC.UI.UserCenter
 			this.lbOldMsg = new System.Windows.Forms.Label();
 			this.lbNewMsg = new System.Windows.Forms.Label();
 			this.lbConfirmMsg = new System.Windows.Forms.Label();
-			this.tbConfirmPwd = new DRAVOFEN.Student.PC.UI.UserControls.ucWaterTextBox();
-			this.tbNewPwd = new DRAVOFEN.Student.PC.UI.UserControls.ucWaterTextBox();
-			this.tbOldPwd = new DRAVOFEN.Student.PC.UI.UserControls.ucWaterTextBox();
+			this.tbConfirmPwd = new DRAVOFEN.Student.PC.UI.UserControls.UcWaterTextBox();
+			this.tbNewPwd = new DRAVOFEN.Student.PC.UI.UserControls.UcWaterTextBox();
+			this.tbOldPwd = new DRAVOFEN.Student.PC.UI.UserControls.UcWaterTextBox();
 			this.label2 = new System.Windows.Forms.Label();
 			this.lbNew = new System.Windows.Forms.Label();
 			this.lbOld = new System.Windows.Forms.Label();
