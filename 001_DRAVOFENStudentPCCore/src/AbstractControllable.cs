@@ -222,6 +222,14 @@ namespace DRAVOFEN.Student.PC.Core
         }
 
         /// <summary>
+        /// 定位步骤：不启动步骤，下一次 Next()（或开始）从 stepIndex 开始
+        /// </summary>
+        public void Position(int stepIndex)
+        {
+            m_CurrentStepIndex = stepIndex - 1;
+        }
+
+        /// <summary>
         /// 刷新当前步骤
         /// </summary>
         public void RefreshCurrent()

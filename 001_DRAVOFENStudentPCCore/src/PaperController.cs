@@ -5,6 +5,7 @@ namespace DRAVOFEN.Student.PC.Core
     using System.Collections.Generic;
     using System.Linq;
     using DRAVOFEN.Student.PC.Core.Manager;
+    using DRAVOFEN.Student.PC.Core.TaskProgress.Step;
     using DRAVOFEN.Student.PC.Core.View;
     using DRAVOFEN.Student.PC.Model;
 
@@ -247,6 +248,41 @@ namespace DRAVOFEN.Student.PC.Core
                 if (this.AnswerSubmitter != null)
                     this.AnswerSubmitter.Enqueue(new QueueAnswer[] { new QueueAnswer() { Id = id, LogId = info.TaskLogID, Type = info.PaperType, IsRecording = qType.IsRecording(), QuestionType = qType, UserAnswer = answer, No = no, Total = total } });
             }
+        }
+
+        /// <summary>
+        /// 保存并提交用户答案
+        /// </summary>
+        public void SaveAnswer(Model.QueueAnswer answer)
+        {
+            TaskInfo info = this.Configuration.TaskInfo;
+            if (info == null) return;
+
+            lock (m_Lock)
+            {
+                m_AnswerDict[answer.Id] = answer.UserAnswer;
+                if (this.AnswerSubmitter != null)
+                    this.AnswerSubmitter.Enqueue(new QueueAnswer[] { new QueueAnswer() { Id = answer.Id, LogId = info.TaskLogID, Type = info.PaperType, IsRecording = answer.IsRecording, QuestionType = answer.QuestionType, TopicType = answer.TopicType, UserAnswer = answer.UserAnswer, UserScore = answer.UserScore, No = answer.No, Total = answer.Total } });
+            }
+        }
+
+        /// <summary>
+        /// 只保存用户答案，不提交（草稿）
+        /// </summary>
+        public void SaveUnSubmitAnswer(Model.QueueAnswer answer)
+        {
+            lock (m_Lock)
+            {
+                m_AnswerDict[answer.Id] = answer.UserAnswer;
+            }
+        }
+
+        /// <summary>
+        /// 结束全部步骤：停止当前步骤并完成试卷
+        /// </summary>
+        public void FinishAll()
+        {
+            SetStep(TotalCount);
         }
 
         /// <summary>

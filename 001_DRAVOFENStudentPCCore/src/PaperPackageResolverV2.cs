@@ -8,7 +8,6 @@ using DRAVOFEN.Student.PC.Core.Manager;
 using Newtonsoft.Json;
 using DRAVOFEN.Student.PC.Core.View;
 using DRAVOFEN.Student.PC.Core.TaskProgress.Step;
-using DRAVOFEN.Student.PC.Core.Util;
 
 
 namespace DRAVOFEN.Student.PC.Core

@@ -27,5 +27,10 @@ namespace DRAVOFEN.Student.PC.Core
         public static readonly string ClientPath = Path.Combine(Environment.CurrentDirectory, @"Client\App.zip");
 
         public static int AppVersionIndex = 7;
+
+        /// <summary>
+        /// 包内容文件名，位于包的根目录
+        /// </summary>
+        public const string PACKAGE_CONTENT_FILE_NAME = "exam.json";
     }
 }

@@ -22,5 +22,26 @@ namespace DRAVOFEN.Student.PC.Core
 
             SevenZipCompressor.SetLibraryPath(libPath);
         }
+
+        /// <summary>
+        /// 读取包中指定文件的文本（UTF-8），文件不存在时返回 false
+        /// </summary>
+        public static bool TryGetEncrypt(string packagePath, string entryName, out string content)
+        {
+            content = string.Empty;
+            using (var stream = File.OpenRead(packagePath))
+            using (var extractor = new SevenZipExtractor(stream))
+            {
+                var index = extractor.ArchiveFileNames.IndexOf(entryName);
+                if (index < 0)
+                    return false;
+                using (var entry = new MemoryStream())
+                {
+                    extractor.ExtractFile(index, entry);
+                    content = System.Text.Encoding.UTF8.GetString(entry.ToArray());
+                }
+            }
+            return true;
+        }
     }
 }

@@ -1,9 +1,6 @@
-using DotNet.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DRAVOFEN.ORM;
-using DRAVOFEN.Student.PC.Global;
 using DRAVOFEN.Student.PC.Model;
 using DRAVOFEN.Student.PC.Model.Po;
 

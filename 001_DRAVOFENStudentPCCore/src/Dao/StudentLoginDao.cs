@@ -1,11 +1,7 @@
-using DotNet.Utilities;
 using System;
 using System.Linq;
-using DRAVOFEN.ORM;
-using DRAVOFEN.Student.PC.Global;
 using DRAVOFEN.Student.PC.Model;
 using DRAVOFEN.Student.PC.Model.Po;
-using DRAVOFEN.Utility;
 
 namespace DRAVOFEN.Student.PC.Core.Dao
 {

@@ -49,6 +49,42 @@ namespace DRAVOFEN.Student.PC.Core.Manager
 
         public UserTaskLogItem CoverItem { get; set; }
 
+        /// <summary>
+        /// 任务内容，即 <see cref="CoverItem"/>
+        /// </summary>
+        public UserTaskLogItem Content
+        {
+            get { return CoverItem; }
+        }
+
+        /// <summary>
+        /// 作业ID（按作业打开时）
+        /// </summary>
+        public string Id { get; set; }
+
+        /// <summary>
+        /// 作业详情（按作业打开时）
+        /// </summary>
+        public HWDetailsVo TaskVo { get; set; }
+
+        /// <summary>
+        /// 作业是否允许切换题目（答题卡）
+        /// </summary>
+        public bool IsSwitch
+        {
+            get { return TaskVo != null && TaskVo.IsSwtich; }
+        }
+
+        /// <summary>
+        /// 当前作答记录
+        /// </summary>
+        public TaskLogItem CurrentTaskLog { get; private set; }
+
+        /// <summary>
+        /// 当前作答的输出目录（作答日志等）
+        /// </summary>
+        public string OutFilePath { get; private set; }
+
         public string Name { get; set; }
 
         /// <summary>
@@ -103,6 +139,48 @@ namespace DRAVOFEN.Student.PC.Core.Manager
                 }
                 #endregion
             }
+        }
+
+        /// <summary>
+        /// 建立当前作答记录：设置日志ID并准备输出目录
+        /// </summary>
+        public void BuildCurrLog(Guid taskLogId, bool canContinue)
+        {
+            SetCurLogId(taskLogId);
+            CurrentTaskLog = new TaskLogItem
+            {
+                LogId = taskLogId,
+                CanContinue = canContinue,
+                Time = DateTime.Now
+            };
+            OutFilePath = Path.Combine(FileManager.Instance.UserAnswerDir, taskLogId.ToString());
+            Directory.CreateDirectory(OutFilePath);
+        }
+
+        /// <summary>
+        /// 将试卷定位到服务端记录的作答位置，下次开始时从该题开始
+        /// </summary>
+        public void PositionLog()
+        {
+            var position = TaskManager.Instance.GetTaskLogPosition(TaskLogID);
+            if (position.TopicId == Guid.Empty || PaperController == null) return;
+            PaperController.Position(PaperController.GetProgressIndex(position.TopicId));
+        }
+
+        /// <summary>
+        /// 取题目的作答
+        /// </summary>
+        public object GetAnswer(Guid id)
+        {
+            return PaperController?.GetAnswer(id);
+        }
+
+        /// <summary>
+        /// 题目是否已作答
+        /// </summary>
+        public bool IsAsnwered(Guid id)
+        {
+            return PaperController != null && PaperController.IsAsnwered(id);
         }
 
         public void FinishCurLog()

@@ -83,6 +83,16 @@ namespace DRAVOFEN.Student.PC.Core.TaskProgress.Step
         public ProgressSkipType SkipType { get; set; }
 
         /// <summary>
+        /// 跳转提示文本
+        /// </summary>
+        public string SkipText { get; set; }
+
+        /// <summary>
+        /// 步骤模式
+        /// </summary>
+        public StepMode Mode { get; set; }
+
+        /// <summary>
         /// Set only inside the lock; outer checks are cheap early exits repeated inside the lock.
         /// </summary>
         public bool IsRuning { get; private set; }

@@ -7,6 +7,7 @@ namespace DRAVOFEN.Student.PC.Core.TaskProgress.Step
     public enum StepMode
     {
         None,
-        Answer
+        Answer,
+        Review
     }
 }

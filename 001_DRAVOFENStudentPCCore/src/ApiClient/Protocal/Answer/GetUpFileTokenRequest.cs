@@ -55,6 +55,6 @@ namespace DRAVOFEN.Student.PC.Core.ApiClient.Protocal.Answer
         /// <summary>
         /// Oss多参数
         /// </summary>
-        public System.Collections.Generic.Dictionary<string,string> MultipartParams { get; set; }
+        public global::System.Collections.Generic.Dictionary<string,string> MultipartParams { get; set; }
      }
 }

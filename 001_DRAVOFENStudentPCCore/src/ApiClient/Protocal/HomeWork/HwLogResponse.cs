@@ -2,7 +2,7 @@ namespace DRAVOFEN.Student.PC.Core.ApiClient.Protocal.HomeWork
 {
     using DRAVOFEN.Student.PC.Model.Entities.Task;
     using Model;
-    using System;
+    using global::System;
     using Newtonsoft.Json;
 
     /// <summary>

@@ -1,4 +1,4 @@
-using DRAVOFEN.Student.PC.Model.HWItem;
+using static DRAVOFEN.Student.PC.Model.HWItem;
 
 namespace DRAVOFEN.Student.PC.Core.ApiClient.Protocal.Task
 {
