@@ -17,5 +17,8 @@ namespace DRAVOFEN.Student.PC.Core
         [EnumDescr("检测到您有未完成的题目，您可点击未作答题号进入答题。")]
         Ing,
         Complete,
+        Empty = None,
+        Semi = Ing,
+        Full = Complete,
     }
 }

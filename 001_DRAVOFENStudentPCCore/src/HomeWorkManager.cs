@@ -144,19 +144,58 @@ namespace DRAVOFEN.Student.PC.Core
             {
                 // The timing type is cast straight across, so both enums must keep matching
                 // numeric values.
-                result.Setting.MultiSubmitResult = new HomeworkTimingResult
+                result.Setting.MultiSubmitResult = new Model.HomeworkTimingResult
                 {
                     TimingType = (HomeworkSettingAuth)RespSetting.MultiSubmitResult.TimingType
                 };
             }
             if (RespSetting.AnalysisTypeResult != null)
             {
-                result.Setting.AnalysisTypeResult = new HomeworkTimingResult
+                result.Setting.AnalysisTypeResult = new Model.HomeworkTimingResult
                 {
                     TimingType = (HomeworkSettingAuth)RespSetting.AnalysisTypeResult.TimingType
                 };
             }
             return result;
+        }
+
+        /// <summary>
+        /// 作业内容（题目、课文、单词、朗读）
+        /// </summary>
+        public HWItem GetContent(string id)
+        {
+            if (string.IsNullOrEmpty(id))
+            {
+                throw new ParamIsEmptyException();
+            }
+
+            var resp = (GetContentResponse)Expansion.Do(new GetContentRequest { id = id });
+            if (resp == null)
+            {
+                return null;
+            }
+            return new HWItem
+            {
+                ContentId = resp.ContentID.TryParse(Guid.Empty),
+                Paper = resp.Paper == null ? null : new HWItem.PaperInfo
+                {
+                    Score = resp.Paper.Score,
+                    Items = resp.Paper.Items?.Select(p => new HWItem.QuesItem { Title = p.Title, Score = p.Score }).ToArray()
+                },
+                Text = resp.Text == null ? null : new HWItem.TextInfo
+                {
+                    Items = resp.Text.Items?.Select(p => new HWItem.TextSentence { Text = p.Text }).ToArray()
+                },
+                Word = resp.Word == null ? null : new HWItem.WordInfo
+                {
+                    Types = resp.Word.Types,
+                    Group = resp.Word.Group?.Select(g => new HWItem.WordGroup
+                    {
+                        Items = g.Items?.Select(p => new HWItem.WordItem { ID = p.ID, Word = p.Word }).ToArray()
+                    }).ToArray()
+                },
+                Read = resp.Read
+            };
         }
 
         public HWFileInfo[] GetContentFileInfo(string id)

@@ -119,6 +119,7 @@ namespace DRAVOFEN.Student.PC.Core
 
                     //问题视图展示
                     QuestionVo vM = GetQuestionVo(question);
+                    vM.StepIndex = allSteps.Count;
                     // The question's view model is kept as Content, and GetProgressIndex later
                     // finds this step by searching its serialized form for an item id.
                     QuestionStep questionStep = new QuestionStep(null, stepList)
@@ -373,6 +374,7 @@ namespace DRAVOFEN.Student.PC.Core
                 // For recording questions the answer time becomes the recording length, and no
                 // separate answer wait is added.
                 AddRecordingStep(list, question.AnswerTime);
+                list.OfType<SoundRecordStep>().Last().IsVideo = AudioPlayerStep.IsVideoFile(question.AudioPath);
                 return;
             }
             #endregion

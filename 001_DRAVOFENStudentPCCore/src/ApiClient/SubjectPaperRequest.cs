@@ -22,13 +22,22 @@ namespace DRAVOFEN.Student.PC.Core.ApiClient
         {
             // A GET request has no body, so the id has to travel in the query string. An unset id
             // is sent as the all-zero Guid.
-            return new Dictionary<string, string>() { { "subjectId", subjectId.ToString() } };
+            var query = new Dictionary<string, string>() { { "subjectId", subjectId.ToString() } };
+            // A catalog narrows the papers to one catalog of the subject.
+            if (cataId != 0)
+                query.Add("cataId", cataId.ToString());
+            return query;
         }
 
         /// <summary>
         /// 专项ID
         /// </summary>
         public Guid subjectId { get; set; }
+
+        /// <summary>
+        /// 目录ID，0 为全部
+        /// </summary>
+        public int cataId { get; set; }
     }
 
     /// <summary>

@@ -114,5 +114,33 @@ namespace DRAVOFEN.Student.PC.Core.ApiClient
         /// 试卷所属状态 
         /// </summary>
         public TaskLogModelItem Log { get; set; }
+
+        /// <summary>
+        /// 关联的微课
+        /// </summary>
+        public Protocal.Task.MicrolectureItem Micro { get; set; }
+
+        /// <summary>
+        /// 是否为微课练习
+        /// </summary>
+        public bool IsMicrolecture
+        {
+            get { return Micro != null; }
+        }
+
+        /// <summary>
+        /// 历史作答的任务日志ID
+        /// </summary>
+        public Guid HistoryTaskLogID { get; set; }
+
+        /// <summary>
+        /// 单词练习的单元ID
+        /// </summary>
+        public Guid UnitId { get; set; }
+
+        /// <summary>
+        /// 单词练习的段落ID
+        /// </summary>
+        public Guid PartId { get; set; }
     }
 }

@@ -85,6 +85,21 @@ namespace DRAVOFEN.Student.PC.Core.Exam
             });
         }
 
+        /// <summary>
+        /// 清除日志下的全部答案（标记删除）
+        /// </summary>
+        public void ClearAnswers(Guid logId)
+        {
+            lock (m_Lock)
+            {
+                var details = TaskRecordDetailDao.Instance.GetByLogId(logId);
+                foreach (var detail in details)
+                    detail.IsDelete = true;
+                if (details.Length > 0)
+                    TaskRecordDetailDao.Instance.InsertOrUpdate(details);
+            }
+        }
+
         private void SaveDetail(Guid logId, Guid contentId, TopicContentType type, Action<RecordDetailPo> change)
         {
             if (logId == Guid.Empty || contentId == Guid.Empty) return;

@@ -30,7 +30,7 @@ namespace DRAVOFEN.Student.PC.Core.Manager
             // An empty class id or name counts as "no clash" without asking the server.
             if (classId == Guid.Empty || string.IsNullOrEmpty(studentName)) return false;
             CheckClassStudentNameRequest req = new CheckClassStudentNameRequest { ClassID = classId, StuName = studentName };
-            var resp = req.Do();
+            CommonResponse resp = req.Do();
             if(resp == null) return false;
             msg = resp.Message;
             // The server signals a clash only through a non-empty message, so the message text
@@ -59,7 +59,7 @@ namespace DRAVOFEN.Student.PC.Core.Manager
                 ExamNO = examNo,
                 Sex = sex == EnumSex.Male ? "1" : "2"
             };
-            var resp = req.Do();
+            CommonResponse resp = req.Do();
             if (resp == null) return false;
             // Success is judged only by the literal code "200"; any other code returns false even
             // when a response arrived.
@@ -68,8 +68,8 @@ namespace DRAVOFEN.Student.PC.Core.Manager
 
         public void GetUserInfo()
         {
-            UserInfoRequest req = new UserInfoRequest();
-            var resp = req.Do();
+            ApiClient.UserInfoRequest req = new ApiClient.UserInfoRequest();
+            LoginResponse resp = req.Do();
             if (resp == null) return;
             // Replaces the whole current login object, so anything set on the previous one, such
             // as VIP, must be loaded again afterwards.
@@ -123,7 +123,7 @@ namespace DRAVOFEN.Student.PC.Core.Manager
         public string GetMemberPlanUrl()
         {
             GetMemberPlanAutoUrlRequest req = new GetMemberPlanAutoUrlRequest();
-            var resp = req.Do();
+            CommonResponse resp = req.Do();
             // An empty string means no link was returned.
             if (resp == null || resp.Data == null) return string.Empty;
             return resp.Data.ToString();

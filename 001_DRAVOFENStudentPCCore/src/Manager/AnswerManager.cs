@@ -56,7 +56,7 @@ namespace DRAVOFEN.Student.PC.Core.Manager
             // was submitted.
             if (!answer.TopicType.HasValue) return Guid.Empty;
 
-            var req = new SubmitWordRequest { LogId = answer.LogId, WordID = answer.Id, ContentType = answer.TopicType.Value };
+            var req = new ApiClient.Protocal.Answer.SubmitWordRequest { LogId = answer.LogId, WordID = answer.Id, ContentType = answer.TopicType.Value };
             switch (answer.TopicType.Value)
             {
                 case TopicContentType.Audio:

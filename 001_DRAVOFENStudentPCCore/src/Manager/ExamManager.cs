@@ -1,4 +1,6 @@
 using DRAVOFEN.Student.PC.Core.ApiClient;
+using DRAVOFEN.Student.PC.Core.ApiClient.Protocal.Subject;
+using DRAVOFEN.Student.PC.Core.Exam;
 using DRAVOFEN.Student.PC.Core.PaperResolve.V2;
 using DRAVOFEN.Student.PC.Core.View;
 using DRAVOFEN.Student.PC.Model;
@@ -6,6 +8,7 @@ using DRAVOFEN.Utils;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 
 namespace DRAVOFEN.Student.PC.Core.Manager
 {
@@ -91,6 +94,119 @@ namespace DRAVOFEN.Student.PC.Core.Manager
             ResolvePaperContent();
 
             return CurrentTaskInfo;
+        }
+
+        /// <summary>
+        /// 打开作业：作业内容包按内容ID保存，公共音频包的位置记录在本地内容表中
+        /// </summary>
+        public TaskInfo InitCurrentTask(HWDetailsVo vo)
+        {
+            if (vo == null)
+                return null;
+            var contentId = vo.HWContent == null ? Guid.Empty : vo.HWContent.ContentId;
+            CurrentTaskInfo = new TaskInfo()
+            {
+                Name = vo.Name,
+                Id = vo.Id,
+                TaskVo = vo,
+                CoverItem = new UserTaskLogItem { Title = vo.Name, PaperName = vo.Name, PaperID = contentId, Type = vo.Type },
+                TaskType = TaskType.Homework,
+                PaperType = vo.Type,
+                PaperInfo = new PaperFileInfo(),
+            };
+            var paperFile = string.Empty;
+            if (TaskManager.Instance.TryGetPackage(contentId, out paperFile))
+                CurrentTaskInfo.PaperInfo.PaperPath = paperFile;
+            var commonPath = PaperManager.Instance.GetPaperFile(contentId).CommonPath;
+            if (!string.IsNullOrEmpty(commonPath))
+                CurrentTaskInfo.PaperInfo.CommonAudioPath = Path.Combine(Setting.AppDataDir, commonPath);
+            ResolvePaperContent();
+
+            return CurrentTaskInfo;
+        }
+
+        /// <summary>
+        /// 打开自主练习；有历史作答时以其日志为当前日志
+        /// </summary>
+        public TaskInfo InitCurrentPractice(UserTaskLogItem item)
+        {
+            var task = InitCurrentTask(item);
+            if (task != null && item.HistoryTaskLogID != Guid.Empty)
+                task.SetCurLogId(item.HistoryTaskLogID);
+            return task;
+        }
+
+        /// <summary>
+        /// 开始自主练习，返回新的任务日志ID（失败时为 Guid.Empty）
+        /// </summary>
+        public Guid StartPratice(UserTaskLogItem item)
+        {
+            if (InitCurrentPractice(item) == null)
+                return Guid.Empty;
+
+            PracticeContentResponse resp;
+            switch (item.Type)
+            {
+                case PaperType.Word:
+                    resp = Expansion.Do(new PracticeWord { UnitID = item.UnitId, PartID = item.PartId });
+                    break;
+                case PaperType.Text:
+                    resp = Expansion.Do(new PracticeText { ID = item.PaperID });
+                    break;
+                default:
+                    return TaskManager.Instance.StartTask();
+            }
+            if (resp == null || resp.TaskLogID == Guid.Empty)
+                return Guid.Empty;
+            CurrentTaskInfo.SetCurLogId(resp.TaskLogID);
+            return resp.TaskLogID;
+        }
+
+        /// <summary>
+        /// 继续作业：继续最近一次未结束的作答，返回其日志ID（没有可继续的作答时为 Guid.Empty）
+        /// </summary>
+        public Guid Continue(HWDetailsVo vo)
+        {
+            var logs = TaskManager.Instance.ViewTask(vo.Id)?.Logs;
+            var open = logs?.LastOrDefault(p => p.EndTime == 0);
+            if (open == null)
+                return Guid.Empty;
+            var log = HomeWorkManager.Instance.Continue(vo.Id, open.LogID.ToString());
+            return log == null ? Guid.Empty : log.LogId;
+        }
+
+        /// <summary>
+        /// 继续当前练习的作答
+        /// </summary>
+        public Guid Continue(Guid logId)
+        {
+            if (logId == Guid.Empty || CurrentTaskInfo == null)
+                return Guid.Empty;
+            CurrentTaskInfo.SetCurLogId(logId);
+            return logId;
+        }
+
+        /// <summary>
+        /// 清除日志在本地保存的作答
+        /// </summary>
+        public void ClearAnswers(Guid logId)
+        {
+            HwAnswerResolver.Instance.ClearAnswers(logId);
+        }
+
+        /// <summary>
+        /// 当前试卷的完成情况
+        /// </summary>
+        public CompleteRate GetRate()
+        {
+            var controller = CurrentTaskInfo?.PaperController;
+            if (controller == null)
+                return CompleteRate.None;
+            var items = controller.QuestionItems.ToList();
+            var answered = items.Count(p => controller.IsAsnwered(p.Id));
+            if (answered == 0)
+                return CompleteRate.None;
+            return answered < items.Count ? CompleteRate.Ing : CompleteRate.Complete;
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using Newtonsoft.Json;
+using DRAVOFEN.Student.PC.Core.ApiClient;
 using DRAVOFEN.Student.PC.Core.ApiClient.Protocal;
 using DRAVOFEN.Student.PC.Core.Exam;
 using DRAVOFEN.Student.PC.Model;
@@ -25,7 +26,7 @@ namespace DRAVOFEN.Student.PC.Core.Manager
             // back.
             taskLogId = logId;
             var req = new GetReadPackageRequest() { Id = contentId };
-            var resp = req.Do();
+            GetReadPackageResponse resp = req.Do();
             if (resp == null) return;
             this.PaperInfo = new ReadPaperInfo
             {

@@ -21,10 +21,17 @@ namespace DRAVOFEN.Student.PC.Core.Manager
         /// <summary>
         /// Does nothing until Text has been read, since that is what fills AllSentences.
         /// </summary>
-        public void InitData(Guid logId)
+        public void InitData(Guid logId, bool isMicrolecture = false)
         {
             if (AllSentences == null)
                 return;
+            // A micro-lecture practice keeps no earlier answers, so it starts at the first
+            // sentence.
+            if (isMicrolecture)
+            {
+                _CurIndex = 0;
+                return;
+            }
 
             var dicts = TaskManager.Instance.GetTaskLogInfos(logId);
             if (dicts != null && dicts.Count() > 0)
@@ -54,6 +61,28 @@ namespace DRAVOFEN.Student.PC.Core.Manager
             }
         }
 
+
+        /// <summary>
+        /// 载入课文句子，并从日志的作答记录恢复得分与位置
+        /// </summary>
+        public void InitText_Answer(Guid logId, bool isMicrolecture)
+        {
+            AllSentences = GetTextList();
+            InitData(logId, isMicrolecture);
+        }
+
+        /// <summary>
+        /// 课文句子的完成情况
+        /// </summary>
+        public CompleteRate GetRate()
+        {
+            if (AllSentences == null || AllSentences.Length == 0)
+                return CompleteRate.None;
+            var done = AllSentences.Count(p => !string.IsNullOrEmpty(p.UserScore));
+            if (done == 0)
+                return CompleteRate.None;
+            return done < AllSentences.Length ? CompleteRate.Ing : CompleteRate.Complete;
+        }
 
         public string Text
         {

@@ -31,6 +31,35 @@ namespace DRAVOFEN.Student.PC.Core.Manager
         private Dictionary<Guid, List<ScoreItem>> WordData;
 
         /// <summary>
+        /// 是否开启智能纠音
+        /// </summary>
+        public bool ActivePronFunc { get; set; }
+
+        /// <summary>
+        /// 初始化作业的单词数据；没有作答进度时从作业的第一种题型开始
+        /// </summary>
+        public WordGroupItem[] InitHw(string hwId, TopicContentType[] types)
+        {
+            var groups = InitWordData(hwId.TryParse(Guid.Empty));
+            if (groups != null && CurWordInfo.ContentType == default(TopicContentType) && types != null && types.Length > 0)
+                CurWordInfo.ContentType = types[0];
+            return groups;
+        }
+
+        /// <summary>
+        /// 当前分组的完成情况：以最后一个环节（拼写）的作答计
+        /// </summary>
+        public CompleteRate GetRate()
+        {
+            if (CurGroupWords == null || CurGroupWords.Count == 0)
+                return CompleteRate.None;
+            var done = CurGroupWords.Count(p => GetWordResult(p.Id, TopicContentType.DictationSpelling) != null);
+            if (done == 0)
+                return WordData == null || WordData.Count == 0 ? CompleteRate.None : CompleteRate.Ing;
+            return done < CurGroupWords.Count ? CompleteRate.Ing : CompleteRate.Complete;
+        }
+
+        /// <summary>
         /// 判断是否是最后一组
         /// </summary>
         public bool IsLastGroup { get; private set; } = false;
@@ -86,8 +115,10 @@ namespace DRAVOFEN.Student.PC.Core.Manager
             string lastTitle = allGroups.LastOrDefault()?.Title;
             // Only the group holding the current word is loaded; the other groups are returned to
             // the caller but their words are not collected.
+            int groupIndex = -1;
             foreach (var item in allGroups)
             {
+                groupIndex++;
                 //找到当前组
                 if (item.Words.Count(p => p.ID == CurWordInfo.WordId) > 0)
                 {
@@ -121,6 +152,7 @@ namespace DRAVOFEN.Student.PC.Core.Manager
                             // words do not leave gaps in the numbering.
                             CurWordInfo.WordIndex = vo.Number = index;
                         }
+                        vo.GroupIndex = groupIndex;
                         allWords.Add(vo);
 
                         // The index counts only added words, which keeps WordIndex aligned with

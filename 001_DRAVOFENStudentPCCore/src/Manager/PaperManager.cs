@@ -20,20 +20,20 @@ namespace DRAVOFEN.Student.PC.Core.Manager
         /// </summary>
         /// <param name="paperID"></param>
         /// <returns></returns>
-        public TaskPaperPo GetPaperFile(Guid paperID)
+        public TaskContentPo GetPaperFile(Guid paperID)
         {
             lock (_obj)
             {
                 // The lookup and insert run under one lock, so concurrent calls for one paper do
                 // not insert two blank rows.
-                var paper = TaskPaperDao.Instance.GetByPaperId(paperID);
+                var paper = TaskContentDao.Instance.GetByContentId(paperID);
                 if (paper == null)
                 {
                     // An unknown paper gets an empty record stored under its id, so a record is
                     // always returned.
-                    paper = new TaskPaperPo();
-                    paper.PaperID = paperID;
-                    TaskPaperDao.Instance.InsertOrUpdate(paper);
+                    paper = new TaskContentPo();
+                    paper.ContentID = paperID;
+                    TaskContentDao.Instance.SavePaper(paper);
                 }
                 return paper;
             }

@@ -4,6 +4,7 @@ using System.Linq;
 using DRAVOFEN.Student.PC.Core.Models;
 using DRAVOFEN.Utils;
 using DRAVOFEN.Student.PC.Core.ApiClient;
+using DRAVOFEN.Student.PC.Core.ApiClient.Protocal.Subject;
 using DRAVOFEN.Student.PC.Core.ApiClient.Protocal.Task;
 
 namespace DRAVOFEN.Student.PC.Core.Manager
@@ -62,14 +63,76 @@ namespace DRAVOFEN.Student.PC.Core.Manager
             return list;
         }
 
-        public SubjectPaperEntity[] GetSubjectPapers(Guid subjectId)
+        /// <summary>
+        /// 教材列表（取过后保存在此）
+        /// </summary>
+        public List<Material> Materials { get; set; }
+
+        /// <summary>
+        /// 获取教材与年级列表
+        /// </summary>
+        public List<Material> GetMaterialList()
+        {
+            return Expansion.Do(new MaterialList());
+        }
+
+        /// <summary>
+        /// 获取教材的课文单元
+        /// </summary>
+        public List<WordUnitItem> GetTextUnitList(Guid materialId)
+        {
+            return ((WordUnitListResponse)Expansion.Do(new TextUnitList { MaterialId = materialId }))?.Items;
+        }
+
+        /// <summary>
+        /// 获取教材的单词单元
+        /// </summary>
+        public List<WordUnitItem> GetWordUnitList(Guid materialId)
+        {
+            return ((WordUnitListResponse)Expansion.Do(new PracticeStudyWordList { MaterialId = materialId }))?.Items;
+        }
+
+        /// <summary>
+        /// 获取所有自主学习专题
+        /// </summary>
+        public SubjectDisplayEntity[] GetAllStudy()
+        {
+            var resp = (GetAllSubjectResponse)Expansion.Do(new GetAllSubjectRequest());
+            return resp?.Data?.OrderByDescending(p => p.Sort).Select(p => new SubjectDisplayEntity
+            {
+                ChargeMode = p.ChargeMode,
+                Id = p.SubjectId,
+                Name = p.Name,
+                NewFlag = p.NewFlag,
+                Picture = p.Picture,
+                Remark = p.Desc,
+                UserCompleteStatus = p.UserCompleteStatus ? 1 : 0,
+                Type = Model.SubjectType.Area,
+                PaperCount = p.PaperCount,
+                PaperType = (Model.PaperType)p.Type
+            }).ToArray();
+        }
+
+        /// <summary>
+        /// 按ID查找专题；type 不为 0 时还须是该类型
+        /// </summary>
+        public SubjectEntity GetSubjectV3(Guid subjectId, int type)
+        {
+            var resp = (GetAllSubjectResponse)Expansion.Do(new GetAllSubjectRequest());
+            var item = resp?.Data?.FirstOrDefault(p => p.SubjectId == subjectId && (type == 0 || p.Type == type));
+            if (item == null) return null;
+            return new SubjectEntity { SubjectId = item.SubjectId, SubjectName = item.Name, SubjectPicture = item.Picture };
+        }
+
+        public SubjectPaperEntity[] GetSubjectPapers(Guid subjectId, int cataId = 0)
         {
             // An empty id returns null without calling the server, and so does an empty paper
             // list; callers must handle null, not an empty array.
             if (subjectId == Guid.Empty) return null;
             var req = new SubjectPaperRequest()
             {
-                subjectId = subjectId
+                subjectId = subjectId,
+                cataId = cataId
             };
 
             var resp = (SubjectPaperReponse)Expansion.Do(req);

@@ -76,6 +76,14 @@ namespace DRAVOFEN.Student.PC.Core.Manager
 
         public void SendCodeUpdatePwd(string key)
         {
+            SendCode(key, Model.VerifyForEnum.FindPwd);
+        }
+
+        /// <summary>
+        /// 发送验证码，返回是否发送成功
+        /// </summary>
+        public bool SendCode(string key, Model.VerifyForEnum verifyFor)
+        {
             // Trim runs before the empty check, so a phone number made only of whitespace is
             // rejected. A null key throws a NullReferenceException instead.
             key = key.Trim();
@@ -86,8 +94,24 @@ namespace DRAVOFEN.Student.PC.Core.Manager
             var resp = Expansion.Do(new GetCodeRequest()
             {
                 Key = key,
-                VerifyFor = Model.VerifyForEnum.FindPwd
+                VerifyFor = verifyFor
             });  
+            return !resp.HasError;
+        }
+
+        /// <summary>
+        /// 注册账号，失败时抛出 <see cref="CustomException"/>
+        /// </summary>
+        public void Register(string phone, string pwd, string code)
+        {
+            var resp = Expansion.Do(new RegisterRequest()
+            {
+                LoginName = phone,
+                Pwd = pwd,
+                Code = code
+            });
+            if (resp.HasError)
+                throw new CustomException(resp.Error);
         }
 
         public void ResetPwd(string phone,string code,string newPwd)

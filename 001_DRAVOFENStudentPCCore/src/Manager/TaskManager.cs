@@ -40,7 +40,7 @@ namespace DRAVOFEN.Student.PC.Core.Manager
         /// <summary>
         /// 清理数据
         /// </summary>
-        public void CleanAll()
+        public bool CleanAll()
         {
             //关闭所有考试相关窗口
             SingletonClass<ExamManager>.Instance.ExitTask();
@@ -54,6 +54,7 @@ namespace DRAVOFEN.Student.PC.Core.Manager
             var packagesDir = GetPackageDir();
             if (Directory.Exists(packagesDir))
                 Directory.Delete(packagesDir, true);
+            return true;
         }
 
         /// <summary>
@@ -207,7 +208,7 @@ namespace DRAVOFEN.Student.PC.Core.Manager
         /// </summary>
         /// <param name="taskLogID"></param>
         /// <returns></returns>
-        public bool EndTask(Guid taskLogID)
+        public bool EndTask(Guid taskLogID, DateTime endTime, long duration)
         {
             if (taskLogID == Guid.Empty)
             {
@@ -215,7 +216,7 @@ namespace DRAVOFEN.Student.PC.Core.Manager
                 // the exception as well as the false result.
                 throw new ParamIsEmptyException("记录不见了");
             }
-            var response = Expansion.Do(new EndTaskRequest() { TaskLogID = taskLogID });
+            var response = Expansion.Do(new EndTaskRequest() { TaskLogID = taskLogID, EndTime = TimeUntils.UnixTimeStampBySeconds(endTime), Duration = duration });
             // A null response throws here because only HasError is checked.
             var result = !response.HasError;
             if (result)
@@ -340,6 +341,14 @@ namespace DRAVOFEN.Student.PC.Core.Manager
         /// <returns></returns>
         public TaskViewResponse ViewTask(Guid taskID)
         {
+            return ViewTask(taskID.ToString());
+        }
+
+        /// <summary>
+        /// 获取作业的提交记录（作业ID）
+        /// </summary>
+        public TaskViewResponse ViewTask(string taskID)
+        {
             return (TaskViewResponse)Expansion.Do(new TaskViewRequest { TaskId = taskID });
         }
 
@@ -395,6 +404,17 @@ namespace DRAVOFEN.Student.PC.Core.Manager
             if (taskId == Guid.Empty)
                 throw new ParamIsEmptyException();
 
+            return ValiDataAuth(taskId.ToString());
+        }
+
+        /// <summary>
+        /// 校验重新作答权限（作业ID）
+        /// </summary>
+        public ResponseParAuth ValiDataAuth(string taskId)
+        {
+            if (string.IsNullOrEmpty(taskId))
+                throw new ParamIsEmptyException();
+
             return (ResponseParAuth)Expansion.Do(new ValiDataAuthRequest()
             {
                 TaskId = taskId
@@ -419,6 +439,58 @@ namespace DRAVOFEN.Student.PC.Core.Manager
                 UniqueID = topicId,
                 Type = type
             });
+        }
+
+        /// <summary>
+        /// 获取作业关联图书的激活状态
+        /// </summary>
+        public TaskBookResponse GetTaskBook(string taskId)
+        {
+            return (TaskBookResponse)Expansion.Do(new TaskBookRequest { TaskId = taskId });
+        }
+
+        /// <summary>
+        /// 获取试卷作答分析
+        /// </summary>
+        public PaperAnalysisResponse PaperAnalysis(Guid taskLogId)
+        {
+            return (PaperAnalysisResponse)Expansion.Do(new PaperAnalysisRequest { TaskLogID = taskLogId });
+        }
+
+        /// <summary>
+        /// 获取朗读作答分析
+        /// </summary>
+        public ReadAnalysisResponse ReadAnalysis(Guid logId)
+        {
+            var resp = (ReadAnalysisResponse)Expansion.Do(new ReadAnalysisRequest { LogId = logId });
+            // LogId is not part of the reply, so it is filled from the request.
+            if (resp != null)
+                resp.LogId = logId;
+            return resp;
+        }
+
+        /// <summary>
+        /// 查看音标（发音讲解、图片与音频）
+        /// </summary>
+        public Model.HWItem.ReadSymbol ViewSymbol(string key)
+        {
+            return (Model.HWItem.ReadSymbol)Expansion.Do(new ViewSymbolRequest { Key = key });
+        }
+
+        /// <summary>
+        /// 查询字母发音评分结果
+        /// </summary>
+        public CheckAlphaResultResponse CheckAlphaResult(string id)
+        {
+            return (CheckAlphaResultResponse)Expansion.Do(new CheckAlphaResultRequest { Id = id });
+        }
+
+        /// <summary>
+        /// 查询跟读评分结果
+        /// </summary>
+        public CheckWordResultResponse CheckReadResult(string id, ShowResultType pronType)
+        {
+            return (CheckWordResultResponse)Expansion.Do(new CheckReadResultRequest { Id = id, PronType = pronType });
         }
 
         /// <summary>
@@ -479,7 +551,7 @@ namespace DRAVOFEN.Student.PC.Core.Manager
             return Path.Combine(Setting.AppDataDir, Common_RELATIVE_DIR);
         }
 
-        private string GetCommonPackageRelativePath(string id)
+        public string GetCommonPackageRelativePath(string id)
         {
             return Path.Combine(Common_RELATIVE_DIR, id + PACKAGE_FILE_EXTENSION);
         }
@@ -522,11 +594,11 @@ namespace DRAVOFEN.Student.PC.Core.Manager
             return true;
         }
 
-        public TaskPaperPo SavePackage(string filePath, TaskPaperPo task)
+        public TaskContentPo SavePackage(string filePath, TaskContentPo task)
         {
             string physicalPath;
             string relativePath;
-            bool succeed = TrySavePackage(filePath, task.PaperID.ToString(), out physicalPath, out relativePath, true);
+            bool succeed = TrySavePackage(filePath, task.ContentID.ToString(), out physicalPath, out relativePath, true);
             // This throws only when both the save failed and no physical path was produced, and
             // TrySavePackage leaves the path empty on failure.
             if (string.IsNullOrEmpty(physicalPath) && !succeed)
@@ -542,7 +614,8 @@ namespace DRAVOFEN.Student.PC.Core.Manager
             {
                 md5 = stream.GetMd5HashFromStream();
             }
-            GeneralDaoBase<TaskPaperPo, TaskPaperDao>.Instance.UpdatePackageMd5(task.Id, md5, relativePath);
+            task.MD5 = md5;
+            TaskContentDao.Instance.SavePaper(task);
             return task;
         }
 
@@ -601,7 +674,7 @@ namespace DRAVOFEN.Student.PC.Core.Manager
             return Path.Combine(Setting.AppDataDir, PACKAGES_RELATIVE_DIR);
         }
 
-        private string GetPackageRelativePath(string id)
+        public string GetPackageRelativePath(string id)
         {
             return Path.Combine(PACKAGES_RELATIVE_DIR, id + PACKAGE_FILE_EXTENSION);
         }

@@ -8,6 +8,10 @@ namespace DRAVOFEN.Student.PC.Core.View
     /// </summary>
     public class QuestionVo
     {
+        /// <summary>
+        /// 试题在试卷步骤中的序号
+        /// </summary>
+        public int StepIndex { get; set; }
 
         /// <summary>
         /// 试题标题

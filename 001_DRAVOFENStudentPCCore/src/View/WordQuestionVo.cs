@@ -76,6 +76,16 @@ namespace DRAVOFEN.Student.PC.Core.View
         public int Number { get; set; }
 
         /// <summary>
+        /// 在所属部分中的序号
+        /// </summary>
+        public int Index { get; set; }
+
+        /// <summary>
+        /// 所属单词分组的序号
+        /// </summary>
+        public int GroupIndex { get; set; }
+
+        /// <summary>
         /// 题目分数
         /// </summary>
         public decimal Score { get; set; }

@@ -40,6 +40,19 @@ namespace DRAVOFEN.Student.PC.Core.TaskProgress.Step
         public string AudioPath { get; set; }
 
         /// <summary>
+        /// 播放的是视频文件（.mp4）
+        /// </summary>
+        public bool IsVideo
+        {
+            get { return IsVideoFile(AudioPath); }
+        }
+
+        public static bool IsVideoFile(string path)
+        {
+            return string.Equals(Path.GetExtension(path ?? string.Empty), ".mp4", StringComparison.OrdinalIgnoreCase);
+        }
+
+        /// <summary>
         /// 音频播放工厂
         /// </summary>
         public IAudioPlayerFactory AudioPlayerFactory { get; set; }

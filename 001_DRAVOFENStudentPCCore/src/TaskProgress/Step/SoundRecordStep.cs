@@ -45,6 +45,11 @@ namespace DRAVOFEN.Student.PC.Core.TaskProgress.Step
         public string AudioPath { get; private set; }
 
         /// <summary>
+        /// 录音时显示题目视频
+        /// </summary>
+        public bool IsVideo { get; set; }
+
+        /// <summary>
         /// 音频录制工厂
         /// </summary>
         public IAudioRecorderFactory AudioRecorderFactory { get; set; }
