@@ -73,5 +73,10 @@ namespace DRAVOFEN.Student.PC.Core.ApiClient
         /// 试卷所属状态 
         /// </summary>
         public TaskLogModelItem Log { get; set; }
+
+        /// <summary>
+        /// 关联的微课
+        /// </summary>
+        public Protocal.Task.MicrolectureItem MicrolectureItem { get; set; }
     }
 }

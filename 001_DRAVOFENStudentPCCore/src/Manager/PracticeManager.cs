@@ -154,6 +154,7 @@ namespace DRAVOFEN.Student.PC.Core.Manager
                     Type = (DRAVOFEN.Student.PC.Model.PaperType)resp.Data.SubjectType,
                     SubjectName = resp.Data.SubjectName,
                     Log=p.Log,
+                    MicrolectureItem = p.MicrolectureItem,
 
                 }).ToArray();
         }

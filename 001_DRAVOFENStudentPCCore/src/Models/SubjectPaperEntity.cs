@@ -78,5 +78,15 @@ namespace DRAVOFEN.Student.PC.Core.Models
         /// 日志信息
         /// </summary>
         public TaskLogModelItem Log { get; set; }
+
+        /// <summary>
+        /// 单词练习的段落ID
+        /// </summary>
+        public Guid PartId { get; set; }
+
+        /// <summary>
+        /// 关联的微课
+        /// </summary>
+        public ApiClient.Protocal.Task.MicrolectureItem MicrolectureItem { get; set; }
     }
 }
