@@ -163,8 +163,8 @@ namespace DRAVOFEN.Student.PC.Core.Manager
         public void PositionLog()
         {
             var position = TaskManager.Instance.GetTaskLogPosition(TaskLogID);
-            if (position.TopicId == Guid.Empty || PaperController == null) return;
-            PaperController.Position(PaperController.GetProgressIndex(position.TopicId));
+            if (position.TopicInfoId == Guid.Empty || PaperController == null) return;
+            PaperController.Position(PaperController.GetProgressIndex(position.TopicInfoId));
         }
 
         /// <summary>
