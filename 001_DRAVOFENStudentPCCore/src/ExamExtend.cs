@@ -58,6 +58,7 @@ namespace DRAVOFEN.Student.PC.Core
                 Audio = text.Audio,
                 Score = text.Score,
                 Title = text.Title,
+                Role = text.Role,
                 Type = TopicContentType.Card
             };
         }

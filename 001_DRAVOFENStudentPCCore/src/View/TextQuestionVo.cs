@@ -48,5 +48,15 @@ namespace DRAVOFEN.Student.PC.Core.View
         /// 题目类型
         /// </summary>
         public TopicContentType Type { get; set; }
+
+        /// <summary>
+        /// 角色（对话课文）
+        /// </summary>
+        public string Role { get; set; }
+
+        /// <summary>
+        /// 带颜色的文字
+        /// </summary>
+        public TopicChar[] Chars { get; set; }
     }
 }

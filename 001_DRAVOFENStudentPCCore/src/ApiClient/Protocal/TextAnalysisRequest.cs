@@ -57,6 +57,11 @@ namespace DRAVOFEN.Student.PC.Core.ApiClient.Protocal
     /// </summary>
     public class TextSummary
     {
+        /// <summary>
+        /// 句子
+        /// </summary>
+        public string Text { get; set; }
+
         public TextItem[] Items { get; set; }
     }
 
@@ -66,6 +71,16 @@ namespace DRAVOFEN.Student.PC.Core.ApiClient.Protocal
     public class TextItem
     {
         public TopicContentType Type { get; set; }
+
+        /// <summary>
+        /// 评分等级
+        /// </summary>
+        public string Result { get; set; }
+
+        /// <summary>
+        /// 录音地址
+        /// </summary>
+        public string UserAnswer { get; set; }
     }
 
     /// <summary>
@@ -74,5 +89,15 @@ namespace DRAVOFEN.Student.PC.Core.ApiClient.Protocal
     public class TextRecite
     {
         public ShowResultType ShowPronType { get; set; }
+
+        /// <summary>
+        /// 评分等级
+        /// </summary>
+        public string Result { get; set; }
+
+        /// <summary>
+        /// 录音地址
+        /// </summary>
+        public string UserAnswer { get; set; }
     }
 }

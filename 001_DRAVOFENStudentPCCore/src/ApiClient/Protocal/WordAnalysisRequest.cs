@@ -39,6 +39,11 @@ namespace DRAVOFEN.Student.PC.Core.ApiClient.Protocal
         /// </summary>
         public Guid ID { get; set; }
 
+        /// <summary>
+        /// 单词
+        /// </summary>
+        public string Title { get; set; }
+
         public ScoreItem[] Items { get; set; }
     }
 
