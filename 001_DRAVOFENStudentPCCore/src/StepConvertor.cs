@@ -475,6 +475,7 @@ namespace DRAVOFEN.Student.PC.Core
 
             return new QuestionVo()
             {
+                ID = question.UniqueID,
                 AudioText = question.AudioText,
                 AudioPath = question.AudioPath,
                 Title = question.Title,

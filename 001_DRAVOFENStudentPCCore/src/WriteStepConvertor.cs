@@ -188,6 +188,7 @@ namespace DRAVOFEN.Student.PC.Core
             // question views have no audio path.
             return new QuestionVo()
             {
+                ID = question.UniqueID,
                 AudioText = question.AudioText,
                 Title = question.Title,
                 Descr = question.Desc,

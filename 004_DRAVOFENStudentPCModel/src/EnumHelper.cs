@@ -434,6 +434,11 @@ namespace DRAVOFEN.Student.PC.Model
         UnCompleted,
         错误音素,
 
+        // How a pronunciation score is drawn (AudioHandler maps these onto ShowResultType).
+        Arrow,
+        Circle,
+        Rectangle,
+
         // The same states under the names the pronunciation views use.
         None = Hide,
         Free = NeedVip,

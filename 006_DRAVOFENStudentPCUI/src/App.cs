@@ -302,7 +302,7 @@ namespace DRAVOFEN.Student.PC.UI
         /// <summary>
         /// Never returns null: it throws NotLoginException when nobody is signed in.
         /// </summary>
-        public static UserInfoResponse CurUser
+        public static LoginResponse CurUser
         {
             get
             {                

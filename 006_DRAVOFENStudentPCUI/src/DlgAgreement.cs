@@ -17,7 +17,7 @@ namespace DRAVOFEN.Student.PC.UI
         private IContainer components;
         private Panel pnlContent;
         private FlowLayoutPanel pnlBottom;
-        private DRAVOFEN.Student.PC.UI.Components.StudentPCButton btnOk;
+        private DRAVOFEN.UI.Custom.DravofenButton btnOk;
         private WebBrowser webBrowser1;
 
         public DlgAgreement()
@@ -46,7 +46,7 @@ namespace DRAVOFEN.Student.PC.UI
             this.pnlContent = new Panel();
             this.webBrowser1 = new WebBrowser();
             this.pnlBottom = new FlowLayoutPanel();
-            this.btnOk = new DRAVOFEN.Student.PC.UI.Components.StudentPCButton();
+            this.btnOk = new DRAVOFEN.UI.Custom.DravofenButton();
             this.pnlContent.SuspendLayout();
             this.pnlBottom.SuspendLayout();
             this.SuspendLayout();

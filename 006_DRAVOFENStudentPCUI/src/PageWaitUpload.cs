@@ -43,7 +43,7 @@ namespace DRAVOFEN.Student.PC.UI {
             answerSubmitter = null;
         }
 
-        void AnswerSubmitter_Error(object sender, AnswerSubmitErrorEventArgs e) {
+        void AnswerSubmitter_Error(object sender, Core.AnswerSubmitErrorEventArgs e) {
             // Any result other than Abort or Ignore falls back to Retry.
             App.SafeInvokeSync(() => {
                 switch (MessageBox.Show("上传答案失败：" + e.Exception.Message, "错误提示", MessageBoxButtons.AbortRetryIgnore, MessageBoxIcon.Warning)) {

@@ -11,6 +11,7 @@ using DRAVOFEN.Student.PC.Model;
 using DRAVOFEN.Utils;
 using DRAVOFEN.Student.PC.UI.UserControls;
 using DRAVOFEN.Logger;
+using static DRAVOFEN.Student.PC.Model.HWItem;
 using DRAVOFEN.Student.PC.UI.PaperView;
 using DRAVOFEN.Student.PC.UI.Custom;
 using DRAVOFEN.Student.PC.UI.Components;

@@ -75,6 +75,14 @@ namespace DRAVOFEN.Student.PC.UI {
             HideProgressBar(null);
         }
 
+        /// <summary>
+        /// The attempt to show: its log (recordings are fetched under it) and its scores.
+        /// </summary>
+        public void InitData(Guid logId, PaperAnalysisResponse analysis) {
+            this.logId = logId;
+            this.lblScore.Text = $"总分{analysis.TotalScore:0.##} / 得分{analysis.UserScore}";
+        }
+
         private void questionGroupPanel_ItemSelected(object sender, EventArgs e) {
             // The tag may be null when it is not a QuestionVo, and it is passed on as is.
             var tag = ((QuestionGroupTitle)sender).Tag as QuestionVo;

@@ -22,7 +22,7 @@ namespace DRAVOFEN.Student.PC.UI
     {
         public SingletonViewContainer SingleViewContainer;
 
-        private TaskType CurMode = TaskType.Task;
+        public TaskType CurMode = TaskType.Task;
         private readonly Keys[] godModeKeyPwd = new[]
         {
             Keys.D1,

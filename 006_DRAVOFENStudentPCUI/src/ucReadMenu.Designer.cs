@@ -77,7 +77,7 @@ namespace DRAVOFEN.Student.PC.UI
 		{
 			this.ucTerm1 = new UcTerm();
 			this.tbTitle = new DravofenRichTextBox();
-			this.btnResult = new StudentPCButton();
+			this.btnResult = new DRAVOFEN.UI.Custom.DravofenButton();
 			base.SuspendLayout();
 			this.ucTerm1.BackColor = Color.Transparent;
 			this.ucTerm1.Checked = false;
@@ -148,7 +148,7 @@ namespace DRAVOFEN.Student.PC.UI
 
 		private DravofenRichTextBox tbTitle;
 
-		private StudentPCButton btnResult;
+		private DRAVOFEN.UI.Custom.DravofenButton btnResult;
 
 		private UcTerm ucTerm1;
 	}

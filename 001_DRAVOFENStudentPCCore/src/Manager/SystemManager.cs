@@ -65,13 +65,14 @@ namespace DRAVOFEN.Student.PC.Core.Manager
             CurrentLogin = resp.Data;
         }
 
-        public void ModifyPwd(string pwd,string newPwd)
+        public bool ModifyPwd(string pwd,string newPwd)
         {
             var resp =Expansion.Do(new ModifyPwdRequest
             {
                 Password= pwd,  
                 NewPassword=newPwd
             });
+            return !resp.HasError;
         }
 
         public void SendCodeUpdatePwd(string key)

@@ -58,6 +58,14 @@ namespace DRAVOFEN.Student.PC.Core.Manager
             return (AnalysisResponse)Expansion.Do(new WordAnalysisRequest() { LogId = logID, IsAll = showAll });
         }
 
+        /// <summary>
+        /// 单词任务一个分组的成绩分析
+        /// </summary>
+        public AnalysisResponse WordAnalysis(Guid logID, int groupIndex)
+        {
+            return (AnalysisResponse)Expansion.Do(new WordAnalysisRequest() { LogId = logID, GroupIndex = groupIndex });
+        }
+
         public KeepWord SubmitWord(Answer ans)
         {
             if (ans == null)

@@ -9,6 +9,16 @@ namespace DRAVOFEN.Student.PC.Core.View
     public class QuestionVo
     {
         /// <summary>
+        /// 试题ID（作答的 ParentId）
+        /// </summary>
+        public System.Guid ID { get; set; }
+
+        /// <summary>
+        /// 是否已作答
+        /// </summary>
+        public bool IsAnswered { get; set; }
+
+        /// <summary>
         /// 试题在试卷步骤中的序号
         /// </summary>
         public int StepIndex { get; set; }

@@ -355,11 +355,11 @@ namespace DRAVOFEN.Student.PC.UI.Components
         {
             switch (type)
             {
-                case DRAVOFEN.Student.PC.Core.ApiClient.Protocal.ShowScore.Arrow:
+                case Model.ShowScore.Arrow:
                     return ShowResultType.Arrow;
-                case DRAVOFEN.Student.PC.Core.ApiClient.Protocal.ShowScore.Circle:
+                case Model.ShowScore.Circle:
                     return ShowResultType.Circle;
-                case DRAVOFEN.Student.PC.Core.ApiClient.Protocal.ShowScore.Rectangle:
+                case Model.ShowScore.Rectangle:
                     return ShowResultType.Rectangle;
                 default:
                     // Any value not listed, including new ones, falls back to Slide.

@@ -8,7 +8,9 @@ using CCWin.SkinClass;
 using DRAVOFEN.Student.PC.Core;
 using DRAVOFEN.Student.PC.Core.ApiClient.Protocal.Task;
 using DRAVOFEN.Student.PC.Core.Download;
+using DRAVOFEN.Student.PC.Core.Manager;
 using DRAVOFEN.Student.PC.Core.View;
+using DRAVOFEN.Student.PC.Model;
 using DRAVOFEN.Utils;
 
 namespace DRAVOFEN.Student.PC.UI.Pages
@@ -42,6 +44,34 @@ namespace DRAVOFEN.Student.PC.UI.Pages
             // one.
             return ViewTaskPageLayoutBack.Instance;
         }
+        /// <summary>
+        /// Puts a past attempt into the current paper: each topic's score on its item and its
+        /// answer in the controller, a recording fetched first (see DownloadFile). OnActive then
+        /// shows them.
+        /// </summary>
+        public void InitData(TaskUserViewResponse resp)
+        {
+            var taskInfo = ExamManager.Instance.CurrentTaskInfo;
+            var controller = taskInfo?.PaperController;
+            if (controller == null || resp?.Topics == null)
+            {
+                return;
+            }
+            var answers = new System.Collections.Generic.Dictionary<Guid, object>();
+            foreach (var topic in resp.Topics)
+            {
+                var item = controller.QuestionItems.FirstOrDefault(p => p.Id == topic.TopicID);
+                if (item == null)
+                {
+                    continue;
+                }
+                item.UserScore = topic.Score;
+                bool hasRecording = item.Type.IsRecording() && !string.IsNullOrEmpty(topic.UserAnswer);
+                answers[topic.TopicID] = hasRecording ? DownloadFile(topic.UserAnswer, taskInfo.TaskLogID) : topic.UserAnswer;
+            }
+            controller.InitAnswers(answers);
+        }
+
         /// <summary>
         /// 下载文件
         /// </summary>

@@ -45,7 +45,7 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
             this.lblTip = new System.Windows.Forms.Label();
             this.pnlParent = new DRAVOFEN.UI.Custom.DravofenPanel();
             this.panelContent = new DRAVOFEN.UI.Custom.DravofenPanel();
-            this.btnCard = new DRAVOFEN.Student.PC.UI.Components.StudentPCButton();
+            this.btnCard = new DRAVOFEN.UI.Custom.DravofenButton();
             this.lbDuration = new System.Windows.Forms.Label();
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.tableLayoutPanel1.SuspendLayout();
@@ -433,7 +433,7 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
         private System.Windows.Forms.Panel pnlControlCon;
         private DRAVOFEN.Student.PC.UI.UserControls.UcProgressStatus ucProgressStatus;
         private DRAVOFEN.UI.Custom.DravofenPanel pnlParent;
-        private DRAVOFEN.Student.PC.UI.Components.StudentPCButton btnCard;
+        private DRAVOFEN.UI.Custom.DravofenButton btnCard;
         private System.Windows.Forms.Label lbNext;
         private System.Windows.Forms.Label lbStatus;
         private System.Windows.Forms.Label lbDuration;

@@ -52,7 +52,6 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
 
             questionView.PaperController = paperController;
 
-            paperController.ItemStarting += new System.EventHandler(this.PaperController_ItemStarting);
             paperController.ItemStarted += new System.EventHandler(this.PaperController_ItemStarted);
             paperController.ItemFinished += new System.EventHandler(this.PaperController_ItemStoped);
             paperController.LeafItemStarting += new System.EventHandler(this.PaperController_LeafItemStarting);
@@ -300,7 +299,7 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
                 // questions are bound. Removing a new delegate works because delegates compare
                 // equal by target and method.
                 questionView.Leave -= new EventHandler(QuestionView_Leave);
-                questionView.BindContent(vo);
+                questionView.BindContent(vo, false);
                 questionView.Leave += new EventHandler(QuestionView_Leave);
                 questionView.Show();
             });

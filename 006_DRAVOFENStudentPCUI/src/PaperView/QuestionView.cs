@@ -10,6 +10,7 @@ using DRAVOFEN.Student.PC.Core;
 using DRAVOFEN.Student.PC.Core.Manager;
 using DRAVOFEN.Student.PC.Core.View;
 using DRAVOFEN.Student.PC.Model;
+using QueueAnswer = DRAVOFEN.Student.PC.Model.QueueAnswer;
 using DRAVOFEN.Student.PC.UI.Components;
 using DRAVOFEN.Student.PC.UI.Properties;
 using DRAVOFEN.Utils;

@@ -10,6 +10,7 @@ using DRAVOFEN.Student.PC.Core.View;
 using DRAVOFEN.Student.PC.Model;
 using DRAVOFEN.Student.PC.UI.Dialogs;
 using DRAVOFEN.Student.PC.UI.UserControls;
+using ProgressBarStyle = DRAVOFEN.Student.PC.UI.UserControls.ProgressBarStyle;
 using DRAVOFEN.Utils;
 
 namespace DRAVOFEN.Student.PC.UI.PaperView

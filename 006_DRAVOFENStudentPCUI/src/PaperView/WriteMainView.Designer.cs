@@ -28,11 +28,11 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
             this.panelEx2 = new DRAVOFEN.UI.Custom.DravofenPanel();
             this.pnlChangeControl = new System.Windows.Forms.Panel();
             this.lblTip = new System.Windows.Forms.Label();
-            this.btnLast = new DRAVOFEN.Student.PC.UI.Components.StudentPCButton();
-            this.btnNextProgress = new DRAVOFEN.Student.PC.UI.Components.StudentPCButton();
+            this.btnLast = new DRAVOFEN.UI.Custom.DravofenButton();
+            this.btnNextProgress = new DRAVOFEN.UI.Custom.DravofenButton();
             this.pnlControlCon = new System.Windows.Forms.Panel();
             this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
-            this.btnCard = new DRAVOFEN.Student.PC.UI.Components.StudentPCButton();
+            this.btnCard = new DRAVOFEN.UI.Custom.DravofenButton();
             this.btnSubmit = new DRAVOFEN.UI.Custom.DravofenButton();
             this.panelContent = new DRAVOFEN.UI.Custom.DravofenPanel();
             this.panelEx1 = new DRAVOFEN.UI.Custom.DravofenPanel();
@@ -262,12 +262,12 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
         private DRAVOFEN.UI.Custom.DravofenPanel panelContent;
         private DRAVOFEN.UI.Custom.DravofenPanel panelEx1;
         private DRAVOFEN.UI.Custom.DravofenPanel panelEx2;
-        private DRAVOFEN.Student.PC.UI.Components.StudentPCButton btnNextProgress;
+        private DRAVOFEN.UI.Custom.DravofenButton btnNextProgress;
         private DRAVOFEN.UI.Custom.DravofenButton btnSubmit;
         private System.Windows.Forms.Panel pnlControlCon;
         private System.Windows.Forms.Label lblTip;
-        private Components.StudentPCButton btnCard;
+        private DRAVOFEN.UI.Custom.DravofenButton btnCard;
         private System.Windows.Forms.Panel pnlChangeControl;
-        private Components.StudentPCButton btnLast;
+        private DRAVOFEN.UI.Custom.DravofenButton btnLast;
     }
 }

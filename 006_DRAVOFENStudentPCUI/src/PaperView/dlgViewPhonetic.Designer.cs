@@ -25,7 +25,7 @@ namespace DRAVOFEN.Student.PC.UI.PaperView {
         private void InitializeComponent() {
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             this.dravofenPanel3 = new DRAVOFEN.UI.Custom.DravofenPanel();
-            this.btnOper = new DRAVOFEN.Student.PC.UI.Components.StudentPCButton();
+            this.btnOper = new DRAVOFEN.UI.Custom.DravofenButton();
             this.dravofenPanel1 = new DRAVOFEN.UI.Custom.DravofenPanel();
             this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
             this.trtSkill = new DRAVOFEN.Student.PC.UI.Custom.DravofenRichTextBox();
@@ -298,7 +298,7 @@ namespace DRAVOFEN.Student.PC.UI.PaperView {
         private DRAVOFEN.UI.Custom.DravofenPanel dravofenPanel1;
         private DRAVOFEN.UI.Custom.DravofenPanel dravofenPanel2;
         private DRAVOFEN.UI.Custom.DravofenPanel dravofenPanel3;
-        private DRAVOFEN.Student.PC.UI.Components.StudentPCButton btnOper;
+        private DRAVOFEN.UI.Custom.DravofenButton btnOper;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel3;
         private DRAVOFEN.UI.Custom.DravofenPanel dravofenPanel5;
         private DRAVOFEN.Student.PC.UI.Components.AudioHandler audioHandler1;

@@ -2,6 +2,7 @@ using Gdu.WinFormUI;
 using System;
 using System.Windows.Forms;
 using DRAVOFEN.Student.PC.Model;
+using static DRAVOFEN.Student.PC.Model.HWItem;
 
 namespace DRAVOFEN.Student.PC.UI.PaperView {
     public partial class dlgViewPhonetic : GMForm {

@@ -83,7 +83,24 @@ namespace DRAVOFEN.Student.PC.UI.TaskLayout
             {
                 return;
             }
+            ShowResult(result);
+        }
 
+        /// <summary>
+        /// Shows the records TaskController loaded for its current homework or practice.
+        /// </summary>
+        public void ShowTaskDetails(PaperType paperType, TaskViewResponse resp, string tip)
+        {
+            CurTask = SingletonClass<ExamManager>.Instance.CurrentTaskInfo?.CoverItem ?? new UserTaskLogItem { Type = paperType };
+            ShowResult(resp);
+            if (!string.IsNullOrEmpty(tip))
+            {
+                lbTip.Text = tip;
+            }
+        }
+
+        private void ShowResult(TaskViewResponse result)
+        {
             lbResultTitle.Text = result.Result;
             lbTip.Text = result.Tip;
 

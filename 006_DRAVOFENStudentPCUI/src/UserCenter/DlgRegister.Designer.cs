@@ -38,7 +38,7 @@ namespace DRAVOFEN.Student.PC.UI.UserCenter
             this.txtPassword = new DRAVOFEN.Student.PC.UI.UserControls.UcWaterTextBox();
             this.txtCode = new DRAVOFEN.Student.PC.UI.UserControls.UcWaterTextBox();
             this.txtPhone = new DRAVOFEN.Student.PC.UI.UserControls.UcWaterTextBox();
-            this.btnCode = new DRAVOFEN.Student.PC.UI.Components.StudentPCButton();
+            this.btnCode = new DRAVOFEN.UI.Custom.DravofenButton();
             this.label2 = new System.Windows.Forms.Label();
             this.lbNew = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
@@ -312,7 +312,7 @@ namespace DRAVOFEN.Student.PC.UI.UserCenter
         private System.Windows.Forms.Label lbOld;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label lbNew;
-        private Components.StudentPCButton btnCode;
+        private DRAVOFEN.UI.Custom.DravofenButton btnCode;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Timer timer1;
         private UserControls.UcWaterTextBox txtPhone;

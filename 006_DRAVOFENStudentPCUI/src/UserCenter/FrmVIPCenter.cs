@@ -32,7 +32,7 @@ namespace DRAVOFEN.Student.PC.UI.UserCenter
         private void frmVIPCenter_Load(object sender, System.EventArgs e)
         {
             toolTip1.SetToolTip(lbMore, "点击打开浏览器查看详情");
-            UserInfoResponse loginUser = SingletonClass<SystemManager>.Instance.CurrentLogin;
+            LoginResponse loginUser = SingletonClass<SystemManager>.Instance.CurrentLogin;
             // With no logged-in user, nothing here is changed, so the designer's sample texts stay
             // on screen.
             if (loginUser == null)

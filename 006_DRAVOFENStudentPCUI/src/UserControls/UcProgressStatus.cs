@@ -30,6 +30,27 @@ namespace DRAVOFEN.Student.PC.UI.UserControls
             set { m_SkipType = value; }
         }
 
+        /// <summary>
+        /// 跳过链接的文字
+        /// </summary>
+        public string SkipText
+        {
+            get { return this.lbSkip.Text; }
+            set { this.lbSkip.Text = value; }
+        }
+
+        /// <summary>
+        /// How far the timed step has run, e.g. "00:12/00:30"; null when none is set.
+        /// </summary>
+        public string ProgressText
+        {
+            get
+            {
+                var fixedTime = m_FixedTime;
+                return fixedTime == null ? null : $"{fixedTime.CurrentTime:mm\\:ss}/{fixedTime.TotalTime:mm\\:ss}";
+            }
+        }
+
         public UcProgressStatus()
         {
             InitializeComponent();

@@ -19,6 +19,11 @@ namespace DRAVOFEN.Student.PC.Core.ApiClient.Protocal
         /// 是否返回全部分组
         /// </summary>
         public bool IsAll { get; set; }
+
+        /// <summary>
+        /// 分组下标（从0起），只返回该组
+        /// </summary>
+        public int GroupIndex { get; set; }
     }
 
     /// <summary>

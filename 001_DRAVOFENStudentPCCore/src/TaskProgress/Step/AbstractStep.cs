@@ -85,7 +85,7 @@ namespace DRAVOFEN.Student.PC.Core.TaskProgress.Step
         /// <summary>
         /// 跳转提示文本
         /// </summary>
-        public string SkipText { get; set; }
+        public string SkipText { get; set; } = "跳过";
 
         /// <summary>
         /// 步骤模式
