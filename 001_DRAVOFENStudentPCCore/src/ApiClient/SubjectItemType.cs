@@ -9,6 +9,10 @@ namespace DRAVOFEN.Student.PC.Core.ApiClient
         TEXT_CHECKBOX = 0,
         IMAGE_TEXT_CHECKBOX = 1,
         CHILD_CATALOG = 2,
-        BLOCK = 3
+        BLOCK = 3,
+        /// <summary>
+        /// 试卷块：目录的试卷成块展示，不单列
+        /// </summary>
+        Paper = BLOCK
     }
 }

@@ -78,5 +78,30 @@ namespace DRAVOFEN.Student.PC.Core.ApiClient
         /// 关联的微课
         /// </summary>
         public Protocal.Task.MicrolectureItem MicrolectureItem { get; set; }
+
+        /// <summary>
+        /// 是否目录（目录下的试卷在 Papers 中）
+        /// </summary>
+        public bool IsCatalog { get; set; }
+
+        /// <summary>
+        /// 展示方式
+        /// </summary>
+        public SubjectItemType ShowType { get; set; }
+
+        /// <summary>
+        /// 目录ID，按目录取试卷时传回
+        /// </summary>
+        public int CatalogId { get; set; }
+
+        /// <summary>
+        /// 目录名称
+        /// </summary>
+        public string CatalogName { get; set; }
+
+        /// <summary>
+        /// 目录下的试卷
+        /// </summary>
+        public SubjectPaperItem[] Papers { get; set; }
     }
 }

@@ -140,7 +140,8 @@ namespace DRAVOFEN.Student.PC.Core.Manager
                 return null;
             // Type and SubjectName are copied from the response envelope to every paper, and the
             // papers are ordered by Sort with the highest first.
-            return resp.Data.Papers.OrderByDescending(p => p.Sort).Select(p => new SubjectPaperEntity()
+            // Papers inside a catalog are mapped the same way, also ordered by Sort.
+            SubjectPaperEntity ToEntity(SubjectPaperItem p) => new SubjectPaperEntity()
                 {
                     AreaID = p.AreaID,
                     Completed = p.Completed,
@@ -155,8 +156,13 @@ namespace DRAVOFEN.Student.PC.Core.Manager
                     SubjectName = resp.Data.SubjectName,
                     Log=p.Log,
                     MicrolectureItem = p.MicrolectureItem,
-
-                }).ToArray();
+                    IsCatalog = p.IsCatalog,
+                    ShowType = p.ShowType,
+                    CatalogId = p.CatalogId,
+                    CatalogName = p.CatalogName,
+                    Papers = p.Papers?.OrderByDescending(c => c.Sort).Select(ToEntity).ToList(),
+                };
+            return resp.Data.Papers.OrderByDescending(p => p.Sort).Select(ToEntity).ToArray();
         }
 
         public Guid StartPractiseSubject(Guid subPaperId, Guid paperId)

@@ -450,6 +450,15 @@ namespace DRAVOFEN.Student.PC.Core.Manager
         }
 
         /// <summary>
+        /// 用激活码激活图书
+        /// </summary>
+        public bool ActivateBooks(Guid bookId, string activationCode)
+        {
+            var resp = (ActivateBooksResponse)Expansion.Do(new ActivateBooksRequest { BookId = bookId, ActivationCode = activationCode });
+            return resp != null && resp.IsActivateSuccess;
+        }
+
+        /// <summary>
         /// 获取试卷作答分析
         /// </summary>
         public PaperAnalysisResponse PaperAnalysis(Guid taskLogId)

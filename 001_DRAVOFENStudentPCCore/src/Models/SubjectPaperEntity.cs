@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using DRAVOFEN.Student.PC.Core.ApiClient;
 using DRAVOFEN.Student.PC.Model;
 
@@ -88,5 +89,30 @@ namespace DRAVOFEN.Student.PC.Core.Models
         /// 关联的微课
         /// </summary>
         public ApiClient.Protocal.Task.MicrolectureItem MicrolectureItem { get; set; }
+
+        /// <summary>
+        /// 是否目录
+        /// </summary>
+        public bool IsCatalog { get; set; }
+
+        /// <summary>
+        /// 展示方式
+        /// </summary>
+        public SubjectItemType ShowType { get; set; }
+
+        /// <summary>
+        /// 目录ID
+        /// </summary>
+        public int CatalogId { get; set; }
+
+        /// <summary>
+        /// 目录名称
+        /// </summary>
+        public string CatalogName { get; set; }
+
+        /// <summary>
+        /// 目录下的试卷
+        /// </summary>
+        public List<SubjectPaperEntity> Papers { get; set; }
     }
 }

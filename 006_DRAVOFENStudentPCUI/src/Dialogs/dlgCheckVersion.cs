@@ -269,7 +269,7 @@ namespace DRAVOFEN.Student.PC.UI.Dialogs
 
         private void gm()
         {
-            if (type == VersionType.Defaul)
+            if (type == VersionType.Check)
             {
                 CheckVersionRequest req = new CheckVersionRequest();
                 resp = req.Do();

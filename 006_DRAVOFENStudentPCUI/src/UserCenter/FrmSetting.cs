@@ -1,0 +1,145 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DRAVOFEN.Student.PC.Core.Manager;
+using DRAVOFEN.Student.PC.UI.Dialogs;
+using DRAVOFEN.Utils;
+
+namespace DRAVOFEN.Student.PC.UI.UserCenter
+{
+    /// <summary>
+    /// 设置：修改密码、清空缓存、关于、检查更新
+    /// </summary>
+    public class FrmSetting : UserControl
+    {
+        private IContainer components;
+        private FlowLayoutPanel pnlMenu;
+        private Label lbUpdatePwd;
+        private Label lbClean;
+        private Label lbAbout;
+        private Label lbCheckVersion;
+        private Panel pnlContent;
+
+        public FrmSetting()
+        {
+            InitializeComponent();
+        }
+
+        private void FrmSetting_Load(object sender, EventArgs e)
+        {
+            lbUpdatePwd_Click(lbUpdatePwd, e);
+        }
+
+        /// <summary>
+        /// 修改密码
+        /// </summary>
+        private void lbUpdatePwd_Click(object sender, EventArgs e)
+        {
+            this.pnlContent.Controls.Clear();
+            this.pnlContent.Controls.Add(new ucUpdatePwd { Dock = DockStyle.Fill });
+        }
+
+        /// <summary>
+        /// 清除本地缓存数据
+        /// </summary>
+        private void lbClean_Click(object sender, EventArgs e)
+        {
+            if (ConfirmDialog.Show("提示", "是否确认清除本地缓存数据？", 425, 284) == DialogResult.OK)
+            {
+                SingletonClass<TaskManager>.Instance.CleanAll();
+                TipDialog.Show("清除缓存成功!", 504, 406);
+            }
+        }
+
+        /// <summary>
+        /// 关于
+        /// </summary>
+        private void lbAbout_Click(object sender, EventArgs e)
+        {
+            using (var dlg = new dlgAbout())
+            {
+                dlg.ShowDialog();
+            }
+        }
+
+        /// <summary>
+        /// 检查更新
+        /// </summary>
+        private void lbCheckVersion_Click(object sender, EventArgs e)
+        {
+            using (var dlg = new UCCheckVersion())
+            {
+                dlg.ShowDialog();
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private static Label MenuLabel(string name, string text, EventHandler click)
+        {
+            var lb = new Label
+            {
+                AutoSize = true,
+                Cursor = Cursors.Hand,
+                Font = new Font("微软雅黑", 10.5F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134))),
+                ForeColor = Color.FromArgb(1, 162, 248),
+                Margin = new Padding(0, 8, 30, 0),
+                Name = name,
+                Text = text
+            };
+            lb.Click += click;
+            return lb;
+        }
+
+        private void InitializeComponent()
+        {
+            this.pnlMenu = new FlowLayoutPanel();
+            this.lbUpdatePwd = MenuLabel("lbUpdatePwd", "修改密码", this.lbUpdatePwd_Click);
+            this.lbClean = MenuLabel("lbClean", "清空缓存", this.lbClean_Click);
+            this.lbAbout = MenuLabel("lbAbout", "关于", this.lbAbout_Click);
+            this.lbCheckVersion = MenuLabel("lbCheckVersion", "检查更新", this.lbCheckVersion_Click);
+            this.pnlContent = new Panel();
+            this.pnlMenu.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // pnlMenu
+            // 
+            this.pnlMenu.Controls.Add(this.lbUpdatePwd);
+            this.pnlMenu.Controls.Add(this.lbClean);
+            this.pnlMenu.Controls.Add(this.lbAbout);
+            this.pnlMenu.Controls.Add(this.lbCheckVersion);
+            this.pnlMenu.Dock = DockStyle.Top;
+            this.pnlMenu.Name = "pnlMenu";
+            this.pnlMenu.Size = new Size(624, 40);
+            this.pnlMenu.TabIndex = 0;
+            // 
+            // pnlContent
+            // 
+            this.pnlContent.Dock = DockStyle.Fill;
+            this.pnlContent.Name = "pnlContent";
+            this.pnlContent.TabIndex = 1;
+            // 
+            // FrmSetting
+            // 
+            this.AutoScaleDimensions = new SizeF(6F, 12F);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.BackColor = Color.White;
+            this.Controls.Add(this.pnlContent);
+            this.Controls.Add(this.pnlMenu);
+            this.Name = "FrmSetting";
+            this.Size = new Size(624, 420);
+            this.Load += new EventHandler(this.FrmSetting_Load);
+            this.pnlMenu.ResumeLayout(false);
+            this.pnlMenu.PerformLayout();
+            this.ResumeLayout(false);
+        }
+    }
+}
