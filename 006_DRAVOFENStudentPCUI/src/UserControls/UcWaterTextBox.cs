@@ -125,7 +125,8 @@ namespace DRAVOFEN.Student.PC.UI.UserControls
             int padding = 8 + m_Radius / 2;
             int width = Math.Max(0, Width - padding * 2);
             txtInput.SetBounds(padding, (Height - txtInput.Height) / 2, width, txtInput.Height);
-            lbWater.SetBounds(padding, txtInput.Top, width, txtInput.Height);
+            // The hint takes the full inner height, so a tall fallback font is not clipped away.
+            lbWater.SetBounds(padding, 1, width, Math.Max(0, Height - 2));
             ShowWater();
         }
 
