@@ -16,6 +16,7 @@ namespace DRAVOFEN.Student.PC.UI.UserCenter
     public class FrmAbout : UserControl
     {
         private System.ComponentModel.IContainer components = null;
+        private Label lbFaq;
         private TreeView tvFaq;
         private TextBox tbAnswer;
         private Panel pnlFeedback;
@@ -109,6 +110,7 @@ namespace DRAVOFEN.Student.PC.UI.UserCenter
 
         private void InitializeComponent()
         {
+            this.lbFaq = new Label();
             this.tvFaq = new TreeView();
             this.tbAnswer = new TextBox();
             this.pnlFeedback = new Panel();
@@ -119,6 +121,15 @@ namespace DRAVOFEN.Student.PC.UI.UserCenter
             this.btnSubmit = new DravofenButton();
             this.pnlFeedback.SuspendLayout();
             this.SuspendLayout();
+            // 
+            // lbFaq
+            // 
+            this.lbFaq.Dock = DockStyle.Top;
+            this.lbFaq.Font = new Font("微软雅黑", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+            this.lbFaq.ForeColor = Color.FromArgb(60, 60, 60);
+            this.lbFaq.Name = "lbFaq";
+            this.lbFaq.Size = new Size(524, 32);
+            this.lbFaq.Text = "常见问题";
             // 
             // tvFaq
             // 
@@ -208,6 +219,7 @@ namespace DRAVOFEN.Student.PC.UI.UserCenter
             this.Controls.Add(this.tbAnswer);
             this.Controls.Add(this.tvFaq);
             this.Controls.Add(this.pnlFeedback);
+            this.Controls.Add(this.lbFaq);
             this.Name = "FrmAbout";
             this.Size = new Size(524, 420);
             this.Load += new EventHandler(this.FrmAbout_Load);

@@ -123,6 +123,7 @@ namespace DRAVOFEN.Student.PC.UI.UserCenter
             // 
             // pnlContent
             // 
+            this.pnlContent.AutoScroll = true;
             this.pnlContent.Dock = DockStyle.Fill;
             this.pnlContent.Name = "pnlContent";
             this.pnlContent.TabIndex = 1;
