@@ -288,9 +288,9 @@ namespace DRAVOFEN.Student.PC.UI
 
             var pcss2 = new Process();
             var info = new ProcessStartInfo();
-            info.FileName = "DRAVOFEN.Student.PC.UI.exe";
+            info.FileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DRAVOFEN.Student.PC.UI.exe");
             info.WindowStyle = ProcessWindowStyle.Normal;
-            info.WorkingDirectory = Environment.CurrentDirectory + "\\";
+            info.WorkingDirectory = Environment.CurrentDirectory + Path.DirectorySeparatorChar;
             pcss2.StartInfo = info;
             pcss2.StartInfo.UseShellExecute = false;
 

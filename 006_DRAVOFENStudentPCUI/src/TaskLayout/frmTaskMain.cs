@@ -10,8 +10,8 @@ using DRAVOFEN.Utils;
 namespace DRAVOFEN.Student.PC.UI.TaskLayout
 {
     /// <summary>
-    /// The homework page ("作业"): one ucTaskItem card per homework of the student, whose button
-    /// opens, continues or reviews it.
+    /// The homework page ("作业"): one ucTaskItem card per homework the student has still to do,
+    /// whose button starts or continues it.
     /// </summary>
     public class frmTaskMain : View2
     {
@@ -23,29 +23,19 @@ namespace DRAVOFEN.Student.PC.UI.TaskLayout
         }
 
         /// <summary>
-        /// Loads every page of the student's homework (PCSettings.PageSize a page) and shows a card
-        /// for each; with none it shows the no-data notice.
+        /// Loads the homework the student still has to do and shows a card for each; with none it
+        /// shows the no-data notice.
         /// </summary>
         public void ShowTasks()
         {
-            var tasks = new List<UserTaskLogItem>();
-            int pageSize = Properties.PCSettings.Default.PageSize;
-            int pageIndex = 1;
-            int total;
-            do
-            {
-                UserTaskLogItem[] page = SingletonClass<TaskManager>.Instance.GetAllTask(pageSize, pageIndex++, out total);
-                if (page == null || page.Length == 0)
-                    break;
-                tasks.AddRange(page);
-            } while (tasks.Count < total);
+            UserTaskLogItem[] tasks = SingletonClass<TaskManager>.Instance.NeedCompleteTask() ?? new UserTaskLogItem[0];
 
             flpTasks.SuspendLayout();
             foreach (Control old in new List<Control>(flpTasks.Controls.Cast<Control>()))
             {
                 old.Dispose();
             }
-            if (tasks.Count == 0)
+            if (tasks.Length == 0)
             {
                 flpTasks.Controls.Add(AppHelper.GetNoData(flpTasks.Width, 500, "当前没有作业"));
             }
@@ -58,6 +48,8 @@ namespace DRAVOFEN.Student.PC.UI.TaskLayout
                 });
             }
             flpTasks.ResumeLayout();
+            // The main window opens under its loading overlay; the homework page is its first page.
+            App.MainForm?.HideWaiting();
         }
 
         private void InitializeComponent()
