@@ -66,7 +66,7 @@ namespace DRAVOFEN.Student.PC.UI
                     total += c.Width + 20;
             }
             int x = (pnlButtons.Width - total + 20) / 2;
-            // Controls are listed last-added first, so walk backwards to keep OK on the left.
+            // Walked backwards, so a button added after OK (ConfirmDialog's Cancel) sits on its left.
             for (int i = pnlButtons.Controls.Count - 1; i >= 0; i--)
             {
                 Control c = pnlButtons.Controls[i];
