@@ -22,55 +22,6 @@ namespace DRAVOFEN.Student.PC.UI.Common
     /// </summary>
     public class TaskHelper
     {
-        /// <summary>
-        /// 初始化作业信息(查看、答题)
-        /// </summary>
-        public static void InitTask(UserTaskLogItem curTask)
-        {
-            // An empty paper ID cannot locate a paper file, so opening stops here with a
-            // user-facing error.
-            if (curTask == null || curTask.PaperID == Guid.Empty)
-            {
-                throw new CustomException("试卷异常，请联系客服！");
-            }
-            // When a download is cancelled or fails, nothing opens and no exception is raised.
-            if (CheckResource(curTask))
-            {
-                SingletonClass<ExamManager>.Instance.InitCurrentTask(curTask);
-                // A task with a log ID has been started before and opens the answer view; one
-                // without goes to the paper outline first.
-                if (curTask.TaskLogID != System.Guid.Empty)
-                {
-                    App.ShowView<frmTaskView>(v => { v.Init(null); });
-                }
-                else
-                {
-                    App.ShowView<PaperOutlineView>(v => { v.InitPaperResolver(); });
-                }
-            }
-        }
-
-        /// <summary>
-        /// 初始化作业结果(查看试卷或解析)
-        /// </summary>
-        public static TaskUserViewResponse InitTaskResult(UserTaskLogItem CurTask, Guid logId)
-        {
-            TaskUserViewResponse response = null;
-            if (CurTask == null) return response;
-            // Null is returned both for a missing task and for missing resources, so callers
-            // cannot tell these cases apart.
-            if (!CheckResource(CurTask)) return response;
-
-            response = SingletonClass<TaskManager>.Instance.ViewUserTask(logId);
-            // The current task is only switched when the server returned topics, so an empty
-            // result leaves the previous task in place.
-            if (response != null && response.Topics != null)
-            {
-                SingletonClass<ExamManager>.Instance.InitCurrentTask(CurTask);
-            }
-            return response;
-        }
-
         private static bool CheckResource(UserTaskLogItem CurTask)
         {
             if (CurTask == null) { throw new InstanceNotExistsException("作业无效"); }
