@@ -130,10 +130,10 @@ namespace DRAVOFEN.Student.PC.UI
                         if (subject == null) return null;
 
                         DialogResult result = new Dialogs.dlgActiveBook(subject.SubjectId, subject.SubjectName, subject.SubjectPicture).ShowDialog();
-                        // On OK the locked detail is returned to the caller from this branch.
+                        // On OK the book is open now, so the detail is loaded again with its content.
                         if (result == DialogResult.OK)
                         {
-                            return detail;
+                            return GetDetailVo(id);
                         }
                     }
                     return null;

@@ -7,12 +7,16 @@ namespace DRAVOFEN.Utils
     public class ControlStyle
     {
         /// <summary>
-        /// Disables every control of the collection (and so their children).
+        /// Disables every control of the collection and every control inside them, so they stay
+        /// disabled when a parent is enabled again.
         /// </summary>
         public void SetEnable(Control.ControlCollection controls)
         {
             foreach (Control control in controls)
+            {
                 control.Enabled = false;
+                SetEnable(control.Controls);
+            }
         }
 
         /// <summary>

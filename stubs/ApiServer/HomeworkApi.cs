@@ -329,14 +329,16 @@ namespace ApiServer
         }
 
         /// <summary>
-        /// The address of a paper's package, or of an area's common audio.
+        /// The address of a paper's package, of a textbook word unit's package (asked for by the
+        /// unit's id), or of an area's common audio.
         /// </summary>
         private static DownPaperResponse DownPaper(Call c, DownPaperRequest q)
         {
             var folder = q.Type == FileType.CommonAudioPackage ? "common/" : "packages/";
-            if (c.Content.Zip(folder + q.ID) == null)
+            var id = q.Type != FileType.CommonAudioPackage && q.ContentType == PaperType.Word ? StudyApi.FindUnit(c, q.ID, true).ContentID : q.ID;
+            if (c.Content.Zip(folder + id) == null)
                 throw ServerError.NotFound("试卷包");
-            return new DownPaperResponse { Url = c.Url("files/" + folder + q.ID + ".zip"), AttachName = q.ID + ".zip" };
+            return new DownPaperResponse { Url = c.Url("files/" + folder + id + ".zip"), AttachName = id + ".zip" };
         }
     }
 }

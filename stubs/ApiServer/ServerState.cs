@@ -281,6 +281,18 @@ namespace ApiServer
         public bool IsBook { get; set; }
         public string ActivationCode { get; set; }
         public List<SubjectPaper> Papers { get; set; } = new List<SubjectPaper>();
+        public List<Catalog> Catalogs { get; set; } = new List<Catalog>();
+    }
+
+    /// <summary>
+    /// A catalogue of a subject: the papers whose Catalog is its ID, shown as one entry.
+    /// </summary>
+    public class Catalog
+    {
+        public int ID { get; set; }
+        public string Name { get; set; }
+        public DRAVOFEN.Student.PC.Core.ApiClient.SubjectItemType ShowType { get; set; }
+        public int Sort { get; set; }
     }
 
     public class SubjectPaper
@@ -296,7 +308,7 @@ namespace ApiServer
     }
 
     /// <summary>
-    /// The textbooks of one grade.
+    /// A textbook series and its volumes (one per grade and term).
     /// </summary>
     public class Shelf
     {

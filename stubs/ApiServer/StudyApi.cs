@@ -94,45 +94,61 @@ namespace ApiServer
             };
         }
 
+        /// <summary>
+        /// The papers outside any catalogue and one entry per catalogue (its papers inside), or
+        /// with a catalogue id the papers of that catalogue.
+        /// </summary>
         private static SubjectPaperReponse GetSubjectDetail(Call c, SubjectPaperRequest q)
         {
             var subject = c.State.FindSubject(q.subjectId);
+            var catalogs = q.cataId != 0 ? new Catalog[0] : subject.Catalogs.ToArray();
             return new SubjectPaperReponse
             {
                 Data = new SubjectPaperResult
                 {
                     SubjectType = (int)subject.Type,
                     SubjectName = subject.Name,
-                    Papers = subject.Papers.Where(p => q.cataId == 0 || p.Catalog == q.cataId).Select(p =>
-                    {
-                        var logs = c.State.LogsOf(c.Me, l => l.SubjectPaperID == p.ID).ToList();
-                        var last = logs.LastOrDefault();
-                        var ended = logs.Where(l => l.EndTime > 0).ToList();
-                        return new SubjectPaperItem
+                    Papers = subject.Papers.Where(p => p.Catalog == q.cataId).Select(p => PaperItem(c, subject, p))
+                        .Concat(catalogs.Select(k => new SubjectPaperItem
                         {
-                            SubjectPaperId = p.ID,
-                            ShowPaperName = p.Name,
-                            PaperName = p.Name,
-                            MIVOTOPaperId = p.ContentID,
-                            AreaID = p.AreaID,
-                            IsChargePaper = p.Vip,
-                            TaskLogId = last?.ID,
-                            CompleteTime = ended.Count == 0 ? (DateTime?)null : DateTimeOffset.FromUnixTimeSeconds(ended.Last().EndTime).LocalDateTime,
-                            UserScore = ended.Count == 0 ? (decimal?)null : ended.Max(Results.Score),
-                            Completed = ended.Count > 0,
-                            Locked = c.State.IsLocked(c.Me, subject, p),
-                            Sort = p.Sort,
-                            Log = last == null ? null : new TaskLogModelItem { LogID = last.ID, EndTime = last.EndTime },
-                            MicrolectureItem = p.Micro == null ? null : new MicrolectureItem
-                            {
-                                ID = p.Micro.ID,
-                                Title = p.Micro.Title,
-                                Url = c.Url("files/media/" + p.Micro.File),
-                                Picture = c.Url(subject.Picture),
-                                IsPermit = !c.State.IsLocked(c.Me, subject, p)
-                            }
-                        };
-                    }).ToArray()
+                            IsCatalog = true,
+                            ShowType = k.ShowType,
+                            CatalogId = k.ID,
+                            CatalogName = k.Name,
+                            Sort = k.Sort,
+                            Papers = subject.Papers.Where(p => p.Catalog == k.ID).Select(p => PaperItem(c, subject, p)).ToArray()
+                        })).ToArray()
+                }
+            };
+        }
+
+        private static SubjectPaperItem PaperItem(Call c, Subject subject, SubjectPaper p)
+        {
+            var logs = c.State.LogsOf(c.Me, l => l.SubjectPaperID == p.ID).ToList();
+            var last = logs.LastOrDefault();
+            var ended = logs.Where(l => l.EndTime > 0).ToList();
+            return new SubjectPaperItem
+            {
+                SubjectPaperId = p.ID,
+                ShowPaperName = p.Name,
+                PaperName = p.Name,
+                MIVOTOPaperId = p.ContentID,
+                AreaID = p.AreaID,
+                IsChargePaper = p.Vip,
+                TaskLogId = last?.ID,
+                CompleteTime = ended.Count == 0 ? (DateTime?)null : DateTimeOffset.FromUnixTimeSeconds(ended.Last().EndTime).LocalDateTime,
+                UserScore = ended.Count == 0 ? (decimal?)null : ended.Max(Results.Score),
+                Completed = ended.Count > 0,
+                Locked = c.State.IsLocked(c.Me, subject, p),
+                Sort = p.Sort,
+                Log = last == null ? null : new TaskLogModelItem { LogID = last.ID, EndTime = last.EndTime },
+                MicrolectureItem = p.Micro == null ? null : new MicrolectureItem
+                {
+                    ID = p.Micro.ID,
+                    Title = p.Micro.Title,
+                    Url = c.Url("files/media/" + p.Micro.File),
+                    Picture = c.Url(subject.Picture),
+                    IsPermit = !c.State.IsLocked(c.Me, subject, p)
                 }
             };
         }

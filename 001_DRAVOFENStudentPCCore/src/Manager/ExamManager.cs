@@ -159,6 +159,10 @@ namespace DRAVOFEN.Student.PC.Core.Manager
             if (resp == null || resp.TaskLogID == Guid.Empty)
                 return Guid.Empty;
             CurrentTaskInfo.SetCurLogId(resp.TaskLogID);
+            // A word practice's words and progress come with its attempt, as a homework's come in
+            // InitHw.
+            if (item.Type == PaperType.Word)
+                ExamWordManager.Instance.InitWordData(resp.TaskLogID);
             return resp.TaskLogID;
         }
 
