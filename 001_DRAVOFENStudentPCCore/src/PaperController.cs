@@ -282,6 +282,9 @@ namespace DRAVOFEN.Student.PC.Core
         /// </summary>
         public void FinishAll()
         {
+            // The caller hands the paper in itself, so finishing does not run the finished action
+            // (which hands it in) again.
+            FinishedAction = null;
             SetStep(TotalCount);
         }
 

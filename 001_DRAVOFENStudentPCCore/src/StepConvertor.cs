@@ -175,7 +175,7 @@ namespace DRAVOFEN.Student.PC.Core
 
             var playStep = DRAVOFEN.Student.PC.Core.TaskProgress.Step.AudioPlayerStep.Create(audioPath, this.Configuration.AudioPlayerFactory);
             playStep.SkipType = ProgressSkipType.Support;
-            return new SimpleStep(null, playStep) { Content = view.Vo };
+            return new SimpleStep(view, playStep) { Content = view.Vo };
         }
 
         private IControllable GetQuestionDescrStep(string title, string descr, string audioPath)
@@ -193,7 +193,7 @@ namespace DRAVOFEN.Student.PC.Core
 
             var audioStep = DRAVOFEN.Student.PC.Core.TaskProgress.Step.AudioPlayerStep.Create(audioPath, this.Configuration.AudioPlayerFactory);
             audioStep.SkipType = ProgressSkipType.Support;
-            return new SimpleStep(null, audioStep) { Content = view.Vo };
+            return new SimpleStep(view, audioStep) { Content = view.Vo };
         }
 
         /// <summary>

@@ -108,7 +108,6 @@ namespace DRAVOFEN.Student.PC.Model
         VocabularyV3 = 140,
         QA = 150,
         Radio = 160,
-        AbilityFactor = 170,
         MIVOTO = 180,
 
         // The same kinds under the names other parts of the code use.
@@ -132,6 +131,7 @@ namespace DRAVOFEN.Student.PC.Model
         RotationZero = 听说,
         TS = 听说,
         TianShen = 听说,
+        AbilityFactor = 听说,
         ExamPaper = 读写,
         StandAlone = 读写,
         ZW = 作文,
@@ -231,13 +231,13 @@ namespace DRAVOFEN.Student.PC.Model
         OptionalQuestion,
         改错,
         PropositionalType_1,
+        单选,
 
         // The same kinds under the names of the question views, the answer views and the
         // submission.
         CQ = 听后选择,
         SingleChoice = 听后选择,
         SimpleChoice = 听后选择,
-        单选 = 听后选择,
         CPQ = 听后选图,
         SelectCorrect = 读后选择,
         BFQ = 听后记录,

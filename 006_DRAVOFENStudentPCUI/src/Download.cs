@@ -38,7 +38,7 @@ namespace DRAVOFEN.Student.PC.UI
         public string FilePath { get { return m_DownloadTask?.FilePath; } }
 
         /// <summary>
-        /// Copies name, URL and MD5 for the four handled file types. Returns false when
+        /// Copies name, URL and MD5 for the five handled file types. Returns false when
         /// RemoteFileInfo or its URL is missing, or for any other type, and Download_Load then
         /// starts nothing.
         /// </summary>
@@ -48,6 +48,7 @@ namespace DRAVOFEN.Student.PC.UI
             {
                 case FileType.Package:
                 case FileType.Paper:
+                case FileType.CommonPackage:
                     if (RemoteFileInfo == null || string.IsNullOrEmpty(RemoteFileInfo.Url)) return false;
                     FileName = RemoteFileInfo.Name;
                     Url = RemoteFileInfo.Url;

@@ -206,7 +206,11 @@ namespace ApiServer
             return new GetContentFileInfoResponse { Files = files.ToArray() };
         }
 
-        private static TaskLog Start(Call c, Homework hw)
+        /// <summary>
+        /// Locked homework is refused: VIP-only content as VIP失效, a book not yet activated as a
+        /// plain refusal.
+        /// </summary>
+        private static void Unlocked(Call c, Homework hw)
         {
             if (c.State.IsLocked(c.Me, hw))
             {
@@ -214,6 +218,11 @@ namespace ApiServer
                     throw new ServerError(ProtocolError.VIP失效, "该作业为会员专享，开通会员后可做");
                 throw ServerError.Refused("请先激活图书");
             }
+        }
+
+        private static TaskLog Start(Call c, Homework hw)
+        {
+            Unlocked(c, hw);
             if (!CanStart(c, hw))
                 throw ServerError.Refused("该作业不能再做了");
             return c.State.StartLog(c.Me, p => p.HomeworkID == hw.ID, () => new TaskLog { HomeworkID = hw.ID, ContentID = hw.ContentID, Type = hw.ContentType, Title = hw.Name });
@@ -289,7 +298,8 @@ namespace ApiServer
         {
             return new WaitTaskListResponse
             {
-                taskListResponse = c.State.HomeworkOf(c.Me).Where(hw => CanStart(c, hw) && !Logs(c, hw).Any(p => p.EndTime > 0)).Select(hw =>
+                // Locked homework is listed too; opening it is refused.
+                taskListResponse = c.State.HomeworkOf(c.Me).Where(hw => (CanStart(c, hw) || c.State.IsLocked(c.Me, hw)) && !Logs(c, hw).Any(p => p.EndTime > 0)).Select(hw =>
                 {
                     var open = Logs(c, hw).LastOrDefault(p => p.EndTime == 0);
                     var id = Guid.Parse(hw.ID);
@@ -329,11 +339,15 @@ namespace ApiServer
         }
 
         /// <summary>
-        /// The address of a paper's package, or of an area's common audio.
+        /// The address of a paper's package, or of an area's common audio. A homework paper the
+        /// student has only in locked homework is refused.
         /// </summary>
         private static DownPaperResponse DownPaper(Call c, DownPaperRequest q)
         {
             var folder = q.Type == FileType.CommonAudioPackage ? "common/" : "packages/";
+            var homework = c.State.HomeworkOf(c.Me).Where(hw => hw.ContentID == q.ID).ToList();
+            if (q.SubjectPaperId == Guid.Empty && homework.Count > 0 && homework.All(hw => c.State.IsLocked(c.Me, hw)))
+                Unlocked(c, homework[0]);
             if (c.Content.Zip(folder + q.ID) == null)
                 throw ServerError.NotFound("试卷包");
             return new DownPaperResponse { Url = c.Url("files/" + folder + q.ID + ".zip"), AttachName = q.ID + ".zip" };

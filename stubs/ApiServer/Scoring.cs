@@ -7,6 +7,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using DRAVOFEN.Student.PC.Core;
 using DRAVOFEN.Student.PC.Model;
+using Newtonsoft.Json;
 
 namespace ApiServer
 {
@@ -43,6 +44,25 @@ namespace ApiServer
         {
             var keys = (item.ExampleAnswer ?? Enumerable.Empty<string>()).Concat(item.ExampleAnswerKey ?? Enumerable.Empty<string>());
             return keys.Any(k => Same(k, answer)) ? item.Score : 0;
+        }
+
+        /// <summary>
+        /// A blank-filling answer is the JSON array of its blanks, as the client's view sends it;
+        /// it scores in full when each blank matches its example answer.
+        /// </summary>
+        public static decimal Blanks(QuestionItem item, string answer)
+        {
+            string[] blanks;
+            try
+            {
+                blanks = JsonConvert.DeserializeObject<string[]>(answer ?? string.Empty) ?? new string[0];
+            }
+            catch (JsonException)
+            {
+                blanks = new[] { answer };
+            }
+            var keys = item.ExampleAnswer ?? new System.Collections.Generic.List<string>();
+            return keys.Count > 0 && blanks.Length == keys.Count && keys.Select((k, i) => Same(k, blanks[i])).All(p => p) ? item.Score : 0;
         }
 
         public static bool Same(string a, string b)

@@ -73,7 +73,7 @@ namespace ApiServer
             else
             {
                 answer.UserAnswer = inline ? Scoring.TextOf(text) : text;
-                answer.Score = Scoring.Written(item, answer.UserAnswer);
+                answer.Score = item.Type == QuestionTypeV2.BlankFilling ? Scoring.Blanks(item, answer.UserAnswer) : Scoring.Written(item, answer.UserAnswer);
             }
             return log.Put(answer);
         }

@@ -14,7 +14,6 @@ namespace DRAVOFEN.Student.PC.Core.ApiClient
         [Description("账号已在其他地方登录")]
         AccountLoggedElsewhere = 1003,
 
-        [Description("操作失败")]
         SilentFailure = 1004,
 
         [Description("账户不存在")]
@@ -29,7 +28,6 @@ namespace DRAVOFEN.Student.PC.Core.ApiClient
         [Description("目录无法操作，请重新登录")]
         目录无法操作 = 2004,
 
-        [Description("VIP已失效")]
         VIP失效 = 3001
     }
 }

@@ -245,8 +245,8 @@ namespace DRAVOFEN.Student.PC.Core.Manager
                 Type = DRAVOFENExtend.ToServerQuestionType(ans.QuestType.Value),
                 TopicNO=ans.No
             };
-            // Choice and judge answers are sent as UTF-8 text, while written and reading answers
-            // are sent as Base64 of the raw content stream.
+            // Choice and judge answers are sent as UTF-8 text, while written answers and
+            // recordings are sent as Base64 of the raw content stream.
             switch (ans.QuestType)
             {
                 case QuestionType.SimpleChoice:
@@ -261,6 +261,8 @@ namespace DRAVOFEN.Student.PC.Core.Manager
                 case QuestionType.FillBlank:
                 case QuestionType.ShortAnswer:
                 case QuestionType.Reading:
+                case QuestionType.转述信息:
+                case QuestionType.听后回答:
                     if (ans.Content != null)
                         item.UserAnswer = ans.Content.GetBase64String();
                     break;
@@ -272,7 +274,10 @@ namespace DRAVOFEN.Student.PC.Core.Manager
             // Exactly one item is sent per call, so each topic goes in its own request.
             request.Items = new[] { item };
 
-            Expansion.Do(request);
+            // A refused answer throws, so the submit queue keeps it and tries it again.
+            var response = Expansion.Do(request);
+            if (response.HasError)
+                throw new CommonDravofenException(response.Error != null ? response.Error.ErrorMessage : response.Exception.Message);
         }
 
         /// <summary>

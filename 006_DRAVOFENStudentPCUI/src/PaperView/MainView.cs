@@ -52,6 +52,7 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
 
             questionView.PaperController = paperController;
 
+            paperController.ItemStarting += new System.EventHandler(this.PaperController_ItemStarting);
             paperController.ItemStarted += new System.EventHandler(this.PaperController_ItemStarted);
             paperController.ItemFinished += new System.EventHandler(this.PaperController_ItemStoped);
             paperController.LeafItemStarting += new System.EventHandler(this.PaperController_LeafItemStarting);
@@ -81,6 +82,16 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
             ShowConPanel(false);
 
             lbDuration.Visible = false;
+        }
+
+        private void PaperController_ItemStarting(object sender, EventArgs e)
+        {
+            // A question step shows its question before its first leaf step starts; message steps
+            // render through their own views.
+            if (sender is QuestionStep)
+            {
+                RenderQuestion((sender as QuestionStep).Content as QuestionVo);
+            }
         }
 
         private void PaperController_ItemStarted(object sender, EventArgs e)

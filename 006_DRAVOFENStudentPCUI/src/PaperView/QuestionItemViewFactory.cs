@@ -76,6 +76,8 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
             m_UserControlMap.Add(QuestionType.FillInBlank, ViewConstructor.Create<BlankFillingQuestionView>());
             //口头问答
             m_UserControlMap.Add(QuestionType.OralAsk, ViewConstructor.Create<SimpleQralQuestionView>());
+            //转述
+            m_UserControlMap.Add(QuestionType.RQ2, ViewConstructor.Create<SimpleQralQuestionView>());
             //朗读
             m_UserControlMap.Add(QuestionType.Read, ViewConstructor.Create<SimpleQralQuestionView>());
 

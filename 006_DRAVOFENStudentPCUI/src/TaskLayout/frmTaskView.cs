@@ -40,6 +40,13 @@ namespace DRAVOFEN.Student.PC.UI.TaskLayout
             // Only the designer columns are shown, bound by DataPropertyName, so GridViewItem
             // property names must stay LogID, EndTime, Duration, Score and TaskImg.
             dgv.AutoGenerateColumns = false;
+            // Mono shows no text for a link column's UseColumnTextForLinkValue and raises no content
+            // click without it, so each row's link cell carries the column's text.
+            dgv.DataBindingComplete += (s, e) =>
+            {
+                foreach (DataGridViewRow row in dgv.Rows)
+                    row.Cells[colView.Index].Value = colView.Text;
+            };
         }
 
         public void Init(UserTaskLogItem tempTask = null)
