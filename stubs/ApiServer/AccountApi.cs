@@ -225,8 +225,9 @@ namespace ApiServer
         {
             Teacher teacher = null;
             var cls = c.Me.ClassID.HasValue ? c.State.FindClass(c.Me.ClassID.Value, out teacher) : null;
+            // No class (never joined, or quit): an answer without a ClassID.
             if (cls == null)
-                throw ServerError.Refused("尚未加入班级");
+                return new GetClassResponse();
             return new GetClassResponse
             {
                 Name = teacher.Name,

@@ -14,7 +14,7 @@ namespace DRAVOFEN.Student.PC.Core.ApiClient
         [Description("账号已在其他地方登录")]
         AccountLoggedElsewhere = 1003,
 
-        [Description("操作失败")]
+        // No text of its own: the server's ErrorMessage is what the user sees.
         SilentFailure = 1004,
 
         [Description("账户不存在")]

@@ -239,9 +239,9 @@ namespace DRAVOFEN.Student.PC.UI.UserCenter
             // 
             // rbBoy
             // 
-            this.rbBoy.AutoSize = true;
             this.rbBoy.Checked = true;
             this.rbBoy.Location = new Point(125, 138);
+            this.rbBoy.Size = new Size(55, 24);
             this.rbBoy.Name = "rbBoy";
             this.rbBoy.Text = "男";
             // 

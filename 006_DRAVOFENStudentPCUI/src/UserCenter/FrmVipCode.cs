@@ -127,6 +127,7 @@ namespace DRAVOFEN.Student.PC.UI.UserCenter
             this.pnlContent.Controls.Add(this.btnOpen);
             this.pnlContent.Dock = DockStyle.Fill;
             this.pnlContent.Name = "pnlContent";
+            this.pnlContent.Size = new Size(849, 394);
             this.pnlContent.TabIndex = 1;
             // 
             // lbHint

@@ -66,9 +66,12 @@ namespace DRAVOFEN.Student.PC.UI.UserCenter
 				lbConfirmMsg.Text = "新密码两次输入不一致";
 				return;
 			}
-			// The old password is trimmed the same way. The success tip follows whenever ModifyPwd
-			// returns without throwing.
-			DRAVOFEN.Utils.SingletonClass<DRAVOFEN.Student.PC.Core.Manager.SystemManager>.Instance.ModifyPwd(this.tbOldPwd.Text.Trim(), newPwd);
+			// The old password is trimmed the same way. A refused change has already shown the
+			// server's reason, so the success tip follows only an accepted one.
+			if (!DRAVOFEN.Utils.SingletonClass<DRAVOFEN.Student.PC.Core.Manager.SystemManager>.Instance.ModifyPwd(this.tbOldPwd.Text.Trim(), newPwd))
+			{
+				return;
+			}
 			TipDialog.Show("修改成功", 504, 406);
 			this.tbOldPwd.Text = (this.tbNewPwd.Text = (this.tbConfirmPwd.Text = string.Empty));
 		}
