@@ -38,7 +38,7 @@ namespace DRAVOFEN.Student.PC.UI
         public string FilePath { get { return m_DownloadTask?.FilePath; } }
 
         /// <summary>
-        /// Copies name, URL and MD5 for the four handled file types. Returns false when
+        /// Copies name, URL and MD5 for the handled file types. Returns false when
         /// RemoteFileInfo or its URL is missing, or for any other type, and Download_Load then
         /// starts nothing.
         /// </summary>
@@ -55,6 +55,8 @@ namespace DRAVOFEN.Student.PC.UI
                     return true;
                 case FileType.CoursewareFile:
                 case FileType.QuestionFile:
+                case FileType.File:
+                case FileType.Update:
                     if (RemoteFileInfo == null || string.IsNullOrEmpty(RemoteFileInfo.Url)) return false;
                     FileName = RemoteFileInfo.Name;
                     Url = RemoteFileInfo.Url;

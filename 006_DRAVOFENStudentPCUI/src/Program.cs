@@ -47,12 +47,13 @@ namespace DRAVOFEN.Student.PC.UI {
                         LogManager.Level = Level.Debug;
                         App.Init();
                     } catch (Exception ex) {
-                        // One JSON string serves both the log and the report. CurUser?. is used
-                        // because the failure may come before any login.
+                        // One JSON string serves both the log and the report. The login is read
+                        // as it is (App.CurUser throws before any login), as the failure may come
+                        // before it.
                         var message = Newtonsoft.Json.JsonConvert.SerializeObject(new
                         {
                             Version = App.GetVersion().ToString(),
-                            AitNumber = App.CurUser?.AitNumber,
+                            AitNumber = SystemManager.Instance.CurrentLogin?.AitNumber,
                             ExceptionType = ex.GetType().Name,
                             ExceptionMessage = ex.Message,
                             Stacktrace = ex.StackTrace

@@ -200,6 +200,10 @@ namespace ApiServer
         public int LastClientVersion { get; set; }
         public string AllowMinVersion { get; set; }
         public int PushVersionIndex { get; set; }
+        /// <summary>
+        /// The installer of the last version, a file under data/media/.
+        /// </summary>
+        public string Installer { get; set; }
     }
 
     public class Teacher

@@ -42,7 +42,7 @@ namespace ApiServer
                 LastClientText = v.LastClientText,
                 LastClientVersion = v.LastClientVersion,
                 AllowMinVersion = v.AllowMinVersion,
-                DownloadUrl = string.Empty,
+                DownloadUrl = c.Url("files/media/" + v.Installer),
                 Md5 = string.Empty
             };
         }

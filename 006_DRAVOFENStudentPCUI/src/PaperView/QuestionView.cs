@@ -205,6 +205,8 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
             App.PostContext(() =>
             {
                 InitVideo();
+                if (vlcVideo == null)
+                    return;
 
                 vlcVideo.Height = 400;
                 vlcVideo.BackColor = System.Drawing.Color.White;

@@ -1,10 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using DRAVOFEN.Student.PC.Core;
 using DRAVOFEN.Student.PC.Core.Manager;
 using DRAVOFEN.Student.PC.Model;
+using DRAVOFEN.Student.PC.UI.Common;
 using DRAVOFEN.UI.Custom;
 using DRAVOFEN.Utils;
 
@@ -13,7 +16,8 @@ namespace DRAVOFEN.Student.PC.UI.TaskLayout
     /// <summary>
     /// The outline of a homework or practice before it is done: its name, notes and parts, with
     /// start, continue and records buttons. ShowTaskDetails shows a homework's details;
-    /// InitPaperResolver shows the task ExamManager holds, from its unpacked paper.
+    /// InitPaperResolver shows the task ExamManager holds, from its unpacked paper, with its
+    /// micro-lecture video where it has one.
     /// </summary>
     public class PaperOutlineView : View2
     {
@@ -21,6 +25,11 @@ namespace DRAVOFEN.Student.PC.UI.TaskLayout
         /// The homework shown; null when the view shows ExamManager's current task.
         /// </summary>
         private HWDetailsVo m_Detail;
+
+        /// <summary>
+        /// The address of the task's micro-lecture video; empty when it has none.
+        /// </summary>
+        private string m_MicroUrl;
 
         public PaperOutlineView()
         {
@@ -47,6 +56,7 @@ namespace DRAVOFEN.Student.PC.UI.TaskLayout
             // A restart only offers the new attempt.
             btnContinue.Visible = !isRestart && vo.State == HomeworkStateEnum.Started;
             btnRecords.Visible = !isRestart && vo.State != HomeworkStateEnum.NotStarted;
+            ShowMicrolecture(null, vo.Id);
         }
 
         public void InitPaperResolver()
@@ -63,6 +73,23 @@ namespace DRAVOFEN.Student.PC.UI.TaskLayout
             btnStart.Visible = task != null;
             btnContinue.Visible = false;
             btnRecords.Visible = false;
+            ShowMicrolecture(task?.CoverItem?.Micro?.Url, task != null && task.TaskType == TaskType.Task ? task.CoverItem.ID.ToString() : null);
+        }
+
+        /// <summary>
+        /// A practice carries its micro-lecture; a homework's is asked of the server by its id.
+        /// </summary>
+        private void ShowMicrolecture(string url, string homeworkId)
+        {
+            m_MicroUrl = string.IsNullOrEmpty(url) && !string.IsNullOrEmpty(homeworkId) ? SingletonClass<HomeWorkManager>.Instance.GetMicrolecture(homeworkId) : url;
+            btnMicro.Visible = !string.IsNullOrEmpty(m_MicroUrl);
+        }
+
+        private void btnMicro_Click(object sender, EventArgs e)
+        {
+            var path = TaskHelper.TryGetDownFile(m_MicroUrl, FileFromType.Unknown);
+            if (File.Exists(path))
+                new dlgPlayer(path).ShowDialog();
         }
 
         private void btnStart_Click(object sender, EventArgs e)
@@ -114,6 +141,7 @@ namespace DRAVOFEN.Student.PC.UI.TaskLayout
         private DravofenButton btnStart;
         private DravofenButton btnContinue;
         private DravofenButton btnRecords;
+        private DravofenButton btnMicro;
 
         private static DravofenButton CreateButton(string name, string text, EventHandler click)
         {
@@ -146,6 +174,7 @@ namespace DRAVOFEN.Student.PC.UI.TaskLayout
             this.btnStart = CreateButton("btnStart", "开始作业", this.btnStart_Click);
             this.btnContinue = CreateButton("btnContinue", "继续作业", this.btnContinue_Click);
             this.btnRecords = CreateButton("btnRecords", "查看记录", this.btnRecords_Click);
+            this.btnMicro = CreateButton("btnMicro", "观看微课", this.btnMicro_Click);
             this.pnlButtons.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -191,6 +220,7 @@ namespace DRAVOFEN.Student.PC.UI.TaskLayout
             this.pnlButtons.Controls.Add(this.btnStart);
             this.pnlButtons.Controls.Add(this.btnContinue);
             this.pnlButtons.Controls.Add(this.btnRecords);
+            this.pnlButtons.Controls.Add(this.btnMicro);
             this.pnlButtons.Location = new Point(60, 510);
             this.pnlButtons.Name = "pnlButtons";
             this.pnlButtons.Size = new Size(840, 60);

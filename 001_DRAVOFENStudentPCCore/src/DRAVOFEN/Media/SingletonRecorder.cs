@@ -56,6 +56,8 @@ namespace DRAVOFEN.Media
             m_Recorder.MaxSecond = answerMaxSecond;
 
             //增加作答录音最大时长结束后事件
+            // A recording stopped by hand raises no finish, so its hook is still attached.
+            m_Recorder.FinishHandler -= m_Recorder_FinishHandler;
             if (FinishHandler != null)
                 m_Recorder.FinishHandler += m_Recorder_FinishHandler;
 
