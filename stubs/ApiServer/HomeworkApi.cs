@@ -257,8 +257,10 @@ namespace ApiServer
         private static GetMicrolectureResponse GetMicrolecture(Call c, GetMicrolectureRequest q)
         {
             var hw = c.State.FindHomework(c.Me, q.ID);
+            // A homework without a micro-lecture answers with no address: the outline, which asks
+            // for every homework, then offers none.
             if (hw.Micro == null)
-                throw ServerError.NotFound("微课");
+                return new GetMicrolectureResponse();
             return new GetMicrolectureResponse { Id = hw.Micro.ID.ToString(), Title = hw.Micro.Title, Url = c.Url("files/media/" + hw.Micro.File) };
         }
 
