@@ -55,6 +55,7 @@ namespace DRAVOFEN.Student.PC.UI
                     return true;
                 case FileType.CoursewareFile:
                 case FileType.QuestionFile:
+                case FileType.File:
                     if (RemoteFileInfo == null || string.IsNullOrEmpty(RemoteFileInfo.Url)) return false;
                     FileName = RemoteFileInfo.Name;
                     Url = RemoteFileInfo.Url;

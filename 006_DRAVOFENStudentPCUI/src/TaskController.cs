@@ -474,6 +474,14 @@ namespace DRAVOFEN.Student.PC.UI
         /// </summary>
         public void ViewTaskRecords()
         {
+            // A homework opened from its card (TaskHelper.InitTask) is the current task rather
+            // than one selected here; its own records are shown.
+            var info = examManager.CurrentTaskInfo;
+            if (info != null && info.TaskType == TaskType.Task && info.TaskVo == null)
+            {
+                App.ShowView<DRAVOFEN.Student.PC.UI.TaskLayout.frmTaskView>(o => o.Init(null));
+                return;
+            }
             if (hWDetailsVo == null && practiceVo == null)
             {
                 TipDialog.Show("无法获取学习任务结果");

@@ -216,6 +216,11 @@ namespace ApiServer
             }
             if (!CanStart(c, hw))
                 throw ServerError.Refused("该作业不能再做了");
+            // A word homework is done group by group in one attempt, handed in after its last
+            // group: starting it again goes on with the open attempt.
+            var open = Logs(c, hw).LastOrDefault(p => p.EndTime == 0);
+            if (hw.ContentType == PaperType.Word && open != null)
+                return open;
             return c.State.StartLog(c.Me, p => p.HomeworkID == hw.ID, () => new TaskLog { HomeworkID = hw.ID, ContentID = hw.ContentID, Type = hw.ContentType, Title = hw.Name });
         }
 

@@ -152,7 +152,9 @@ namespace ApiServer
                     Title = topic.Title,
                     Phonetic = topic.Phonetic,
                     Level = Scoring.Level(answer.Score, 100),
-                    Phonemes = new PhonemeItem[0],
+                    // A read-aloud item's sound is the phonetic symbol its content trains.
+                    Phonemes = log.Type != PaperType.ReadAloud ? new PhonemeItem[0] : new[] { Symbol(c, c.Content.Read(log.ContentID).SymbolID) }
+                        .Where(p => p != null).Select(p => new PhonemeItem { Key = p.Id, Text = p.Title, Color = Scoring.Color(answer.Score, 100) }).ToArray(),
                     Chars = Scoring.Chars(topic.Title, answer.Score, 100),
                     PhoneticChars = Scoring.Chars(topic.Phonetic, answer.Score, 100)
                 }
@@ -163,6 +165,12 @@ namespace ApiServer
         {
             var log = c.State.FindLog(c.Me, q.LogId);
             var read = c.Content.Read(log.ContentID);
+            // The reading window's answer card hands the attempt in by asking for its analysis.
+            if (log.EndTime == 0)
+            {
+                log.EndTime = ServerState.Now;
+                log.Duration = log.EndTime - log.StartTime;
+            }
             return new ReadAnalysisResponse
             {
                 UserName = c.Me.Name,
@@ -172,7 +180,7 @@ namespace ApiServer
                 ShowScoreType = ShowResultType.Enable,
                 Result = Scoring.Text(Results.Score(log)),
                 Duration = Results.Duration(log.Seconds),
-                Count = log.Answers.Count,
+                Count = read.Items.Count,
                 Data = read.Items.Select(p => new ReadAnalysisResponse.ReadItem
                 {
                     Text = p.Text,

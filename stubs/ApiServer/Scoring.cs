@@ -145,10 +145,18 @@ namespace ApiServer
         /// </summary>
         public static TopicChar[] Chars(string text, decimal score, decimal total)
         {
-            var level = Level(score, total);
-            var color = level == ScoreLevel.good ? GOOD : level == ScoreLevel.middle ? MIDDLE : BAD;
+            var color = Color(score, total);
             return Regex.Split(text ?? string.Empty, @"(?<=\s)").Where(p => p.Length > 0)
                 .Select(p => new TopicChar { Text = p, Color = color }).ToArray();
+        }
+
+        /// <summary>
+        /// The colour of a mark's level.
+        /// </summary>
+        public static string Color(decimal score, decimal total)
+        {
+            var level = Level(score, total);
+            return level == ScoreLevel.good ? GOOD : level == ScoreLevel.middle ? MIDDLE : BAD;
         }
 
         public static string Text(decimal score)

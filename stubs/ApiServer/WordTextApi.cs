@@ -128,13 +128,16 @@ namespace ApiServer
         private static AnalysisResponse WordAnalysis(Call c, WordAnalysisRequest q)
         {
             var log = c.State.FindLog(c.Me, q.LogId);
+            // GroupIndex 0 asks for every group, n for the n-th group only.
+            var groups = Parts(c, log).Where((p, i) => q.GroupIndex == 0 || i == q.GroupIndex - 1);
             return new AnalysisResponse
             {
-                Items = Parts(c, log).SelectMany(p => p.Words)
+                Items = groups.SelectMany(p => p.Words)
                     .Where(w => q.IsAll || log.Answers.Any(a => a.TopicID == w.ID))
                     .Select(w => new AnalysisItem
                     {
                         ID = w.ID,
+                        Title = w.Title,
                         Items = log.Answers.Where(a => a.TopicID == w.ID).Select(a => new ScoreItem
                         {
                             Type = a.ContentType,
@@ -169,7 +172,7 @@ namespace ApiServer
 
         /// <summary>
         /// A word answer: a recording (Base64) by its length, a choice against the word, a
-        /// dictation or spelling by the score the client worked out.
+        /// dictation or spelling as right when the client gave it a score.
         /// </summary>
         private static KeepWord SubmitWord(Call c, SubmitWordRequest q)
         {
@@ -189,7 +192,8 @@ namespace ApiServer
                     break;
                 case TopicContentType.Dictation:
                 case TopicContentType.Spell:
-                    answer = log.Put(new AnswerRecord { TopicID = word.ID, ContentType = q.ContentType, UserAnswer = q.Answer, Score = Math.Max(0, Math.Min(100, q.Score)), Total = 100 });
+                    // The client marks these itself: any score it gives is a right answer.
+                    answer = log.Put(new AnswerRecord { TopicID = word.ID, ContentType = q.ContentType, UserAnswer = q.Answer, Score = q.Score > 0 ? 100 : 0, Total = 100 });
                     break;
                 default:
                     throw ServerError.Refused("不支持的作答类型");
@@ -230,7 +234,7 @@ namespace ApiServer
         {
             var log = c.State.FindLog(c.Me, q.LogId);
             var text = c.Content.Text(log.ContentID);
-            var ids = text.TopicInfoList.Select(p => p.UniqueID).Concat(new[] { text.UniqueID }).ToList();
+            var recite = log.Answers.FirstOrDefault(a => a.TopicID == text.UniqueID);
             return new TextAnalysisResponse
             {
                 LogId = log.ID,
@@ -238,12 +242,22 @@ namespace ApiServer
                 Title = text.Title,
                 Content = text.AudioText,
                 Duration = Results.Duration(log.Seconds),
-                Count = log.Answers.Count,
-                Data = ids.Where(id => q.IsAll || log.Answers.Any(a => a.TopicID == id)).Select(id => new TextSummary
+                // The sentences and the whole passage.
+                Count = text.TopicInfoList.Count + 1,
+                Data = text.TopicInfoList.Where(p => q.IsAll || log.Answers.Any(a => a.TopicID == p.UniqueID)).Select(p => new TextSummary
                 {
-                    Items = log.Answers.Where(a => a.TopicID == id).Select(a => new TextItem { Type = a.ContentType }).ToArray()
+                    Text = p.Title,
+                    // A sentence's read-after recordings are its speaking practice in the analysis.
+                    Items = log.Answers.Where(a => a.TopicID == p.UniqueID).Select(a => new TextItem
+                    {
+                        Type = TopicContentType.PracticeSpeaking,
+                        Result = Scoring.Text(a.Score),
+                        UserAnswer = c.UserFileUrl(a.File)
+                    }).ToArray()
                 }).ToArray(),
-                Recite = new TextRecite { ShowPronType = ShowResultType.Enable }
+                Recite = recite == null
+                    ? new TextRecite { ShowPronType = ShowResultType.Enable }
+                    : new TextRecite { ShowPronType = ShowResultType.Grade, Result = Scoring.Text(recite.Score), UserAnswer = c.UserFileUrl(recite.File) }
             };
         }
 

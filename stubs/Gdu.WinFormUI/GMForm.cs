@@ -2,6 +2,7 @@
 // it is a plain Form with the system frame; its skin options are plain properties. Resizable
 // switches a sizable frame to a fixed one. A form set to FormBorderStyle.None gets the library's
 // own caption: a strip at the top with the icon and title that moves the form, and a close box.
+// Setting Opacity to the value it has changes nothing.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -61,6 +62,21 @@ namespace Gdu.WinFormUI
         public int Radius { get; set; }
 
         public Size IconSize { get; set; }
+
+        /// <summary>
+        /// The form's opacity; setting the value it already has changes nothing, as in .NET (Mono
+        /// restyles the window every time, and a form that sets it while building its window
+        /// styles would recurse).
+        /// </summary>
+        public new double Opacity
+        {
+            get { return base.Opacity; }
+            set
+            {
+                if (value != base.Opacity)
+                    base.Opacity = value;
+            }
+        }
 
         public int IconLeftMargin { get; set; }
 

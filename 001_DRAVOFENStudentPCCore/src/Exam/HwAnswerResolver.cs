@@ -156,7 +156,8 @@ namespace DRAVOFEN.Student.PC.Core.Exam
                 Result = p.Result,
                 TopicType = (TopicContentType)p.Type,
                 IsSubmited = p.IsSubmit,
-                Analysis = p.Analysis,
+                // An answer not scored yet has no analysis: JSON null, as callers read it as JSON.
+                Analysis = p.Analysis ?? JsonConvert.SerializeObject(null),
                 AnswerId = p.AnswerId
             };
         }

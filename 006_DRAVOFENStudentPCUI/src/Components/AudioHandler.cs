@@ -193,7 +193,9 @@ namespace DRAVOFEN.Student.PC.UI.Components
             btnPlay.Visible = btnScore.Visible = false;
             if (m_Recorder.IsRecording)
             {
+                // A manual stop raises no finish event, so the finish steps run here.
                 m_Recorder.Stop();
+                Recorder_FinishHandler();
             }
             else
             {

@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace DRAVOFEN.Student.PC.UI.PaperView
@@ -23,9 +24,28 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
             this.lbTitle.Text = this.TextVo.Title;
         }
 
+        /// <summary>
+        /// A label as tall as its text wrapped at MaximumSize's width (Mono sizes a label to one
+        /// line), so that the main view's row for it shows the whole passage.
+        /// </summary>
+        private class PassageLabel : Label
+        {
+            public override int PreferredHeight
+            {
+                get { return GetPreferredSize(Size.Empty).Height; }
+            }
+
+            public override Size GetPreferredSize(Size proposedSize)
+            {
+                var size = base.GetPreferredSize(proposedSize);
+                size.Height = TextRenderer.MeasureText(Text, Font, new Size(MaximumSize.Width, 0), TextFormatFlags.WordBreak).Height + Padding.Vertical;
+                return size;
+            }
+        }
+
         private void InitializeComponent()
         {
-            this.lbTitle = new System.Windows.Forms.Label();
+            this.lbTitle = new PassageLabel();
             this.SuspendLayout();
             // 
             // lbTitle

@@ -26,6 +26,9 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
         {
             base.OnActive();
             this.taskName = SingletonClass<ExamManager>.Instance.CurrentTaskInfo?.Name;
+            // The groups and the word to go on with come from the server for the current attempt,
+            // however it was opened (homework card, homework details, practice).
+            SingletonClass<ExamWordManager>.Instance.InitWordData(SingletonClass<ExamManager>.Instance.CurrentTaskInfo?.TaskLogID ?? Guid.Empty);
             BindContent();
         }
 

@@ -156,9 +156,10 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
             // 
             this.Controls.Add(this.lbExplain);
             this.Controls.Add(this.lnkDetail);
-            this.Controls.Add(this.ucWordExample);
             this.Controls.Add(this.btnRecord);
             this.Controls.Add(this.btnScore);
+            // Added after the buttons so that, grown by font scaling, it stays behind them.
+            this.Controls.Add(this.ucWordExample);
             this.Name = "WordQuestionView";
             ((System.ComponentModel.ISupportInitialize)(this.btnRecord)).EndInit();
             this.ResumeLayout(false);

@@ -48,8 +48,9 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
         {
             base.Dispose(disposing);
             // Stopping first keeps a pending Tick from running on a view that is being torn down.
-            this.timerPolling.Stop();
-            this.timerPolling.Dispose();
+            // The timer exists only once the view has been rendered.
+            this.timerPolling?.Stop();
+            this.timerPolling?.Dispose();
         }
 
         public virtual void StartPolling()

@@ -83,6 +83,9 @@ namespace DRAVOFEN.Student.PC.UI.TaskLayout
                     TipDialog.Show("未能成功开始，请稍后重试");
                     return;
                 }
+                // The reading window is built from the read-aloud items loaded for this log.
+                if (task.PaperType == PaperType.ReadAloud)
+                    SingletonClass<ExamReadManager>.Instance.GetContents(task.CoverItem.PaperID, logId);
                 SingletonClass<TaskController>.Instance.EnterView(task.PaperType, logId);
             }
             else

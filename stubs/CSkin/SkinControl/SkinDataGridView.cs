@@ -2,7 +2,8 @@
 // DataGridView whose skin colours map onto the grid's own cell styles: Column* onto the cells,
 // Head* onto the column headers, AlternatingCellBackColor onto alternating rows and
 // LineNumberForeColor onto the row headers. The column headers are painted over TitleBack, or a
-// vertical gradient from TitleBackColorBegin to TitleBackColorEnd once those are set.
+// vertical gradient from TitleBackColorBegin to TitleBackColorEnd once those are set. A link
+// column's UseColumnTextForLinkValue reaches the rows bound later, as in .NET.
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
@@ -124,6 +125,25 @@ namespace CCWin.SkinControl
             }
             e.Paint(e.CellBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.Background);
             e.Handled = true;
+        }
+
+        /// <summary>
+        /// A link column's UseColumnTextForLinkValue holds for the rows bound after it is set, as
+        /// in .NET (Mono gives it only to the rows already there), so those links show the column
+        /// text and can be clicked.
+        /// </summary>
+        protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
+        {
+            foreach (DataGridViewRow row in Rows)
+            {
+                foreach (DataGridViewCell cell in row.Cells)
+                {
+                    var link = cell as DataGridViewLinkCell;
+                    if (link != null)
+                        link.UseColumnTextForLinkValue = ((DataGridViewLinkColumn)cell.OwningColumn).UseColumnTextForLinkValue;
+                }
+            }
+            base.OnDataBindingComplete(e);
         }
     }
 }

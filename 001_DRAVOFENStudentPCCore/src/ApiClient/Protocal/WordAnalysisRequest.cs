@@ -21,7 +21,7 @@ namespace DRAVOFEN.Student.PC.Core.ApiClient.Protocal
         public bool IsAll { get; set; }
 
         /// <summary>
-        /// 分组下标（从0起），只返回该组
+        /// 分组序号（从1起），只返回该组；为0时返回全部分组
         /// </summary>
         public int GroupIndex { get; set; }
     }
