@@ -206,7 +206,11 @@ namespace ApiServer
             return new GetContentFileInfoResponse { Files = files.ToArray() };
         }
 
-        private static TaskLog Start(Call c, Homework hw)
+        /// <summary>
+        /// Locked homework is refused: VIP-only content as VIP失效, a book not yet activated as a
+        /// plain refusal.
+        /// </summary>
+        private static void Unlocked(Call c, Homework hw)
         {
             if (c.State.IsLocked(c.Me, hw))
             {
@@ -214,8 +218,18 @@ namespace ApiServer
                     throw new ServerError(ProtocolError.VIP失效, "该作业为会员专享，开通会员后可做");
                 throw ServerError.Refused("请先激活图书");
             }
+        }
+
+        private static TaskLog Start(Call c, Homework hw)
+        {
+            Unlocked(c, hw);
             if (!CanStart(c, hw))
                 throw ServerError.Refused("该作业不能再做了");
+            // A word homework is done group by group in one attempt, handed in after its last
+            // group: starting it again goes on with the open attempt.
+            var open = Logs(c, hw).LastOrDefault(p => p.EndTime == 0);
+            if (hw.ContentType == PaperType.Word && open != null)
+                return open;
             return c.State.StartLog(c.Me, p => p.HomeworkID == hw.ID, () => new TaskLog { HomeworkID = hw.ID, ContentID = hw.ContentID, Type = hw.ContentType, Title = hw.Name });
         }
 
@@ -248,8 +262,10 @@ namespace ApiServer
         private static GetMicrolectureResponse GetMicrolecture(Call c, GetMicrolectureRequest q)
         {
             var hw = c.State.FindHomework(c.Me, q.ID);
+            // A homework without a micro-lecture answers with no address: the outline, which asks
+            // for every homework, then offers none.
             if (hw.Micro == null)
-                throw ServerError.NotFound("微课");
+                return new GetMicrolectureResponse();
             return new GetMicrolectureResponse { Id = hw.Micro.ID.ToString(), Title = hw.Micro.Title, Url = c.Url("files/media/" + hw.Micro.File) };
         }
 
@@ -289,7 +305,8 @@ namespace ApiServer
         {
             return new WaitTaskListResponse
             {
-                taskListResponse = c.State.HomeworkOf(c.Me).Where(hw => CanStart(c, hw) && !Logs(c, hw).Any(p => p.EndTime > 0)).Select(hw =>
+                // Locked homework is listed too; opening it is refused.
+                taskListResponse = c.State.HomeworkOf(c.Me).Where(hw => (CanStart(c, hw) || c.State.IsLocked(c.Me, hw)) && !Logs(c, hw).Any(p => p.EndTime > 0)).Select(hw =>
                 {
                     var open = Logs(c, hw).LastOrDefault(p => p.EndTime == 0);
                     var id = Guid.Parse(hw.ID);
@@ -330,12 +347,17 @@ namespace ApiServer
 
         /// <summary>
         /// The address of a paper's package, of a textbook word unit's package (asked for by the
-        /// unit's id), or of an area's common audio.
+        /// unit's id), or of an area's common audio. A homework paper the student has only in
+        /// locked homework is refused.
         /// </summary>
         private static DownPaperResponse DownPaper(Call c, DownPaperRequest q)
         {
             var folder = q.Type == FileType.CommonAudioPackage ? "common/" : "packages/";
-            var id = q.Type != FileType.CommonAudioPackage && q.ContentType == PaperType.Word ? StudyApi.FindUnit(c, q.ID, true).ContentID : q.ID;
+            var homework = c.State.HomeworkOf(c.Me).Where(hw => hw.ContentID == q.ID).ToList();
+            if (q.SubjectPaperId == Guid.Empty && homework.Count > 0 && homework.All(hw => c.State.IsLocked(c.Me, hw)))
+                Unlocked(c, homework[0]);
+            var unit = q.ContentType == PaperType.Word ? c.State.Grades.SelectMany(g => g.Materials).SelectMany(m => m.WordUnits).FirstOrDefault(u => u.ID == q.ID) : null;
+            var id = unit == null ? q.ID : unit.ContentID;
             if (c.Content.Zip(folder + id) == null)
                 throw ServerError.NotFound("试卷包");
             return new DownPaperResponse { Url = c.Url("files/" + folder + id + ".zip"), AttachName = id + ".zip" };

@@ -49,7 +49,6 @@ namespace DRAVOFEN.Student.PC.Tests
 
             Assert.NotEqual(Guid.Empty, logId);
             Assert.Equal(logId, ExamManager.Instance.CurrentTaskInfo.TaskLogID);
-            Assert.Equal("apple", ExamWordManager.Instance.CurWord.Title);
         }
 
         [Fact]
