@@ -174,6 +174,24 @@ namespace DRAVOFEN.Student.PC.Tests
         }
 
         [Fact]
+        public void PaperCard_AClickedNumberPutsThePaperOnItsQuestion()
+        {
+            Guid logId;
+            var controller = Start(WRITTEN, out logId);
+            controller.Start(null);
+            var blank = controller.QuestionItems.OfType<BlankFillingQuestionVo>().Single();
+            using (var card = new frmPaperCard())
+            {
+                card.Show();
+                All(card).OfType<Button>().Single(p => p.Text == blank.Number.ToString()).PerformClick();
+                Assert.Equal(DialogResult.Cancel, card.DialogResult);
+                // As WriteMainView's cancel branch does with the card's choice.
+                controller.SetStep(card.SelectedStep);
+            }
+            Assert.Contains(blank, ((QuestionVo)((QuestionStep)controller.CurrentStep).Content).Items);
+        }
+
+        [Fact]
         public void Results_ListTheAttempt_ItsViewLinkOpensTheMarkedAnswers()
         {
             Guid logId;

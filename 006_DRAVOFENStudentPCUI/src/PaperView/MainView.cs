@@ -267,9 +267,9 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
             }
             else
             {
-                // If the answer card is cancelled, return to the step index recorded by the last
-                // RenderQuestion.
-                paperController.SetStep(curStepIndex);
+                // If the answer card is cancelled, go to the question whose number was clicked on
+                // it, else return to the step index recorded by the last RenderQuestion.
+                paperController.SetStep(form.SelectedStep < 0 ? curStepIndex : form.SelectedStep);
                 showCompleteTopic(questionView.QuestionId);
                 taskLogger.Info("submit position", $"{questionView.QuestionId}");
             }

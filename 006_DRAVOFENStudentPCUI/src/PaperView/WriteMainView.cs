@@ -195,9 +195,9 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
             }
             else
             {
-                // On cancel, the current step is set again so the exam resumes on the same
-                // question.
-                this.paperController.SetStep(this.paperController.CurrentStepIndex);
+                // On cancel, the step of the question whose number was clicked on the card is set,
+                // else the current step again so the exam resumes on the same question.
+                this.paperController.SetStep(card.SelectedStep < 0 ? this.paperController.CurrentStepIndex : card.SelectedStep);
             }
         }
 

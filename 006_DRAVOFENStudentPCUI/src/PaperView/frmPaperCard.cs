@@ -5,10 +5,16 @@ using DRAVOFEN.Student.PC.Core.Manager;
 namespace DRAVOFEN.Student.PC.UI.PaperView
 {
     /// <summary>
-    /// 试卷答题卡：按大题列出各小题的作答情况。交卷返回 OK，继续答题返回 Cancel。
+    /// 试卷答题卡：按大题列出各小题的作答情况。交卷返回 OK，继续答题返回 Cancel；
+    /// 点题号也返回 Cancel，并给出该题的步骤号 SelectedStep。
     /// </summary>
     public class frmPaperCard : AnswerCardForm
     {
+        /// <summary>
+        /// 所点题号所在的步骤号，未点题号为 -1
+        /// </summary>
+        public int SelectedStep { get; private set; } = -1;
+
         public frmPaperCard() : base("交 卷", "继续答题", DialogResult.OK)
         {
             var controller = ExamManager.Instance.CurrentTaskInfo?.PaperController;
@@ -26,7 +32,13 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
                 foreach (var item in group.Questions.Where(p => p.Items != null).SelectMany(p => p.Items))
                 {
                     bool isAnswered = controller.IsAsnwered(item.Id);
-                    last = AddNumber(item.Number.ToString(), isAnswered);
+                    var number = AddNumber(item.Number.ToString(), isAnswered);
+                    number.ButtonClickHanlder += (s, e) =>
+                    {
+                        this.SelectedStep = controller.GetProgressIndex(item.Id);
+                        this.DialogResult = DialogResult.Cancel;
+                    };
+                    last = number;
                     total++;
                     if (isAnswered)
                     {
