@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using DRAVOFEN.Student.PC.Core;
 using DRAVOFEN.Student.PC.Core.Manager;
 using DRAVOFEN.Student.PC.Model;
+using DRAVOFEN.Student.PC.UI.TaskLayout;
 using DRAVOFEN.Student.PC.UI.UserCenter;
 using Xunit;
 
@@ -115,6 +116,11 @@ namespace DRAVOFEN.Student.PC.Tests
             var account = AccountManager.Instance;
             Assert.True(account.QuitClass());
             Assert.Equal(Guid.Empty, account.GetClass().ClassID);
+            using (var page = new frmTaskMain())
+            {
+                page.ShowTasks();
+                Assert.Equal(string.Empty, page.Controls.Find("lbMsg", true).Single().Text);
+            }
 
             var teacher = account.ValidateTeacher("13900139000");
             var cls = teacher.Items.Single(p => p.Name == "七年级(1)班");

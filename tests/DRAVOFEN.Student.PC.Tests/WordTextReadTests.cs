@@ -191,6 +191,37 @@ namespace DRAVOFEN.Student.PC.Tests
         }
 
         [Fact]
+        public void TextMainView_ThePassagesScore_IsKeptOnThePassage()
+        {
+            HWDetailsVo detail;
+            var logId = Open(PaperType.Text, out detail);
+            var text = ExamTextManager.Instance;
+            text.InitText_Answer(logId, false);
+            var firstScore = text.AllSentences.First().UserScore;
+            while (text.NextText() != null)
+            {
+            }
+            var flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            using (var view = new TextMainView())
+            using (var passage = new TextReciteView())
+            {
+                passage.BindContent(text.CurText, false);
+                passage.SaveAnswer(Wav(3));
+                typeof(TextMainView).GetField("questionView", flags).SetValue(view, passage);
+                typeof(TextMainView).GetField("allText", flags).SetValue(view, text.AllSentences);
+                typeof(TextMainView).GetField("_CurText", flags).SetValue(view, text.CurText);
+                WaitSubmitted();
+                var tick = typeof(TextMainView).GetMethod("timerPolling_Tick", flags);
+                WaitFor(() =>
+                {
+                    tick.Invoke(view, new object[] { null, EventArgs.Empty });
+                    return !string.IsNullOrEmpty(text.CurText.UserScore);
+                });
+            }
+            Assert.Equal(firstScore, text.AllSentences.First().UserScore);
+        }
+
+        [Fact]
         public void ReadAloud_RecordingStoppedByHand_IsUploadedAndScored_ItsSymbolShows_AndTheCardsAnalysisListsIt()
         {
             HWDetailsVo detail;

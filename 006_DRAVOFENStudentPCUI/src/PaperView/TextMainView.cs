@@ -328,10 +328,9 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
                 this.timerPolling.Stop();
                 this.SetButtonStatus();
                 this.ShowScore(result.ScoreLevel);
-                // Writes the grade back into the shared sentence list so that coming back to this
-                // sentence shows the score without polling again. The index comes from Number and
-                // counts across all of allText, not only the sentences of one type.
-                var lastOne = this.allText.ElementAtOrDefault(this._CurText.Number - 1);
+                // Writes the grade onto the graded item of the shared sentence list so that coming
+                // back to it shows the score without polling again.
+                var lastOne = data;
                 lastOne.UserScore = result.ScoreLevel;
             }
         }

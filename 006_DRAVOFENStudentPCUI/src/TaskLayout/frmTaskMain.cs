@@ -3,7 +3,9 @@ using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using DRAVOFEN.Student.PC.Core.ApiClient;
+using DRAVOFEN.Student.PC.Core.ApiClient.Protocal.Account;
 using DRAVOFEN.Student.PC.Core.Manager;
+using DRAVOFEN.Student.PC.Model;
 using DRAVOFEN.Student.PC.UI.UserControls;
 using DRAVOFEN.Utils;
 
@@ -37,7 +39,14 @@ namespace DRAVOFEN.Student.PC.UI.TaskLayout
             }
             if (tasks.Length == 0)
             {
-                flpTasks.Controls.Add(AppHelper.GetNoData(flpTasks.Width, 500, "当前没有作业"));
+                var noData = (TipError)AppHelper.GetNoData(flpTasks.Width, 500, "当前没有作业");
+                // A student in no class gets no homework; the notice then offers to join one.
+                GetClassResponse cls = SingletonClass<AccountManager>.Instance.GetClass();
+                if (cls != null && (cls.ClassID == System.Guid.Empty || cls.Status == ReviewStatus.取消))
+                {
+                    noData.ShowJoinClass();
+                }
+                flpTasks.Controls.Add(noData);
             }
             foreach (UserTaskLogItem task in tasks)
             {
