@@ -330,8 +330,7 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
                 this.ShowScore(result.ScoreLevel);
                 // Writes the grade onto the graded item of the shared sentence list so that coming
                 // back to it shows the score without polling again.
-                var lastOne = data;
-                lastOne.UserScore = result.ScoreLevel;
+                data.UserScore = result.ScoreLevel;
             }
         }
         private void ShowScore(string score)

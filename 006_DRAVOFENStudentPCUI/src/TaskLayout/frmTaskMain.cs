@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using DRAVOFEN.Student.PC.Core.ApiClient;
 using DRAVOFEN.Student.PC.Core.ApiClient.Protocal.Account;
 using DRAVOFEN.Student.PC.Core.Manager;
-using DRAVOFEN.Student.PC.Model;
+using DRAVOFEN.Student.PC.UI.UserCenter;
 using DRAVOFEN.Student.PC.UI.UserControls;
 using DRAVOFEN.Utils;
 
@@ -42,7 +42,7 @@ namespace DRAVOFEN.Student.PC.UI.TaskLayout
                 var noData = (TipError)AppHelper.GetNoData(flpTasks.Width, 500, "当前没有作业");
                 // A student in no class gets no homework; the notice then offers to join one.
                 GetClassResponse cls = SingletonClass<AccountManager>.Instance.GetClass();
-                if (cls != null && (cls.ClassID == System.Guid.Empty || cls.Status == ReviewStatus.取消))
+                if (cls != null && !FrmMyClass.HasClass(cls))
                 {
                     noData.ShowJoinClass();
                 }

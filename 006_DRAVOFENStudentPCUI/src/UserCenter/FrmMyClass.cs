@@ -47,7 +47,7 @@ namespace DRAVOFEN.Student.PC.UI.UserCenter
 
         private void ShowClass(GetClassResponse cls)
         {
-            bool hasClass = cls != null && cls.ClassID != Guid.Empty && cls.Status != ReviewStatus.取消;
+            bool hasClass = HasClass(cls);
             lbClassName.Visible = lbTeacher.Visible = lbPhone.Visible = lbStatus.Visible = btnQuit.Visible = hasClass;
             // 审核失败时可重新申请
             btnJoin.Visible = !hasClass || cls.Status == ReviewStatus.审核失败;
@@ -57,6 +57,14 @@ namespace DRAVOFEN.Student.PC.UI.UserCenter
             lbTeacher.Text = "老师：" + cls.Name;
             lbPhone.Text = "电话：" + cls.Phone;
             lbStatus.Text = "状态：" + cls.Status.ToDescr();
+        }
+
+        /// <summary>
+        /// The student belongs to a class, or has applied to one: a class ID whose status is not 取消.
+        /// </summary>
+        public static bool HasClass(GetClassResponse cls)
+        {
+            return cls != null && cls.ClassID != Guid.Empty && cls.Status != ReviewStatus.取消;
         }
 
         private void btnQuit_Click(object sender, EventArgs e)
