@@ -76,11 +76,26 @@ namespace DRAVOFEN.Student.PC.UI {
         }
 
         /// <summary>
-        /// The attempt to show: its log (recordings are fetched under it) and its scores.
+        /// The attempt to show: its log (recordings are fetched under it), its scores, and each
+        /// topic's score and answer put into the current paper, which OnActive then shows.
         /// </summary>
         public void InitData(Guid logId, PaperAnalysisResponse analysis) {
             this.logId = logId;
             this.lblScore.Text = $"总分{analysis.TotalScore:0.##} / 得分{analysis.UserScore}";
+            var controller = SingletonClass<ExamManager>.Instance.CurrentTaskInfo?.PaperController;
+            if(controller == null || analysis.Topics == null) {
+                return;
+            }
+            var answers = new System.Collections.Generic.Dictionary<Guid, object>();
+            foreach(var log in analysis.Topics) {
+                var item = controller.QuestionItems.FirstOrDefault(p => p.Id == log.TopicID);
+                if(item == null) {
+                    continue;
+                }
+                item.UserScore = log.Score;
+                answers[log.TopicID] = item.Type.IsRecording() ? GetAnswerPath(log, logId.ToString()) : log.UserAnswer;
+            }
+            controller.InitAnswers(answers);
         }
 
         private void questionGroupPanel_ItemSelected(object sender, EventArgs e) {

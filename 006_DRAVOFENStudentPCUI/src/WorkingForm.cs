@@ -190,7 +190,7 @@ namespace DRAVOFEN.Student.PC.UI
         {
             this.CurMode = TaskType.Task;
             SetNavButtonSelect(sender);
-            ShowView<frmTaskMain>(o => { o.ShowTasks(); });
+            ShowView<frmTaskMain>();
         }
 
         public void sbFreeStudy_Click(object sender, EventArgs e)

@@ -73,7 +73,10 @@ namespace ApiServer
             item.LimitVip = hw.LimitVip;
             item.Lock = c.State.IsLocked(c.Me, hw);
             item.CanStart = CanStart(c, hw);
-            item.State = !Overdue(hw) ? HomeworkStateEnum.NotStarted : hw.MakeUp ? HomeworkStateEnum.Started : HomeworkStateEnum.End;
+            // Started: an attempt is open (questions are left to do), or the homework is overdue and
+            // may still be made up.
+            var open = Logs(c, hw).Any(p => p.EndTime == 0);
+            item.State = open || (Overdue(hw) && hw.MakeUp) ? HomeworkStateEnum.Started : !Overdue(hw) ? HomeworkStateEnum.NotStarted : HomeworkStateEnum.End;
             item.Remark = hw.Remark;
             item.Tip = hw.Tip;
             var full = item as HomeworkItem;

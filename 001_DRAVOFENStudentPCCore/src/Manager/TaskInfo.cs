@@ -4,6 +4,7 @@ using DRAVOFEN.Student.PC.Model;
 using DRAVOFEN.Utils;
 using System;
 using System.IO;
+using System.Linq;
 
 namespace DRAVOFEN.Student.PC.Core.Manager
 {
@@ -158,12 +159,17 @@ namespace DRAVOFEN.Student.PC.Core.Manager
         }
 
         /// <summary>
-        /// 将试卷定位到服务端记录的作答位置，下次开始时从该题开始
+        /// 将试卷定位到服务端记录的作答位置，下次开始时从该题开始；已作答的题目带回其答案
         /// </summary>
         public void PositionLog()
         {
+            if (PaperController == null) return;
+            Guid lastTopicId;
+            var answers = TaskManager.Instance.ViewTaskLog(TaskLogID, out lastTopicId);
+            if (answers != null)
+                PaperController.InitAnswers(answers.Where(p => !string.IsNullOrEmpty(p.UserAnswer)).ToDictionary(p => p.UniqueID, p => (object)p.UserAnswer));
             var position = TaskManager.Instance.GetTaskLogPosition(TaskLogID);
-            if (position.TopicInfoId == Guid.Empty || PaperController == null) return;
+            if (position.TopicInfoId == Guid.Empty) return;
             PaperController.Position(PaperController.GetProgressIndex(position.TopicInfoId));
         }
 

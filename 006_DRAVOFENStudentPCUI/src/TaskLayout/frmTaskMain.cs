@@ -2,9 +2,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
-using DRAVOFEN.Student.PC.Core.ApiClient;
+using DRAVOFEN.Student.PC.Core;
 using DRAVOFEN.Student.PC.Core.ApiClient.Protocal.Account;
 using DRAVOFEN.Student.PC.Core.Manager;
+using DRAVOFEN.Student.PC.Model;
 using DRAVOFEN.Student.PC.UI.UserCenter;
 using DRAVOFEN.Student.PC.UI.UserControls;
 using DRAVOFEN.Utils;
@@ -12,8 +13,8 @@ using DRAVOFEN.Utils;
 namespace DRAVOFEN.Student.PC.UI.TaskLayout
 {
     /// <summary>
-    /// The homework page ("作业"): one ucTaskItem card per homework the student has still to do,
-    /// whose button starts or continues it.
+    /// The homework page ("作业"): one ucHomeworkItem entry per homework the student has still to
+    /// do, whose button opens it through TaskController.
     /// </summary>
     public class frmTaskMain : View2
     {
@@ -25,12 +26,23 @@ namespace DRAVOFEN.Student.PC.UI.TaskLayout
         }
 
         /// <summary>
-        /// Loads the homework the student still has to do and shows a card for each; with none it
-        /// shows the no-data notice.
+        /// The list is loaded again each time the page is shown, so a homework handed in meanwhile
+        /// has left it.
+        /// </summary>
+        protected override void OnActive()
+        {
+            base.OnActive();
+            ShowTasks();
+        }
+
+        /// <summary>
+        /// Loads the homework the student still has to do and shows an entry for each; with none
+        /// it shows the no-data notice.
         /// </summary>
         public void ShowTasks()
         {
-            UserTaskLogItem[] tasks = SingletonClass<TaskManager>.Instance.NeedCompleteTask() ?? new UserTaskLogItem[0];
+            int total;
+            HomeWorkVo[] tasks = SingletonClass<HomeWorkManager>.Instance.GetUnfinishedList(1, Properties.PCSettings.Default.PageSize, out total);
 
             flpTasks.SuspendLayout();
             foreach (Control old in new List<Control>(flpTasks.Controls.Cast<Control>()))
@@ -48,11 +60,11 @@ namespace DRAVOFEN.Student.PC.UI.TaskLayout
                 }
                 flpTasks.Controls.Add(noData);
             }
-            foreach (UserTaskLogItem task in tasks)
+            foreach (HomeWorkVo task in tasks)
             {
-                flpTasks.Controls.Add(new ucTaskItem
+                flpTasks.Controls.Add(new ucHomeworkItem
                 {
-                    CurTask = task,
+                    Homework = task,
                     Margin = new Padding(15, 10, 15, 10)
                 });
             }

@@ -33,6 +33,10 @@ namespace DRAVOFEN.Student.PC.UI.TaskLayout
         /// instance shows.
         /// </summary>
         private int _TimerSecondIndex = 0;
+        /// <summary>
+        /// Whether TaskController showed these records (ShowTaskDetails) and so holds their task.
+        /// </summary>
+        private bool m_Controlled;
 
         public frmTaskView()
         {
@@ -51,6 +55,13 @@ namespace DRAVOFEN.Student.PC.UI.TaskLayout
 
         public void Init(UserTaskLogItem tempTask = null)
         {
+            // A homework that TaskController opened shows its records through the controller.
+            if (tempTask == null && SingletonClass<ExamManager>.Instance.CurrentTaskInfo?.TaskVo != null)
+            {
+                SingletonClass<TaskController>.Instance.ViewTaskRecords();
+                return;
+            }
+            m_Controlled = false;
             if (tempTask != null)
             {
                 CurTask = tempTask;
@@ -98,6 +109,7 @@ namespace DRAVOFEN.Student.PC.UI.TaskLayout
         /// </summary>
         public void ShowTaskDetails(PaperType paperType, TaskViewResponse resp, string tip)
         {
+            m_Controlled = true;
             CurTask = SingletonClass<ExamManager>.Instance.CurrentTaskInfo?.CoverItem ?? new UserTaskLogItem { Type = paperType };
             ShowResult(resp);
             if (!string.IsNullOrEmpty(tip))
@@ -219,7 +231,10 @@ namespace DRAVOFEN.Student.PC.UI.TaskLayout
                     return;
                 }
 
-                InitTaskData(LogID);
+                if (m_Controlled)
+                    SingletonClass<TaskController>.Instance.ViewRecord(LogID);
+                else
+                    InitTaskData(LogID);
             }
         }
 
@@ -281,6 +296,11 @@ namespace DRAVOFEN.Student.PC.UI.TaskLayout
         private void btnRestart_Click(object sender, EventArgs e)
         {
             if (CurTask == null) return;
+            if (m_Controlled)
+            {
+                SingletonClass<TaskController>.Instance.ReStartTask();
+                return;
+            }
 
             //提前检查作业有效性
             Guid taskId = CurTask.TaskType == TaskType.Task ? CurTask.ID : CurTask.SubjectPaperId;
