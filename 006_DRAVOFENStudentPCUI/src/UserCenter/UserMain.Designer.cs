@@ -124,6 +124,7 @@ namespace DRAVOFEN.Student.PC.UI.UserCenter
             this.ucStudyLog.Padding = new System.Windows.Forms.Padding(5, 0, 5, 3);
             this.ucStudyLog.Size = new System.Drawing.Size(215, 38);
             this.ucStudyLog.TabIndex = 3;
+            this.ucStudyLog.Visible = false;
             this.ucStudyLog.Menu_Click += new System.EventHandler(this.ucStudyLog_Menu_Click);
             // 
             // ucVIP
