@@ -37,6 +37,7 @@ namespace DRAVOFEN.Student.PC.UI
                 Log = _entity.Log,
                 TaskLogID = _entity.TaskLogId ?? Guid.Empty,
 				Micro = _entity.MicrolectureItem,
+                IsMicrolecture = _entity.MicrolectureItem != null
             };
 
             // Every type except Text is handed to the task helper; only Text continues below.

@@ -123,10 +123,7 @@ namespace DRAVOFEN.Student.PC.Core.ApiClient
         /// <summary>
         /// 是否为微课练习
         /// </summary>
-        public bool IsMicrolecture
-        {
-            get { return Micro != null; }
-        }
+        public bool IsMicrolecture { get; set; }
 
         /// <summary>
         /// 历史作答的任务日志ID
