@@ -126,24 +126,17 @@ namespace DRAVOFEN.Student.PC.Model
         Listening = 听说,
         试卷 = 听说,
         公用音频题试卷 = 听说,
-        QuizzExVivaVoce = 听说,
-        ExVivaVoce = 听说,
         RotationZero = 听说,
         TS = 听说,
-        TianShen = 听说,
         AbilityFactor = 听说,
         ExamPaper = 读写,
         StandAlone = 读写,
         ZW = 作文,
-        ZuiWei = 作文,
         ReadAloud = 跟读,
         Symbol = 跟读,
         DC = 跟读,
-        DianCe = 跟读,
         KW = 扩文,
-        KongWei = 扩文,
         DXT = 对话,
-        DanXuan = 对话,
     }
 
     /// <summary>
@@ -230,7 +223,6 @@ namespace DRAVOFEN.Student.PC.Model
         OptionalTopic,
         OptionalQuestion,
         改错,
-        PropositionalType_1,
         单选,
 
         // The same kinds under the names of the question views, the answer views and the
@@ -421,14 +413,11 @@ namespace DRAVOFEN.Student.PC.Model
         Paper = PaperPackage,
         CommonAudio = CommonAudioPackage,
         CommonPackage = CommonAudioPackage,
-        CommonFile = CommonAudioPackage,
         题目公共音频 = CommonAudioPackage,
         Setup = Installer,
-        PackageFile = Installer,
         Update = Installer,
         File = Normal,
         Package = SubjectPaperPackage,
-        PaperFile = SubjectPaperPackage,
         视频文本包 = SubjectPaperPackage,
     }
 
