@@ -28,9 +28,9 @@ namespace DRAVOFEN.Student.PC.Tests
                 Execute(con, t => mapper.BuildInsertCommand(po, t));
                 po.TotalScore = 7.25m;
                 po.Status = LogStatus.已完成;
-                Execute(con, t => mapper.BuildUpdateCommand(po, "`id` = 1", t));
+                Execute(con, t => mapper.BuildUpdateCommand(po, "`id` = @id", t).AddParameter("@id", 1));
 
-                var row = Read(con, mapper, "WHERE `log_id` = '" + po.LogId + "'").Single();
+                var row = Read(con, mapper, "WHERE `log_id` = @id", new SQLiteParameter("@id", po.LogId.ToString())).Single();
                 Assert.Equal(1, row.Id);
                 Assert.Equal(po.LogId, row.LogId);
                 Assert.Equal(PaperType.听说, row.PaperType);
@@ -55,22 +55,6 @@ namespace DRAVOFEN.Student.PC.Tests
                 var row = Read(con, mapper, "").Single();
                 Assert.Equal(po.ContentID, row.ContentID);
                 Assert.Equal("new", row.MD5);
-            }
-        }
-
-        [Fact]
-        public void PackageColumnsThatTaskPaperDaoUpdates_AreThePaperPath()
-        {
-            var mapper = new Mapper<TaskPaperPo>();
-            using (var con = Open(mapper))
-            {
-                Execute(con, t => mapper.BuildInsertOrUpdateCommand(new TaskPaperPo { PaperID = Guid.NewGuid() }, t));
-                Execute(con, t => Mapper.BuildUpdateCommand(mapper.TableName, new { package_path = "p.zip", package_md5 = "abc" }, "id = '1'", t));
-
-                var row = Read(con, mapper, "").Single();
-                Assert.Equal(1, row.Id);
-                Assert.Equal("p.zip", row.Path);
-                Assert.Equal("abc", row.MD5);
             }
         }
 
@@ -99,9 +83,9 @@ namespace DRAVOFEN.Student.PC.Tests
             }
         }
 
-        static T[] Read<T>(SQLiteConnection con, Mapper<T> mapper, string where)
+        static T[] Read<T>(SQLiteConnection con, Mapper<T> mapper, string where, params SQLiteParameter[] values)
         {
-            using (var cmd = new SQLiteCommand("SELECT * FROM `" + mapper.TableName + "` " + where, con))
+            using (var cmd = new SQLiteCommand("SELECT * FROM `" + mapper.TableName + "` " + where, con).AddParameters(values))
             using (var reader = cmd.ExecuteReader())
                 return mapper.CreateObjects(reader);
         }

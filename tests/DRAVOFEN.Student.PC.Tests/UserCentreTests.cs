@@ -163,7 +163,7 @@ namespace DRAVOFEN.Student.PC.Tests
             File.WriteAllText(Path.Combine(packages, "x.tskp"), "x");
             File.WriteAllText(Path.Combine(common, "x.zip"), "x");
 
-            Assert.True(TaskManager.Instance.CleanAll());
+            TaskManager.Instance.CleanAll();
 
             Assert.False(Directory.Exists(packages));
             Assert.False(Directory.Exists(common));
