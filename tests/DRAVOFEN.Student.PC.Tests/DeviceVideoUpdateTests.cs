@@ -100,9 +100,8 @@ namespace DRAVOFEN.Student.PC.Tests
         public void MicroLecture_OfTheWrittenHomework_IsDownloadedAndPlayedInThePlayer()
         {
             Login();
-            var task = TaskManager.Instance.NeedCompleteTask().First(p => p.Type == PaperType.ExamPaper);
-            Assert.True(TaskHelper.CheckResource(task));
-            ExamManager.Instance.InitCurrentTask(task);
+            int total;
+            var detail = HomeWorkManager.Instance.GetDetails(HomeWorkManager.Instance.GetUnfinishedList(1, 10, out total).First(p => p.Type == PaperType.ExamPaper).Id);
 
             MediaStates[] states = null;
             VlcControl video = null;
@@ -125,7 +124,7 @@ namespace DRAVOFEN.Student.PC.Tests
             {
                 host.Controls.Add(view);
                 host.Show();
-                view.InitPaperResolver();
+                view.ShowTaskDetails(detail, false);
                 var button = Find<Button>(view, "btnMicro");
                 Assert.True(button.Visible);
                 button.PerformClick();

@@ -10,7 +10,9 @@ using DRAVOFEN.Student.PC.Core.Manager;
 using DRAVOFEN.Student.PC.Core.TaskProgress.Step;
 using DRAVOFEN.Student.PC.Core.View;
 using DRAVOFEN.Student.PC.Model;
+using DRAVOFEN.Student.PC.UI;
 using DRAVOFEN.Student.PC.UI.Common;
+using DRAVOFEN.Student.PC.UI.Manager;
 using DRAVOFEN.Student.PC.UI.Pages;
 using DRAVOFEN.Student.PC.UI.PaperView;
 using DRAVOFEN.Student.PC.UI.TaskLayout;
@@ -21,9 +23,9 @@ using Xunit;
 namespace DRAVOFEN.Student.PC.Tests
 {
     /// <summary>
-    /// Homework from the list card to its results, against the API stand-in, through the classes the
-    /// card, the paper views and the result pages call. Views that need the main window are left
-    /// to the program's own run.
+    /// Homework from the homework page's entry to its results, against the API stand-in, through
+    /// the classes TaskController calls for it (TaskDetails, StartTask, Continue, the records and
+    /// ViewRecord). Views that need the main window are left to the program's own run.
     /// </summary>
     public class HomeworkTests : IClassFixture<ApiServerFixture>
     {
@@ -31,33 +33,48 @@ namespace DRAVOFEN.Student.PC.Tests
         private const string WRITTEN = "Unit 1 读写练习";
 
         /// <summary>
-        /// The homework page's cards, as first listed (a finished homework leaves the list).
+        /// The homework page's entries, as first listed (a finished homework leaves the list).
         /// </summary>
-        private static UserTaskLogItem[] s_Cards;
+        private static HomeWorkVo[] s_Entries;
 
         public HomeworkTests()
         {
             DRAVOFENServer.Instance.Init();
             string msg;
             SystemManager.Instance.Login("13800138000", "123456", out msg);
-            s_Cards = s_Cards ?? TaskManager.Instance.NeedCompleteTask();
-        }
-
-        private static UserTaskLogItem Card(string title)
-        {
-            return s_Cards.Single(p => p.Title == title);
+            int total;
+            s_Entries = s_Entries ?? HomeWorkManager.Instance.GetUnfinishedList(1, 10, out total);
         }
 
         /// <summary>
-        /// The card's resources and task, then a new attempt, as the outline's start does.
+        /// An entry's details and content, as TaskController.TaskDetails loads them.
         /// </summary>
-        private static PaperController Start(string title, out Guid logId)
+        private static HWDetailsVo Details(string name)
         {
-            Assert.True(TaskHelper.CheckResource(Card(title)));
-            var info = ExamManager.Instance.InitCurrentTask(Card(title));
-            logId = TaskManager.Instance.StartTask();
+            var id = s_Entries.Single(p => p.Name == name).Id;
+            var detail = HomeWorkManager.Instance.GetDetails(id);
+            detail.HWContent = HomeWorkManager.Instance.GetContent(id);
+            return detail;
+        }
+
+        /// <summary>
+        /// The package in place, the attempt started (or gone on with) and the paper as the
+        /// current task, as TaskController.StartTask (or Continue) and EnterView do.
+        /// </summary>
+        private static PaperController Enter(HWDetailsVo detail, Guid logId)
+        {
+            var info = ExamManager.Instance.InitCurrentTask(detail);
             info.BuildCurrLog(logId, true);
+            info.PositionLog();
             return info.PaperController;
+        }
+
+        private static PaperController Start(string name, out Guid logId)
+        {
+            var detail = Details(name);
+            Assert.True(HWPackageManager.Instance.TryInitTaskPackage(detail));
+            logId = HomeWorkManager.Instance.Start(detail.Id).LogId;
+            return Enter(detail, logId);
         }
 
         private static IEnumerable<Control> All(Control parent)
@@ -73,42 +90,42 @@ namespace DRAVOFEN.Student.PC.Tests
         }
 
         [Fact]
-        public void OpeningACard_ShowsItsOutline_RestartAsksTheServer_LockedCardIsRefused()
+        public void OpeningAnEntry_ShowsItsOutline_RestartAsksTheServer_LockedOneIsRefused()
         {
-            var card = Card(LISTENING);
-            Assert.True(TaskHelper.CheckResource(card));
-            ExamManager.Instance.InitCurrentTask(card);
+            var detail = Details(LISTENING);
             using (var outline = new PaperOutlineView())
             {
-                outline.InitPaperResolver();
+                outline.ShowTaskDetails(detail, false);
                 Assert.Equal(LISTENING, outline.Controls["lbTitle"].Text);
                 Assert.Contains("三、信息转述", outline.Controls["lbContent"].Text);
             }
-            Assert.True(TaskManager.Instance.ValiDataAuth(card.ID).isAllow);
+            Assert.True(TaskManager.Instance.ValiDataAuth(detail.Id).isAllow);
 
-            var locked = Card("会员专享：听说模拟");
-            Assert.True(locked.IsChargePaper);
-            Assert.False(TaskHelper.CheckResource(locked));
-            Assert.False(File.Exists(Path.Combine(TaskManager.Instance.GetPackageDir(), locked.PaperID + ".tskp")));
+            var locked = Details("会员专享：听说模拟");
+            Assert.True(locked.Lock);
+            Assert.Null(HomeWorkManager.Instance.Start(locked.Id));
         }
 
         [Fact]
         public void Download_SavesPackageAndCommonAudio_RecordsThem_AndASecondOpenUsesTheSavedCopy()
         {
-            var card = Card(LISTENING);
-            var package = Path.Combine(TaskManager.Instance.GetPackageDir(), card.PaperID + ".tskp");
-            var common = Path.Combine(TaskManager.Instance.GetCommonPackageDir(), card.AreaID + ".tskp");
+            var detail = Details(LISTENING);
+            var contentId = detail.HWContent.ContentId;
+            var package = Path.Combine(TaskManager.Instance.GetPackageDir(), contentId + ".tskp");
+            Assert.True(HWPackageManager.Instance.TryInitTaskPackage(detail));
+            var record = PaperManager.Instance.GetPaperFile(contentId);
+            var common = Path.Combine(Setting.AppDataDir, record.CommonPath);
             File.Delete(package);
             File.Delete(common);
 
-            Assert.True(TaskHelper.CheckResource(card));
+            Assert.True(HWPackageManager.Instance.TryInitTaskPackage(detail));
             var saved = File.GetLastWriteTimeUtc(package);
-            Assert.True(TaskHelper.CheckResource(card));
+            Assert.True(HWPackageManager.Instance.TryInitTaskPackage(detail));
 
+            record = PaperManager.Instance.GetPaperFile(contentId);
             Assert.True(File.Exists(common));
             Assert.Equal(saved, File.GetLastWriteTimeUtc(package));
-            var record = PaperManager.Instance.GetPaperFile(card.PaperID);
-            Assert.Equal(Path.Combine("packages", card.PaperID + ".tskp"), record.Path);
+            Assert.Equal(Path.Combine("packages", contentId + ".tskp"), record.Path);
             Assert.Contains("信息转述", record.Content);
         }
 
@@ -200,17 +217,22 @@ namespace DRAVOFEN.Student.PC.Tests
             controller.SaveAnswer(new Model.QueueAnswer { Id = first.Id, QuestionType = first.Type, No = 1, Total = 2, UserAnswer = 2 });
             WaitSubmitted(controller.AnswerSubmitter);
             TaskManager.Instance.EndTask(logId, DateTime.Now, 30);
+            var detail = Details(WRITTEN);
 
             using (var records = new frmTaskView())
             {
-                records.Init(Card(WRITTEN));
+                records.ShowTaskDetails(detail.Type, TaskManager.Instance.ViewTask(detail.Id), detail.Setting?.Tip);
                 var row = ((DataGridView)records.Controls.Find("dgv", true).Single()).Rows.Cast<DataGridViewRow>().Single(p => (Guid)p.Cells["TaskLogID"].Value == logId);
                 Assert.Equal("查看", row.Cells["colView"].Value);
             }
+            // As TaskController.ViewRecord does for a paper.
             Assert.True(TaskManager.Instance.GetParsingAuth(logId).isAllow);
-            var resp = TaskHelper.InitTaskResult(Card(WRITTEN), logId);
-            using (var result = new ViewPageExamResult())
-                result.InitData(resp);
+            Assert.True(HWPackageManager.Instance.TryInitTaskPackage(detail));
+            ExamManager.Instance.InitCurrentTask(detail);
+            var analysis = TaskManager.Instance.PaperAnalysis(logId);
+            Assert.Equal(LogStatus.Commited, analysis.Status);
+            using (var result = new ViewPaperResult())
+                result.InitData(logId, analysis);
             var marked = ExamManager.Instance.CurrentTaskInfo.PaperController;
             Assert.Equal(2m, marked.QuestionItems.First().UserScore);
             Assert.Equal("2", marked.GetAnswer(first.Id));
@@ -219,14 +241,38 @@ namespace DRAVOFEN.Student.PC.Tests
         [Fact]
         public void CorruptPackage_RaisesThePackageError_ReDownloadRepairsIt()
         {
-            var card = Card(WRITTEN);
-            Assert.True(TaskHelper.CheckResource(card));
-            File.WriteAllBytes(Path.Combine(TaskManager.Instance.GetPackageDir(), card.PaperID + ".tskp"), new byte[] { 1, 2, 3 });
+            var detail = Details(WRITTEN);
+            Assert.True(HWPackageManager.Instance.TryInitTaskPackage(detail));
+            File.WriteAllBytes(Path.Combine(TaskManager.Instance.GetPackageDir(), detail.HWContent.ContentId + ".tskp"), new byte[] { 1, 2, 3 });
 
-            var error = Assert.Throws<InvalidPackageException>(() => ExamManager.Instance.InitCurrentTask(card));
+            var error = Assert.Throws<InvalidPackageException>(() => ExamManager.Instance.InitCurrentTask(detail));
             TaskHelper.ReDownFile(error.Message);
 
             Assert.NotNull(ExamManager.Instance.CurrentTaskInfo.PaperController);
+        }
+
+        [Fact]
+        public void Continue_AnAttemptLeftHalfDone_GoesOnAtItsFirstUnansweredQuestionWithItsAnswers()
+        {
+            Guid logId;
+            var controller = Start(WRITTEN, out logId);
+            var items = controller.QuestionItems.ToList();
+            // The reading question's two choices are answered, the blank after them is not.
+            for (int i = 0; i < 2; i++)
+                controller.SaveAnswer(new Model.QueueAnswer { Id = items[i].Id, QuestionType = items[i].Type, No = i + 1, Total = 2, UserAnswer = i });
+            WaitSubmitted(controller.AnswerSubmitter);
+
+            // Left there; the entry is opened again and continued.
+            var detail = Details(WRITTEN);
+            Assert.Equal(HomeworkStateEnum.Started, detail.State);
+            Assert.True(HWPackageManager.Instance.TryInitTaskPackage(detail));
+            Assert.Equal(logId, ExamManager.Instance.Continue(detail));
+            var continued = Enter(detail, logId);
+
+            Assert.Equal(new object[] { "0", "1", null }, continued.QuestionItems.Take(3).Select(p => continued.GetAnswer(p.Id)));
+            continued.Start(null);
+            Assert.Contains(continued.QuestionItems.ElementAt(2), ((QuestionVo)((QuestionStep)continued.CurrentStep).Content).Items);
+            TaskManager.Instance.EndTask(logId, DateTime.Now, 30);
         }
 
         [Fact]

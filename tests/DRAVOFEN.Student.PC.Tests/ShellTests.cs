@@ -48,7 +48,7 @@ namespace DRAVOFEN.Student.PC.Tests
         }
 
         [Fact]
-        public void HomeworkPage_ShowsACardForEachSeededHomeworkToDo()
+        public void HomeworkPage_ShowsAnEntryForEachSeededHomeworkToDo()
         {
             string msg;
             SystemManager.Instance.Login("13800138000", "123456", out msg);
@@ -56,7 +56,7 @@ namespace DRAVOFEN.Student.PC.Tests
             {
                 page.ShowTasks();
 
-                var titles = page.Controls[0].Controls.OfType<ucTaskItem>().Select(p => p.CurTask.Title).OrderBy(p => p);
+                var titles = page.Controls[0].Controls.OfType<ucHomeworkItem>().Select(p => p.Homework.Name).OrderBy(p => p);
                 // The sixth homework is VIP-only: listed, locked for this student.
                 Assert.Equal(new[] { "Unit 1 单词", "Unit 1 听说训练", "Unit 1 课文朗读", "Unit 1 读写练习", "会员专享：听说模拟", "音标训练：长元音 /iː/" }.OrderBy(p => p), titles);
             }
