@@ -311,6 +311,10 @@ namespace DRAVOFEN.Student.PC.UI.TaskLayout
                 return;
             }
 
+            // The task the page shows becomes the current task, with no answers yet, as
+            // TaskHelper.InitTask makes it for a first start.
+            if (!TaskHelper.CheckResource(CurTask)) return;
+            SingletonClass<ExamManager>.Instance.InitCurrentTask(CurTask);
             App.ShowView<PaperOutlineView>(v => v.InitPaperResolver());
         }
 
