@@ -24,7 +24,7 @@ namespace ApiServer
         public static void Register(Router r)
         {
             r.Map<GetReadPackageRequest, GetReadPackageResponse>(GetReadPackage);
-            r.Map<ViewSymbolRequest, HWItem.ReadSymbol>((c, q) => Symbol(c, q.Key) ?? throw ServerError.NotFound("音标"));
+            r.Map<ViewSymbolRequest, HWItem.ReadSymbol>(ViewSymbol);
             r.Map<SubmitReadRequest, SubmitReadResponse>(SubmitRead);
             r.Map<CheckReadResultRequest, CheckWordResultResponse>((c, q) => Result(c, q.Id));
             r.Map<ReadAnalysisRequest, ReadAnalysisResponse>(ReadAnalysis);
@@ -50,6 +50,14 @@ namespace ApiServer
                 Skill = s.Skill,
                 Files = (s.Files ?? new HWItem.ReadSymbolFile[0]).Select(f => new HWItem.ReadSymbolFile { Type = f.Type, Title = f.Title, Desc = f.Desc, Thumb = c.Url(f.Thumb), Source = c.Url(f.Source) }).ToArray()
             };
+        }
+
+        private static HWItem.ReadSymbol ViewSymbol(Call c, ViewSymbolRequest q)
+        {
+            var symbol = Symbol(c, q.Key);
+            if (symbol == null)
+                throw ServerError.NotFound("音标");
+            return symbol;
         }
 
         /// <summary>

@@ -142,7 +142,12 @@ namespace Un4seen.Bass
                 using (var reader = new WaveFileReader(input))
                     return new Channel { Length = reader.Length, BytesPerSecond = reader.WaveFormat.AverageBytesPerSecond };
             }
-            catch (Exception ex) when (ex is FormatException || ex is EndOfStreamException)
+            catch (FormatException)
+            {
+                input.Position = start;
+                return null;
+            }
+            catch (EndOfStreamException)
             {
                 input.Position = start;
                 return null;

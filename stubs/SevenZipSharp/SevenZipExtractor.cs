@@ -50,7 +50,11 @@ namespace SevenZip
                 m_ArchiveFileNames = names.AsReadOnly();
                 m_Encrypted = ReadEncryptedFlags(archiveStream, data.Count);
             }
-            catch (Exception ex) when (ex is InvalidDataException || ex is IOException)
+            catch (InvalidDataException ex)
+            {
+                throw new SevenZipException("Invalid archive: open/read error! " + ex.Message, ex);
+            }
+            catch (IOException ex)
             {
                 throw new SevenZipException("Invalid archive: open/read error! " + ex.Message, ex);
             }
@@ -77,9 +81,13 @@ namespace SevenZip
                     entry.CopyTo(stream);
                 }
             }
-            catch (Exception ex) when (ex is InvalidDataException || ex is IOException)
+            // .NET reports bad compressed data as InvalidDataException, Mono as IOException.
+            catch (InvalidDataException ex)
             {
-                // .NET reports bad compressed data as InvalidDataException, Mono as IOException.
+                throw new ExtractionFailedException("Extraction of \"" + m_ArchiveFileData[index].FileName + "\" failed: " + ex.Message, ex);
+            }
+            catch (IOException ex)
+            {
                 throw new ExtractionFailedException("Extraction of \"" + m_ArchiveFileData[index].FileName + "\" failed: " + ex.Message, ex);
             }
         }
