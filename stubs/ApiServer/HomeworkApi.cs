@@ -23,7 +23,7 @@ namespace ApiServer
             r.Map<GetDetailsRequest, GetDetailsResponse>(GetDetails);
             r.Map<GetContentRequest, GetContentResponse>(GetContent);
             r.Map<GetContentFileInfoRequest, GetContentFileInfoResponse>(GetContentFileInfo);
-            r.Map<StartRequest, HwLogResponse>((c, q) => LogResponse(Start(c, c.State.FindHomework(c.Me, q.hwId))));
+            r.Map<StartRequest, HwLogResponse>((c, q) => LogResponse(c, Start(c, c.State.FindHomework(c.Me, q.hwId))));
             r.Map<ContinueRequest, HwLogResponse>(Continue);
             r.Map<CheckRecordRequest, CheckRecordResponse>(CheckRecord);
             r.Map<GetTimeRequest, GetTimeResponse>((c, q) => new GetTimeResponse { TimeStamp = ServerState.Now });
@@ -83,13 +83,13 @@ namespace ApiServer
                 full.Finished = ended.Count > 0;
                 if (full.Finished)
                 {
-                    var best = ended.OrderByDescending(Results.Score).First();
+                    var best = ended.OrderByDescending(p => Results.Score(c, p)).First();
                     full.Result = new HomeworkItem.HomeworkResult
                     {
                         ShowScore = true,
                         EvalComplete = true,
                         Review = true,
-                        Score = Scoring.Text(Results.Score(best)),
+                        Score = Scoring.Text(Results.Score(c, best)),
                         MakeUp = best.EndTime > hw.EndTime
                     };
                 }
@@ -133,9 +133,9 @@ namespace ApiServer
             detail.Restart = hw.Restart;
             detail.Setting = new GetDetailsResponse.HwSetting
             {
-                Switch = false,
+                Switch = hw.Switch,
                 MakeUp = hw.MakeUp,
-                AnalysisTypeResult = new HomeworkTimingResult { TimingType = (int)HomeworkSettingAuth.Allow },
+                AnalysisTypeResult = new HomeworkTimingResult { TimingType = (int)hw.Analysis },
                 MultiSubmitResult = new HomeworkTimingResult { TimingType = (int)(hw.Restart ? HomeworkSettingAuth.Allow : HomeworkSettingAuth.Never) },
                 Tip = hw.Tip
             };
@@ -197,6 +197,7 @@ namespace ApiServer
         private static GetContentFileInfoResponse GetContentFileInfo(Call c, GetContentFileInfoRequest q)
         {
             var hw = c.State.FindHomework(c.Me, q.ID);
+            Unlocked(c, hw);
             var files = new List<GetContentFileInfoResponse.FileInfo>
             {
                 new GetContentFileInfoResponse.FileInfo { Url = c.Url("files/packages/" + hw.ContentID + ".zip"), Type = FileType.视频文本包 }
@@ -226,16 +227,18 @@ namespace ApiServer
             if (!CanStart(c, hw))
                 throw ServerError.Refused("该作业不能再做了");
             // A word homework is done group by group in one attempt, handed in after its last
-            // group: starting it again goes on with the open attempt.
+            // group, a paper until it is handed in: starting it again goes on with the open
+            // attempt and its answers.
             var open = Logs(c, hw).LastOrDefault(p => p.EndTime == 0);
-            if (hw.ContentType == PaperType.Word && open != null)
+            if ((hw.ContentType == PaperType.Word || Results.IsPaper(hw.ContentType)) && open != null)
                 return open;
             return c.State.StartLog(c.Me, p => p.HomeworkID == hw.ID, () => new TaskLog { HomeworkID = hw.ID, ContentID = hw.ContentID, Type = hw.ContentType, Title = hw.Name });
         }
 
-        private static HwLogResponse LogResponse(TaskLog log)
+        private static HwLogResponse LogResponse(Call c, TaskLog log)
         {
-            return new HwLogResponse { ID = log.ID.ToString(), timestamp = ServerState.Now, Option = new HwSetting { itemSwitch = false } };
+            var hw = c.State.FindHomework(c.Me, log.HomeworkID);
+            return new HwLogResponse { ID = log.ID.ToString(), timestamp = ServerState.Now, Option = new HwSetting { itemSwitch = hw.Switch } };
         }
 
         private static HwLogResponse Continue(Call c, ContinueRequest q)
@@ -247,7 +250,7 @@ namespace ApiServer
                 throw ServerError.NotFound("作答记录");
             if (log.EndTime > 0)
                 throw ServerError.Refused("这次作答已经交卷");
-            return LogResponse(log);
+            return LogResponse(c, log);
         }
 
         private static CheckRecordResponse CheckRecord(Call c, CheckRecordRequest q)
@@ -298,7 +301,7 @@ namespace ApiServer
         {
             var hw = c.State.FindHomework(c.Me, q.TaskId);
             var timeShow = "截止时间：" + DateTimeOffset.FromUnixTimeSeconds(hw.EndTime).ToLocalTime().ToString("yyyy-MM-dd HH:mm");
-            return Results.View(Logs(c, hw), hw.Name, hw.Name, timeShow, Overdue(hw) && hw.MakeUp, hw.Tip);
+            return Results.View(c, Logs(c, hw), hw.Name, hw.Name, timeShow, Overdue(hw) && hw.MakeUp, hw.Tip);
         }
 
         private static WaitTaskListResponse WaitTaskList(Call c, WaitTaskListRequest q)
@@ -347,16 +350,26 @@ namespace ApiServer
 
         /// <summary>
         /// The address of a paper's package, of a textbook word unit's package (asked for by the
-        /// unit's id), or of an area's common audio. A homework paper the student has only in
-        /// locked homework is refused.
+        /// unit's id), or of an area's common audio. A practice paper or unit locked for the
+        /// student is refused, and so is a homework paper the student has only in locked homework.
         /// </summary>
         private static DownPaperResponse DownPaper(Call c, DownPaperRequest q)
         {
             var folder = q.Type == FileType.CommonAudioPackage ? "common/" : "packages/";
             var homework = c.State.HomeworkOf(c.Me).Where(hw => hw.ContentID == q.ID).ToList();
-            if (q.SubjectPaperId == Guid.Empty && homework.Count > 0 && homework.All(hw => c.State.IsLocked(c.Me, hw)))
+            if (q.SubjectPaperId != Guid.Empty)
+            {
+                Subject subject;
+                var paper = c.State.FindSubjectPaper(q.SubjectPaperId, out subject);
+                StudyApi.Unlocked(c, subject, paper);
+            }
+            else if (homework.Count > 0 && homework.All(hw => c.State.IsLocked(c.Me, hw)))
+            {
                 Unlocked(c, homework[0]);
+            }
             var unit = q.ContentType == PaperType.Word ? c.State.Grades.SelectMany(g => g.Materials).SelectMany(m => m.WordUnits).FirstOrDefault(u => u.ID == q.ID) : null;
+            if (unit != null)
+                StudyApi.CheckAccess(c, unit);
             var id = unit == null ? q.ID : unit.ContentID;
             if (c.Content.Zip(folder + id) == null)
                 throw ServerError.NotFound("试卷包");

@@ -150,11 +150,11 @@ namespace ApiServer
             return new CheckWordResultResponse
             {
                 Id = answer.TopicID.ToString(),
-                Result = Scoring.Text(answer.Score),
+                Result = Scoring.Grade(answer.Score, 100),
                 Score = answer.Score,
                 Status = ScoreStatus.计分完成,
-                ShowScoreType = ShowScore.Show,
-                ShowPronType = ShowScore.Show,
+                ShowScoreType = c.State.ScoreShown(c.Me),
+                ShowPronType = c.State.ScoreShown(c.Me),
                 Data = new WordAnalysisItem
                 {
                     Title = topic.Title,
@@ -185,8 +185,8 @@ namespace ApiServer
                 Title = read.Title,
                 Content = string.Join(" ", read.Items.Select(p => p.Text)),
                 Status = log.EndTime > 0 ? LogStatus.已完成 : LogStatus.考试中,
-                ShowScoreType = ShowResultType.Enable,
-                Result = Scoring.Text(Results.Score(log)),
+                ShowScoreType = c.State.ResultShown(c.Me, ShowResultType.Enable),
+                Result = Scoring.Text(Results.Score(c, log)),
                 Duration = Results.Duration(log.Seconds),
                 Count = read.Items.Count,
                 Data = read.Items.Select(p => new ReadAnalysisResponse.ReadItem
@@ -196,7 +196,7 @@ namespace ApiServer
                     {
                         Type = a.ContentType,
                         UserAnswer = c.UserFileUrl(a.File),
-                        Result = Scoring.Text(a.Score),
+                        Result = Scoring.Grade(a.Score, 100),
                         Status = LogStatus.已完成,
                         Details = Scoring.Chars(p.Text, a.Score, 100),
                         Points = p.Points
@@ -229,7 +229,7 @@ namespace ApiServer
             var answer = c.State.AlphaAnswers.FirstOrDefault(p => p.ID == q.Id && p.StudentID == c.Me.ID);
             if (answer == null)
                 throw ServerError.NotFound("作答");
-            return new CheckAlphaResultResponse { Id = answer.ID, Result = Scoring.Text(answer.Score), Status = ScoreStatus.计分完成, ShowScoreType = ShowResultType.Enable };
+            return new CheckAlphaResultResponse { Id = answer.ID, Result = Scoring.Grade(answer.Score, 100), Status = ScoreStatus.计分完成, ShowScoreType = c.State.ResultShown(c.Me, ShowResultType.Enable) };
         }
     }
 }

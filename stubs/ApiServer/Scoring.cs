@@ -179,6 +179,16 @@ namespace ApiServer
             return level == ScoreLevel.good ? GOOD : level == ScoreLevel.middle ? MIDDLE : BAD;
         }
 
+        /// <summary>
+        /// The grade the client colours a result by: A+ at the good level, A to D through the
+        /// middle level, E below it.
+        /// </summary>
+        public static string Grade(decimal score, decimal total)
+        {
+            var rate = total > 0 ? score / total : 0;
+            return rate >= 0.8m ? "A+" : rate >= 0.75m ? "A" : rate >= 0.7m ? "B" : rate >= 0.65m ? "C" : rate >= 0.6m ? "D" : "E";
+        }
+
         public static string Text(decimal score)
         {
             return score.ToString("0.#");

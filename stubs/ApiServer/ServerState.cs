@@ -105,6 +105,24 @@ namespace ApiServer
             return student.Vip != null && student.Vip.IsVip && student.Vip.ExpiryDate > Now;
         }
 
+        /// <summary>
+        /// Score and pronunciation details are shown to a VIP; others get NeedVip, on which the
+        /// client shows its VIP prompt.
+        /// </summary>
+        public ShowScore ScoreShown(Student student)
+        {
+            return IsVip(student) ? ShowScore.Show : ShowScore.NeedVip;
+        }
+
+        /// <summary>
+        /// A VIP gets what is granted (Enable, Detail); others get VIP, on which the client shows
+        /// its VIP prompt.
+        /// </summary>
+        public ShowResultType ResultShown(Student student, ShowResultType granted)
+        {
+            return IsVip(student) ? granted : ShowResultType.VIP;
+        }
+
         public SchoolClass FindClass(Guid classId, out Teacher teacher)
         {
             teacher = Teachers.FirstOrDefault(t => t.Classes.Any(c => c.ID == classId));
@@ -260,6 +278,11 @@ namespace ApiServer
         public long EndTime { get; set; }
         public bool MakeUp { get; set; }
         public bool Restart { get; set; }
+        /// <summary>
+        /// Whether the student may move between questions (the paper's answer card).
+        /// </summary>
+        public bool Switch { get; set; }
+        public HomeworkSettingAuth Analysis { get; set; }
         public string Remark { get; set; }
         public string Tip { get; set; }
         public Micro Micro { get; set; }

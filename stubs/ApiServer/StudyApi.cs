@@ -137,7 +137,7 @@ namespace ApiServer
                 IsChargePaper = p.Vip,
                 TaskLogId = last?.ID,
                 CompleteTime = ended.Count == 0 ? (DateTime?)null : DateTimeOffset.FromUnixTimeSeconds(ended.Last().EndTime).LocalDateTime,
-                UserScore = ended.Count == 0 ? (decimal?)null : ended.Max(Results.Score),
+                UserScore = ended.Count == 0 ? (decimal?)null : ended.Max(l => Results.Score(c, l)),
                 Completed = ended.Count > 0,
                 Locked = c.State.IsLocked(c.Me, subject, p),
                 Sort = p.Sort,
@@ -159,15 +159,24 @@ namespace ApiServer
             var paper = c.State.FindSubjectPaper(q.SubjectPaperId, out subject);
             if (paper.ContentID != q.MIVOTOPaperId)
                 throw ServerError.NotFound("试卷");
+            Unlocked(c, subject, paper);
+            var log = c.State.StartLog(c.Me, l => l.SubjectPaperID == paper.ID,
+                () => new TaskLog { SubjectPaperID = paper.ID, ContentID = paper.ContentID, Type = subject.Type, Title = paper.Name });
+            return new StartTaskResponse { TaskLogID = log.ID };
+        }
+
+        /// <summary>
+        /// A locked practice paper is refused: a book not yet activated as a plain refusal, VIP-only
+        /// content as VIP失效.
+        /// </summary>
+        public static void Unlocked(Call c, Subject subject, SubjectPaper paper)
+        {
             if (c.State.IsLocked(c.Me, subject, paper))
             {
                 if (subject.IsBook && !c.Me.Books.Contains(subject.ID))
                     throw ServerError.Refused("请先激活图书");
                 throw new ServerError(ProtocolError.VIP失效, "该练习为会员专享，开通会员后可练习");
             }
-            var log = c.State.StartLog(c.Me, l => l.SubjectPaperID == paper.ID,
-                () => new TaskLog { SubjectPaperID = paper.ID, ContentID = paper.ContentID, Type = subject.Type, Title = paper.Name });
-            return new StartTaskResponse { TaskLogID = log.ID };
         }
 
         /// <summary>
@@ -190,7 +199,7 @@ namespace ApiServer
             return part;
         }
 
-        private static void CheckAccess(Call c, Unit unit)
+        public static void CheckAccess(Call c, Unit unit)
         {
             if (unit.ChargeMode != ContentFreeType.Common && !c.State.IsVip(c.Me))
                 throw new ServerError(ProtocolError.VIP失效, "该单元为会员专享，开通会员后可练习");

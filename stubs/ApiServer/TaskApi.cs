@@ -118,7 +118,7 @@ namespace ApiServer
             Subject subject;
             var paper = c.State.FindSubjectPaper(q.TaskId, out subject);
             var logs = c.State.LogsOf(c.Me, p => p.SubjectPaperID == paper.ID).ToList();
-            return Results.View(logs, paper.Name, subject.Name, string.Empty, false, string.Empty);
+            return Results.View(c, logs, paper.Name, subject.Name, string.Empty, false, string.Empty);
         }
 
         private static TaskUserViewResponse TaskUserView(Call c, TaskUserViewRequest q)
@@ -193,7 +193,7 @@ namespace ApiServer
             if (answer == null)
                 return new TopicResponse { ID = Guid.Empty, Status = ScoreStatus.待计分 };
             var total = answer.Total > 0 ? answer.Total : 100;
-            return new TopicResponse { ID = answer.ID, Status = ScoreStatus.评分完成, Score = answer.Score, ScoreLevel = Scoring.Level(answer.Score, total).ToString() };
+            return new TopicResponse { ID = answer.ID, Status = ScoreStatus.评分完成, Score = answer.Score, ScoreLevel = Scoring.Grade(answer.Score, total) };
         }
 
         private static TaskLogInfoListResponse TaskLogInfoList(Call c, TaskLogInfoListRequest q)
@@ -207,7 +207,7 @@ namespace ApiServer
                     UniqueID = p.TopicID,
                     Status = ScoreStatus.计分完成,
                     Score = p.Score,
-                    ScoreText = Scoring.Text(p.Score),
+                    ScoreText = Scoring.Grade(p.Score, p.Total > 0 ? p.Total : 100),
                     ContentType = p.ContentType
                 }).ToArray()
             };
@@ -235,7 +235,7 @@ namespace ApiServer
             var log = c.State.FindLog(c.Me, q.TaskLogID);
             var paper = c.Content.Paper(log.ContentID);
             Func<QuestionItem, AnswerRecord> answerOf = item => log.Answers.FirstOrDefault(p => p.TopicID == item.UniqueID);
-            var score = Results.Score(log);
+            var score = Results.Score(c, log);
             return new PaperAnalysisResponse
             {
                 TaskName = log.Title,
@@ -248,8 +248,8 @@ namespace ApiServer
                 StartTime = log.StartTime,
                 EndTime = log.EndTime,
                 Status = log.EndTime > 0 ? LogStatus.已完成 : LogStatus.考试中,
-                ShowScoreType = ShowResultType.Enable,
-                ShowAnalysisType = ShowResultType.Detail,
+                ShowScoreType = c.State.ResultShown(c.Me, ShowResultType.Enable),
+                ShowAnalysisType = c.State.ResultShown(c.Me, ShowResultType.Detail),
                 Groups = paper.Groups.Select((g, i) =>
                 {
                     var items = (g.ExamTopics ?? new List<Question>()).SelectMany(p => p.TopicInfoList).ToList();

@@ -56,7 +56,7 @@ namespace ApiServer
         /// Every (stage, word) step of the attempt: within a part each stage goes through all its
         /// words before the next stage begins.
         /// </summary>
-        private static List<Tuple<TopicContentType, WordItem>> Steps(Call c, TaskLog log)
+        public static List<Tuple<TopicContentType, WordItem>> Steps(Call c, TaskLog log)
         {
             return Parts(c, log).SelectMany(p => Stages.SelectMany(s => p.Words.Select(w => Tuple.Create(s, w)))).ToList();
         }
@@ -73,7 +73,7 @@ namespace ApiServer
                 LastWordID = word?.ID.ToString(),
                 LastWord = word?.Title,
                 LastScore = last == null ? 0 : last.Score,
-                LastScoreLevel = last == null ? null : Scoring.Level(last.Score, 100).ToString(),
+                LastScoreLevel = last == null ? null : Scoring.Grade(last.Score, 100),
                 NextID = next?.Item2.ID.ToString(),
                 NextContentType = next == null ? TopicContentType.Unknown : next.Item1,
                 NextProgress = done + "/" + steps.Count,
@@ -141,7 +141,7 @@ namespace ApiServer
                         Items = log.Answers.Where(a => a.TopicID == w.ID).Select(a => new ScoreItem
                         {
                             Type = a.ContentType,
-                            Text = a.File == null ? (a.Score > 0 ? "√" : "×") : Scoring.Text(a.Score),
+                            Text = a.File == null ? (a.Score > 0 ? "√" : "×") : Scoring.Grade(a.Score, 100),
                             Status = ScoreStatus.计分完成,
                             Score = a.Score,
                             UserAnswer = a.File == null ? a.UserAnswer : c.UserFileUrl(a.File)
@@ -238,7 +238,7 @@ namespace ApiServer
             return new TextAnalysisResponse
             {
                 LogId = log.ID,
-                Result = Scoring.Text(Results.Score(log)),
+                Result = Scoring.Text(Results.Score(c, log)),
                 Title = text.Title,
                 Content = text.AudioText,
                 Duration = Results.Duration(log.Seconds),
@@ -251,13 +251,13 @@ namespace ApiServer
                     Items = log.Answers.Where(a => a.TopicID == p.UniqueID).Select(a => new TextItem
                     {
                         Type = TopicContentType.PracticeSpeaking,
-                        Result = Scoring.Text(a.Score),
+                        Result = Scoring.Grade(a.Score, 100),
                         UserAnswer = c.UserFileUrl(a.File)
                     }).ToArray()
                 }).ToArray(),
                 Recite = recite == null
                     ? new TextRecite { ShowPronType = ShowResultType.Enable }
-                    : new TextRecite { ShowPronType = ShowResultType.Grade, Result = Scoring.Text(recite.Score), UserAnswer = c.UserFileUrl(recite.File) }
+                    : new TextRecite { ShowPronType = ShowResultType.Grade, Result = Scoring.Grade(recite.Score, 100), UserAnswer = c.UserFileUrl(recite.File) }
             };
         }
 
@@ -269,10 +269,10 @@ namespace ApiServer
             return new TextTopicResponse
             {
                 ID = answer.ID,
-                Result = Scoring.Text(answer.Score),
+                Result = Scoring.Grade(answer.Score, 100),
                 Score = answer.Score,
-                ShowScoreType = ShowScore.Show,
-                ShowPronType = ShowScore.Show,
+                ShowScoreType = c.State.ScoreShown(c.Me),
+                ShowPronType = c.State.ScoreShown(c.Me),
                 Status = ScoreStatus.计分完成,
                 Data = new[] { new TextAnalysisData { Text = topic.Title, Role = topic.Role, Details = Scoring.Chars(topic.Title, answer.Score, 100) } }
             };

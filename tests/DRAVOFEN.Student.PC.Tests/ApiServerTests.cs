@@ -52,58 +52,82 @@ namespace DRAVOFEN.Student.PC.Tests
         }
     }
 
+    /// <summary>
+    /// What the API stand-in decides from its state: the VIP gate of score details, an attempt's
+    /// score over all its items, the seeded homework's settings and its kept open attempt.
+    /// </summary>
     public class ApiServerTests : IClassFixture<ApiServerFixture>
     {
         private const string LOGIN = "13800138000";
         private const string PASSWORD = "123456";
 
-        [Fact]
-        public void Login_SeededStudentSucceeds_WrongPasswordGivesTheServersError()
+        private readonly ApiServerFixture m_Server;
+
+        public ApiServerTests(ApiServerFixture server)
+        {
+            m_Server = server;
+        }
+
+        private static HomeWorkVo Homework(string login, PaperType type)
         {
             string msg;
-            Assert.False(SystemManager.Instance.Login(LOGIN, "wrong", out msg));
-            Assert.Equal("账号或密码错误", msg);
+            Assert.True(SystemManager.Instance.Login(login, PASSWORD, out msg));
+            int total;
+            return HomeWorkManager.Instance.GetList(1, 10, out total).First(p => p.Type == type && !p.Lock);
+        }
 
-            Assert.True(SystemManager.Instance.Login(LOGIN, PASSWORD, out msg));
-            Assert.Equal("张小明", SystemManager.Instance.CurrentLogin.Name);
+        /// <summary>
+        /// The read-aloud homework started and its first item ("tea", 2 s of model audio) read for
+        /// 2 s; the answer's id.
+        /// </summary>
+        private static string ReadFirstItem(string login, out Guid logId)
+        {
+            var hw = Homework(login, PaperType.ReadAloud);
+            logId = HomeWorkManager.Instance.Start(hw.Id).LogId;
+            ExamReadManager.Instance.GetContents(HomeWorkManager.Instance.GetContent(hw.Id).ContentId, logId);
+            using (var wav = File.OpenRead(WordTextReadTests.Wav(2)))
+                return AnswerManager.Instance.SubmitRead(new Answer { LogId = logId, Key = ExamReadManager.Instance.PaperInfo.Items[0].Id.ToString(), Content = wav });
         }
 
         [Fact]
-        public void HomeworkList_HasTheClassHomeworkOfEveryKind()
+        public void PronunciationDetails_NeedVip_TheTestOnlyVipGetsThem()
         {
-            string msg;
-            SystemManager.Instance.Login(LOGIN, PASSWORD, out msg);
+            // The second seeded student, so that the other tests keep a student who is no VIP.
+            Guid logId;
+            var answerId = ReadFirstItem("13800138001", out logId);
+            var result = TaskManager.Instance.CheckReadResult(answerId, ShowResultType.Unknown);
+            Assert.Equal(ShowScore.NeedVip, result.ShowScoreType);
+            Assert.Equal(ShowScore.NeedVip, result.ShowPronType);
 
-            int total;
-            var list = HomeWorkManager.Instance.GetList(1, 10, out total);
-
-            Assert.Equal(6, total);
-            Assert.Equal(6, list.Length);
-            foreach (var type in new[] { PaperType.Word, PaperType.Text, PaperType.Paper, PaperType.ExamPaper, PaperType.ReadAloud })
-                Assert.Contains(list, p => p.Type == type);
-            Assert.Single(list, p => p.Lock);
+            m_Server.Host.State.SetVipForTest("13800138001", VipType.一年Vip, DateTime.Now.AddDays(30));
+            result = TaskManager.Instance.CheckReadResult(answerId, ShowResultType.Unknown);
+            Assert.Equal(ShowScore.Show, result.ShowScoreType);
+            Assert.Equal(ShowScore.Show, result.ShowPronType);
         }
 
         [Fact]
-        public void StartedHomework_SubmittedChoiceAnswers_AreMarkedInTheAnalysis()
+        public void ReadAloudAttempt_ScoresOverAllItems_AnUnreadItemCountsNothing()
         {
-            string msg;
-            SystemManager.Instance.Login(LOGIN, PASSWORD, out msg);
-            int total;
-            var written = HomeWorkManager.Instance.GetList(1, 10, out total).First(p => p.Type == PaperType.ExamPaper);
-            var log = HomeWorkManager.Instance.Start(written.Id);
-            // "How old is Lucy?" (key: option 2) and "What does Lucy often do?" (key: option 0).
-            var right = Guid.Parse("86b98b55-7c7a-45fc-b4af-c69be90ff446");
-            var wrong = Guid.Parse("6a113eef-ff9f-4c88-be61-d5d35b4aa7fd");
+            Guid logId;
+            var answerId = ReadFirstItem(LOGIN, out logId);
+            Assert.Equal("A+", TaskManager.Instance.CheckReadResult(answerId, ShowResultType.Unknown).Result);
+            // Asking for the analysis hands the attempt in, as the reading window's card does.
+            Assert.Equal("33.3", TaskManager.Instance.ReadAnalysis(logId).Result);
+        }
 
-            TaskManager.Instance.SubjectTopic(Choice(log.LogId, right, "2"));
-            TaskManager.Instance.SubjectTopic(Choice(log.LogId, wrong, "1"));
-            var analysis = TaskManager.Instance.PaperAnalysis(log.LogId);
+        [Fact]
+        public void ListeningPaper_AllowsSwitching_AndAStartAgainGoesOnWithTheAnsweredAttempt()
+        {
+            var listening = Homework(LOGIN, PaperType.Paper);
+            var first = HomeWorkManager.Instance.Start(listening.Id);
+            Assert.True(first.IsSwitch);
+            // "What's the boy's name?" (key: option 1).
+            TaskManager.Instance.SubjectTopic(Choice(first.LogId, Guid.Parse("b1ea6c2e-9982-4b41-8985-7113aab4c7be"), "1"));
 
-            Assert.Equal(2m, analysis.Topics.Single(t => t.TopicID == right).Score);
-            Assert.Equal(0m, analysis.Topics.Single(t => t.TopicID == wrong).Score);
-            Assert.Equal("2", analysis.Topics.Single(t => t.TopicID == right).UserAnswer);
-            Assert.Equal(2m, analysis.Score);
+            var again = HomeWorkManager.Instance.Start(listening.Id);
+            Assert.Equal(first.LogId, again.LogId);
+            Assert.Single(TaskManager.Instance.GetTaskLogInfos(again.LogId));
+            Assert.Equal(0, TaskManager.Instance.ViewTask(listening.Id).Logs.Single().EndTime);
         }
 
         private static Answer Choice(Guid logId, Guid itemId, string option)

@@ -76,7 +76,7 @@ namespace DRAVOFEN.Student.PC.Tests
         }
 
         [Fact]
-        public void LockedUnitIsDisabled_AndAVipPaperDoesNotStart()
+        public void LockedUnitIsDisabled_AndAVipPaperDoesNotStart_NeitherPackageIsHandedOut()
         {
             var locked = PracticeManager.Instance.GetWordUnitList(Volume("七年级上册").ID).Single(u => !u.Permission.AllowAccess);
             // The part pictures load from a file: a download from the server would hold its
@@ -93,6 +93,8 @@ namespace DRAVOFEN.Student.PC.Tests
             var listening = PracticeManager.Instance.GetAllStudy().First(s => s.PaperType == PaperType.Paper);
             var vip = PracticeManager.Instance.GetSubjectPapers(listening.Id).Single(p => p.Locked);
             Assert.Equal(Guid.Empty, PracticeManager.Instance.StartPractiseSubject(vip.SubjectPaperId, vip.MIVOTOPaperId));
+            Assert.Null(PaperManager.Instance.GetPaperDownUrl(vip.MIVOTOPaperId, PaperType.Paper, FileType.Package, vip.SubjectPaperId));
+            Assert.Null(PaperManager.Instance.GetPaperDownUrl(locked.ID, PaperType.Word, FileType.Package));
         }
     }
 }

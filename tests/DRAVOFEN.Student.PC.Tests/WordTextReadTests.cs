@@ -48,7 +48,7 @@ namespace DRAVOFEN.Student.PC.Tests
             return logId;
         }
 
-        private static string Wav(double seconds)
+        internal static string Wav(double seconds)
         {
             var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".wav");
             var format = new WaveFormat(16000, 16, 1);
