@@ -100,7 +100,7 @@ namespace DRAVOFEN.Student.PC.Tests
         public void MicroLecture_OfTheWrittenHomework_IsDownloadedAndPlayedInThePlayer()
         {
             Login();
-            var task = TaskManager.Instance.NeedCompleteTask().First(p => p.Type == PaperType.ExamPaper);
+            var task = TaskManager.Instance.NeedCompleteTask().First(p => p.Title == "Unit 1 读写练习");
             Assert.True(TaskHelper.CheckResource(task));
             ExamManager.Instance.InitCurrentTask(task);
 

@@ -57,8 +57,8 @@ namespace DRAVOFEN.Student.PC.Tests
                 page.ShowTasks();
 
                 var titles = page.Controls[0].Controls.OfType<ucTaskItem>().Select(p => p.CurTask.Title).OrderBy(p => p);
-                // The sixth homework is VIP-only: listed, locked for this student.
-                Assert.Equal(new[] { "Unit 1 单词", "Unit 1 听说训练", "Unit 1 课文朗读", "Unit 1 读写练习", "会员专享：听说模拟", "音标训练：长元音 /iː/" }.OrderBy(p => p), titles);
+                // The VIP-only homework and the book's homework are listed, locked for this student.
+                Assert.Equal(new[] { "Unit 1 单词", "Unit 1 听说训练", "Unit 1 课文朗读", "Unit 1 读写练习", "会员专享：听说模拟", "同步练习册：Unit 1 同步练习", "音标训练：长元音 /iː/" }.OrderBy(p => p), titles);
             }
         }
     }
