@@ -24,7 +24,7 @@ namespace ApiServer
         public static void Register(Router r)
         {
             r.Map<GetReadPackageRequest, GetReadPackageResponse>(GetReadPackage);
-            r.Map<ViewSymbolRequest, HWItem.ReadSymbol>((c, q) => Symbol(c, q.Key) ?? throw ServerError.NotFound("音标"));
+            r.Map<ViewSymbolRequest, HWItem.ReadSymbol>(ViewSymbol);
             r.Map<SubmitReadRequest, SubmitReadResponse>(SubmitRead);
             r.Map<CheckReadResultRequest, CheckWordResultResponse>((c, q) => Result(c, q.Id));
             r.Map<ReadAnalysisRequest, ReadAnalysisResponse>(ReadAnalysis);
@@ -50,6 +50,14 @@ namespace ApiServer
                 Skill = s.Skill,
                 Files = (s.Files ?? new HWItem.ReadSymbolFile[0]).Select(f => new HWItem.ReadSymbolFile { Type = f.Type, Title = f.Title, Desc = f.Desc, Thumb = c.Url(f.Thumb), Source = c.Url(f.Source) }).ToArray()
             };
+        }
+
+        private static HWItem.ReadSymbol ViewSymbol(Call c, ViewSymbolRequest q)
+        {
+            var symbol = Symbol(c, q.Key);
+            if (symbol == null)
+                throw ServerError.NotFound("音标");
+            return symbol;
         }
 
         /// <summary>
@@ -142,11 +150,11 @@ namespace ApiServer
             return new CheckWordResultResponse
             {
                 Id = answer.TopicID.ToString(),
-                Result = Scoring.Text(answer.Score),
+                Result = Scoring.Grade(answer.Score, 100),
                 Score = answer.Score,
                 Status = ScoreStatus.计分完成,
-                ShowScoreType = ShowScore.Show,
-                ShowPronType = ShowScore.Show,
+                ShowScoreType = c.State.ScoreShown(c.Me),
+                ShowPronType = c.State.ScoreShown(c.Me),
                 Data = new WordAnalysisItem
                 {
                     Title = topic.Title,
@@ -177,8 +185,8 @@ namespace ApiServer
                 Title = read.Title,
                 Content = string.Join(" ", read.Items.Select(p => p.Text)),
                 Status = log.EndTime > 0 ? LogStatus.已完成 : LogStatus.考试中,
-                ShowScoreType = ShowResultType.Enable,
-                Result = Scoring.Text(Results.Score(log)),
+                ShowScoreType = c.State.ResultShown(c.Me, ShowResultType.Enable),
+                Result = Scoring.Text(Results.Score(c, log)),
                 Duration = Results.Duration(log.Seconds),
                 Count = read.Items.Count,
                 Data = read.Items.Select(p => new ReadAnalysisResponse.ReadItem
@@ -188,7 +196,7 @@ namespace ApiServer
                     {
                         Type = a.ContentType,
                         UserAnswer = c.UserFileUrl(a.File),
-                        Result = Scoring.Text(a.Score),
+                        Result = Scoring.Grade(a.Score, 100),
                         Status = LogStatus.已完成,
                         Details = Scoring.Chars(p.Text, a.Score, 100),
                         Points = p.Points
@@ -221,7 +229,7 @@ namespace ApiServer
             var answer = c.State.AlphaAnswers.FirstOrDefault(p => p.ID == q.Id && p.StudentID == c.Me.ID);
             if (answer == null)
                 throw ServerError.NotFound("作答");
-            return new CheckAlphaResultResponse { Id = answer.ID, Result = Scoring.Text(answer.Score), Status = ScoreStatus.计分完成, ShowScoreType = ShowResultType.Enable };
+            return new CheckAlphaResultResponse { Id = answer.ID, Result = Scoring.Grade(answer.Score, 100), Status = ScoreStatus.计分完成, ShowScoreType = c.State.ResultShown(c.Me, ShowResultType.Enable) };
         }
     }
 }

@@ -101,7 +101,7 @@ namespace DRAVOFEN.Student.PC.Tests
         {
             Login();
             int total;
-            var detail = HomeWorkManager.Instance.GetDetails(HomeWorkManager.Instance.GetUnfinishedList(1, 10, out total).First(p => p.Type == PaperType.ExamPaper).Id);
+            var detail = HomeWorkManager.Instance.GetDetails(HomeWorkManager.Instance.GetUnfinishedList(1, 10, out total).First(p => p.Name == "Unit 1 读写练习").Id);
 
             MediaStates[] states = null;
             VlcControl video = null;
