@@ -12,6 +12,7 @@ using DRAVOFEN.Student.PC.Core.View;
 using DRAVOFEN.Student.PC.Model;
 using DRAVOFEN.Student.PC.UI;
 using DRAVOFEN.Student.PC.UI.Common;
+using DRAVOFEN.Student.PC.UI.Dialogs;
 using DRAVOFEN.Student.PC.UI.Manager;
 using DRAVOFEN.Student.PC.UI.Pages;
 using DRAVOFEN.Student.PC.UI.PaperView;
@@ -231,6 +232,8 @@ namespace DRAVOFEN.Student.PC.Tests
             ExamManager.Instance.InitCurrentTask(detail);
             var analysis = TaskManager.Instance.PaperAnalysis(logId);
             Assert.Equal(LogStatus.Commited, analysis.Status);
+            // This student is no VIP: ViewRecord shows the VIP prompt; a VIP's view shows the marks.
+            Assert.Equal(ShowResultType.LimitedStandard, analysis.ShowAnalysisType);
             using (var result = new ViewPaperResult())
                 result.InitData(logId, analysis);
             var marked = ExamManager.Instance.CurrentTaskInfo.PaperController;
@@ -273,6 +276,39 @@ namespace DRAVOFEN.Student.PC.Tests
             continued.Start(null);
             Assert.Contains(continued.QuestionItems.ElementAt(2), ((QuestionVo)((QuestionStep)continued.CurrentStep).Content).Items);
             TaskManager.Instance.EndTask(logId, DateTime.Now, 30);
+        }
+
+        [Fact]
+        public void BookHomework_OpensOnceItsBookIsActivated_AWrongCodeIsRefused()
+        {
+            var detail = Details("同步练习册：Unit 1 同步练习");
+            Assert.True(detail.Lock);
+            Assert.Equal(HomeworkContentSourceEnum.MIVOTOWeb, detail.ContentSource);
+            // As TaskController.GetDetailVo offers the book's activation.
+            var book = TaskManager.Instance.GetTaskBook(detail.Id);
+            Assert.False(book.IsActivation);
+            var subject = PracticeManager.Instance.GetSubjectV3(book.BookId, 0);
+            // The success tip is a modal dialog; it is closed as soon as it waits.
+            EventHandler closeTip = (s, e) => Application.OpenForms.OfType<TipDialog>().ToList().ForEach(p => p.Close());
+            Application.Idle += closeTip;
+            using (var dialog = new dlgActiveBook(subject.SubjectId, subject.SubjectName, null))
+            {
+                dialog.Show();
+                foreach (var code in new[] { "BOOK-0000", "BOOK-7A-2024" })
+                {
+                    dialog.Controls.Find("tbCode", true).Single().Text = code;
+                    ((Button)dialog.Controls.Find("btnOK", true).Single()).PerformClick();
+                    if (code == "BOOK-0000")
+                        Assert.Equal("激活失败，请检查激活码", dialog.Controls.Find("lbMsg", true).Single().Text);
+                }
+                Assert.Equal(DialogResult.OK, dialog.DialogResult);
+            }
+            Application.Idle -= closeTip;
+
+            detail = Details("同步练习册：Unit 1 同步练习");
+            Assert.False(detail.Lock);
+            Assert.True(HWPackageManager.Instance.TryInitTaskPackage(detail));
+            Assert.NotNull(Enter(detail, HomeWorkManager.Instance.Start(detail.Id).LogId));
         }
 
         [Fact]
