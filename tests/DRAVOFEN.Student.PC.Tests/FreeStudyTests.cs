@@ -8,6 +8,7 @@ using DRAVOFEN.Student.PC.Core.ApiClient.Protocal.Subject;
 using DRAVOFEN.Student.PC.Core.Manager;
 using DRAVOFEN.Student.PC.Model;
 using DRAVOFEN.Student.PC.UI.Common;
+using DRAVOFEN.Student.PC.UI.TaskLayout;
 using DRAVOFEN.Student.PC.UI.UserControls.ucSubject;
 using Xunit;
 
@@ -96,5 +97,34 @@ namespace DRAVOFEN.Student.PC.Tests
             Assert.Null(PaperManager.Instance.GetPaperDownUrl(vip.MIVOTOPaperId, PaperType.Paper, FileType.Package, vip.SubjectPaperId));
             Assert.Null(PaperManager.Instance.GetPaperDownUrl(locked.ID, PaperType.Word, FileType.Package));
         }
-    }
+    
+        [Fact]
+        public void RecordsPageRestart_MakesThePagesPracticeCurrent_WithNoEarlierAnswers()
+        {
+            Func<PaperType, UserTaskLogItem> first = type =>
+            {
+                var subject = PracticeManager.Instance.GetAllStudy().First(s => s.PaperType == type);
+                var p = PracticeManager.Instance.GetSubjectPapers(subject.Id).First(e => !e.Locked);
+                return new UserTaskLogItem { AreaID = p.AreaID, PaperID = p.MIVOTOPaperId, SubjectPaperId = p.SubjectPaperId, Title = p.SubjectName, Type = p.Type };
+            };
+            var practice = first(PaperType.ExamPaper);
+            var papers = new[] { practice, first(PaperType.Paper) };
+            // Another practice is current, with an answer, as when the page was reached from elsewhere.
+            Assert.True(TaskHelper.CheckResource(practice));
+            Assert.True(TaskHelper.CheckResource(papers[1]));
+            var other = ExamManager.Instance.InitCurrentTask(papers[1]).PaperController;
+            other.SaveUnSubmitAnswer(new Model.QueueAnswer { Id = other.QuestionItems.First().Id, UserAnswer = 1 });
+
+            using (var records = new frmTaskView())
+            {
+                records.Init(practice);
+                // The outline it then opens needs the main window, which a test has not.
+                Assert.Throws<NullReferenceException>(() => ((Button)records.Controls.Find("btnRestart", true).Single()).PerformClick());
+            }
+
+            var current = ExamManager.Instance.CurrentTaskInfo;
+            Assert.Same(practice, current.CoverItem);
+            Assert.All(current.PaperController.QuestionItems, q => Assert.False(current.IsAsnwered(q.Id)));
+        }
+}
 }
