@@ -97,7 +97,7 @@ namespace DRAVOFEN.Student.PC.Tests
             Assert.Null(PaperManager.Instance.GetPaperDownUrl(vip.MIVOTOPaperId, PaperType.Paper, FileType.Package, vip.SubjectPaperId));
             Assert.Null(PaperManager.Instance.GetPaperDownUrl(locked.ID, PaperType.Word, FileType.Package));
         }
-    
+
         [Fact]
         public void RecordsPageRestart_MakesThePagesPracticeCurrent_WithNoEarlierAnswers()
         {
@@ -126,5 +126,5 @@ namespace DRAVOFEN.Student.PC.Tests
             Assert.Same(practice, current.CoverItem);
             Assert.All(current.PaperController.QuestionItems, q => Assert.False(current.IsAsnwered(q.Id)));
         }
-}
+    }
 }
