@@ -187,6 +187,10 @@ namespace DRAVOFEN.Student.PC.Core
             {
                 throw (ex);
             }
+            finally
+            {
+                fileStream?.Close();
+            }
         }
 
         /// <summary>

@@ -54,7 +54,7 @@ namespace DRAVOFEN.Student.PC.Core
                 var multipartContent = this.BuildMultipartContent(param.MultipartParams, param.Filename, param.FileStream);
                 // Blocks on the async call with .Result, so a failure surfaces as an
                 // AggregateException.
-                var response = client.PostAsync(param.UploadUrl, multipartContent).Result;
+                using var response = client.PostAsync(param.UploadUrl, multipartContent).Result;
                 var statusCode = response.StatusCode;
                 if (response.IsSuccessStatusCode)
                 {

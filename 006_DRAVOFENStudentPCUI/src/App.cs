@@ -361,11 +361,14 @@ namespace DRAVOFEN.Student.PC.UI
                         return Properties.Resources.默认头像;
                     }
 
-                    Image pic = Image.FromStream(WebRequest.Create(new Uri(user.HeadImage))
-                        .GetResponse().GetResponseStream());
-
-                    // Cropped into a 150x150 circle.
-                    userImage = CutEllipse(pic, new Rectangle(0, 0, pic.Width, pic.Height), new Size(150, 150));
+                    // The response is closed once the picture is cropped, so it does not hold
+                    // one of the few connections the client may open to the server.
+                    using (var response = WebRequest.Create(new Uri(user.HeadImage)).GetResponse())
+                    using (Image pic = Image.FromStream(response.GetResponseStream()))
+                    {
+                        // Cropped into a 150x150 circle.
+                        userImage = CutEllipse(pic, new Rectangle(0, 0, pic.Width, pic.Height), new Size(150, 150));
+                    }
                 }
                 catch
                 {

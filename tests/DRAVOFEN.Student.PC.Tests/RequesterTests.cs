@@ -1,10 +1,14 @@
 using System;
 using System.IO;
 using System.Net;
+using System.Reflection;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using DRAVOFEN.Student.PC.Core.ApiClient;
 using DRAVOFEN.Student.PC.Core.ApiClient.Protocal.Task;
+using DRAVOFEN.Student.PC.Core.Manager;
+using DRAVOFEN.Student.PC.UI;
 using DRAVOFEN.Logger;
 using Xunit;
 
@@ -56,6 +60,33 @@ namespace DRAVOFEN.Student.PC.Tests
             finally
             {
                 listener.Stop();
+            }
+        }
+    }
+
+    /// <summary>
+    /// Responses are closed once read: with one connection allowed to the stand-in, a request
+    /// after the avatar is read does not wait for a connection the avatar still holds.
+    /// </summary>
+    public class ResponseClosedTests : IClassFixture<ApiServerFixture>
+    {
+        [Fact]
+        public void AfterTheAvatarIsRead_TheNextRequestGetsAConnection()
+        {
+            string msg;
+            Assert.True(SystemManager.Instance.Login("13800138000", "123456", out msg), msg);
+            var point = ServicePointManager.FindServicePoint(new Uri(SystemManager.Instance.CurrentLogin.HeadImage));
+            point.ConnectionLimit = 1;
+            try
+            {
+                // The avatar is read once and then cached.
+                typeof(App).GetField("userImage", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+                Assert.NotNull(App.UserHeadImage);
+                Assert.True(Task.Run(() => SystemManager.Instance.GetUserInfo()).Wait(TimeSpan.FromSeconds(15)));
+            }
+            finally
+            {
+                point.ConnectionLimit = ServicePointManager.DefaultConnectionLimit;
             }
         }
     }

@@ -181,7 +181,9 @@ namespace DRAVOFEN.Student.PC.Core.ApiClient
         /// <param name="ex">异常对象。</param>
         private bool TryResolveCustomError(WebException ex)
         {
-            HttpWebResponse response = (HttpWebResponse)ex.Response;
+            // The error response is closed whatever its status, so it does not keep its
+            // connection.
+            using HttpWebResponse response = (HttpWebResponse)ex.Response;
 
             if (response != null)
             {

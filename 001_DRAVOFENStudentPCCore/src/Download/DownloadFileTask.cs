@@ -385,6 +385,8 @@ namespace DRAVOFEN.Student.PC.Core.Download
                 {
                     // The move to Error also stops the timer. The next Download sets the state to
                     // Process again.
+                    // An error response is closed so that it keeps no connection.
+                    (ex as System.Net.WebException)?.Response?.Close();
                     this.SetState(DRAVOFEN.Student.PC.Model.TaskState.TaskError);
                     this.OnExceptionEvent(ex);
                     continue;

@@ -48,6 +48,8 @@ namespace DRAVOFEN.Student.PC.Core.Download
             }
             Request = null;
 
+            // A retry closes the response of the attempt before it.
+            Response?.Close();
             Response = null;
 
             Request = (HttpWebRequest)WebRequest.Create(Url);
