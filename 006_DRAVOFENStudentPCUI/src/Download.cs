@@ -144,13 +144,15 @@ namespace DRAVOFEN.Student.PC.UI
                     // Read before DialogResult is set, because setting it closes a form shown with
                     // ShowDialog and the caller reads EncryptContent after that.
                     EncryptContent = this.GetEncryptContent();
-                    this.DialogResult = DialogResult.OK;
+                    // Queued, not waited for: the task raises Completed inside its lock, and the
+                    // close disposes the task, which takes that lock.
+                    this.BeginInvoke(new Action(() => this.DialogResult = DialogResult.OK));
                     break;
                 case TaskState.Error:
-                    this.lblProgress.ForeColor = System.Drawing.Color.Red;
+                    PostContext(() => this.lblProgress.ForeColor = System.Drawing.Color.Red);
                     break;
                 default:
-                    this.lblProgress.Text = string.Empty;
+                    PostContext(() => this.lblProgress.Text = string.Empty);
                     break;
             }
         }
