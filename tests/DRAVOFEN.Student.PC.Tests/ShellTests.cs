@@ -1,4 +1,7 @@
+using System;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
 using System.Windows.Forms;
 using DRAVOFEN.Student.PC.Core;
 using DRAVOFEN.Student.PC.Core.Manager;
@@ -60,6 +63,32 @@ namespace DRAVOFEN.Student.PC.Tests
                 // The sixth homework is VIP-only: listed, locked for this student.
                 Assert.Equal(new[] { "Unit 1 单词", "Unit 1 听说训练", "Unit 1 课文朗读", "Unit 1 读写练习", "会员专享：听说模拟", "音标训练：长元音 /iː/" }.OrderBy(p => p), titles);
             }
+        }
+    }
+
+    /// <summary>
+    /// The main window with only its page container, for views that reach it through
+    /// App.MainForm (page changes, calls posted to the window's thread); the program's start
+    /// builds the real one after its sign-in dialog.
+    /// </summary>
+    internal sealed class MainWindowStandIn : IDisposable
+    {
+        private static readonly PropertyInfo s_MainForm = typeof(App).GetProperty("MainForm");
+
+        public MainWindowStandIn()
+        {
+            var main = (WorkingForm)FormatterServices.GetUninitializedObject(typeof(WorkingForm));
+            GC.SuppressFinalize(main);
+            main.SingleViewContainer = new SingletonViewContainer(Pages);
+            s_MainForm.SetValue(null, main);
+        }
+
+        public Panel Pages { get; } = new Panel();
+
+        public void Dispose()
+        {
+            s_MainForm.SetValue(null, null);
+            Pages.Dispose();
         }
     }
 }

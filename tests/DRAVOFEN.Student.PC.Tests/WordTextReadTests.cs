@@ -222,6 +222,46 @@ namespace DRAVOFEN.Student.PC.Tests
         }
 
         [Fact]
+        public void TextMainView_HandInCancelledOnThePassage_GoesOnWithThePassage_WhichRecords()
+        {
+            HWDetailsVo detail;
+            var logId = Open(PaperType.Text, out detail);
+            var text = ExamTextManager.Instance;
+            text.InitText_Answer(logId, false);
+            while (text.NextText() != null)
+            {
+            }
+            // 取消 in the hand-in question.
+            EventHandler cancel = null;
+            cancel = (s, e) =>
+            {
+                var ask = Application.OpenForms.OfType<DRAVOFEN.Student.PC.UI.Dialogs.ConfirmDialog>().FirstOrDefault();
+                if (ask == null)
+                    return;
+                Application.Idle -= cancel;
+                ask.DialogResult = DialogResult.Cancel;
+            };
+            Application.Idle += cancel;
+            using (new MainWindowStandIn())
+            using (var form = new Form())
+            using (var view = new TextMainView { Dock = DockStyle.Fill })
+            {
+                form.Controls.Add(view);
+                form.Show();
+                view.Active();
+                var title = (Label)typeof(TextMainView).GetField("lbTitle", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+                var passage = title.Text;
+                ((Button)view.Controls.Find("btnNext", true).Single()).PerformClick();
+                var click = typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic);
+                click.Invoke(view.Controls.Find("btnRecord", true).Single(), new object[] { EventArgs.Empty });
+
+                Assert.Equal(passage, title.Text);
+                Assert.True(DRAVOFEN.Media.SingletonRecorder.Instance.IsRecording);
+                DRAVOFEN.Media.SingletonRecorder.Instance.Stop();
+            }
+        }
+
+        [Fact]
         public void ReadAloud_RecordingStoppedByHand_IsUploadedAndScored_ItsSymbolShows_AndTheCardsAnalysisListsIt()
         {
             HWDetailsVo detail;

@@ -282,14 +282,15 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
             // item. Every path through BindContent turns it back on.
             this.btnNext.Enabled = this.btnLast.Enabled = false;
             this._CurText = SingletonClass<ExamTextManager>.Instance.NextText();
-            // NextText returns null past the last item. If the pupil cancels handing in,
-            // BindContent runs with null and only re-enables the buttons.
+            // NextText returns null past the last item. If the pupil cancels handing in, the
+            // page goes on with the item it shows (the manager stays on it).
             if (this._CurText == null && ConfirmDialog.Show("确定要交卷吗？", 425, 284) == System.Windows.Forms.DialogResult.OK)
             {
                 App.ShowView<PageWaitUpload>(null);
             }
             else
             {
+                this._CurText = SingletonClass<ExamTextManager>.Instance.CurText;
                 BindContent();
             }
         }
