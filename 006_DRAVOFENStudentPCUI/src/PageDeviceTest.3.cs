@@ -166,7 +166,9 @@ namespace DRAVOFEN.Student.PC.UI
             if (recorder.IsRecording)//录音过程中，停止录音
             {
                 recorder.Stop();
-                SetRecordButtonStatus();//显示 重新录制按钮
+                // The recorder raises no finish for a take stopped by hand, so it ends here as a
+                // timed one does: the bar goes and its file is the one played back.
+                Recorder_FinishHandler();
             }
             else //非录音过程，开启录音
             {

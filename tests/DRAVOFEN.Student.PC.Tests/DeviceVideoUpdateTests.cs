@@ -97,6 +97,27 @@ namespace DRAVOFEN.Student.PC.Tests
         }
 
         [Fact]
+        public void DeviceTestPage_ATakeStoppedByHand_EndsAsATimedOneDoes_ItsFileIsPlayedBack()
+        {
+            using (new MainWindowStandIn())
+            using (var host = new Form())
+            using (var page = new PageDeviceTest { Dock = DockStyle.Fill })
+            {
+                host.Controls.Add(page);
+                host.Show();
+                page.Active();
+                var record = Find<Control>(page, "btnStartRecord");
+                Click(record);
+                Thread.Sleep(500);
+                Click(record);
+
+                Assert.False(Find<Control>(page, "ucProgressStatus").Visible);
+                Assert.Equal(SingletonRecorder.Instance.OutputFilePath, page.recordFilePath);
+                Assert.True(File.Exists(page.recordFilePath));
+            }
+        }
+
+        [Fact]
         public void MicroLecture_OfTheWrittenHomework_IsDownloadedAndPlayedInThePlayer()
         {
             Login();
