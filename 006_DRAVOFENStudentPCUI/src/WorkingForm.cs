@@ -459,7 +459,11 @@ namespace DRAVOFEN.Student.PC.UI
             this.pnlBackGroud.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlBackGroud.Location = new System.Drawing.Point(2, 117);
             this.pnlBackGroud.Name = "pnlBackGroud";
-            this.pnlBackGroud.Padding = new System.Windows.Forms.Padding(30, 15, 30, 0);
+            // No side padding: Mono centres pnlMain and pnlWaiting (anchored neither left nor
+            // right) in the padded width but measures their right distance from the padded
+            // edge, so each new layout of the shown window (Hide/Show) moved them half the
+            // left padding to the left. The footer spans the width, its version label where it was.
+            this.pnlBackGroud.Padding = new System.Windows.Forms.Padding(0, 15, 0, 0);
             this.pnlBackGroud.Size = new System.Drawing.Size(1020, 649);
             this.pnlBackGroud.TabIndex = 2;
             // 
@@ -525,17 +529,17 @@ namespace DRAVOFEN.Student.PC.UI
             this.pnlFooter.BackColor = System.Drawing.Color.FromArgb(242, 249, 255);
             this.pnlFooter.Controls.Add(this.ucVersion1);
             this.pnlFooter.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.pnlFooter.Location = new System.Drawing.Point(30, 621);
+            this.pnlFooter.Location = new System.Drawing.Point(0, 621);
             this.pnlFooter.Margin = new System.Windows.Forms.Padding(0);
             this.pnlFooter.Name = "pnlFooter";
-            this.pnlFooter.Size = new System.Drawing.Size(960, 28);
+            this.pnlFooter.Size = new System.Drawing.Size(1020, 28);
             this.pnlFooter.TabIndex = 3;
             // 
             // ucVersion1
             // 
             this.ucVersion1.Anchor = System.Windows.Forms.AnchorStyles.Right;
             this.ucVersion1.AutoSize = true;
-            this.ucVersion1.Location = new System.Drawing.Point(718, 3);
+            this.ucVersion1.Location = new System.Drawing.Point(748, 3);
             this.ucVersion1.Name = "ucVersion1";
             this.ucVersion1.Size = new System.Drawing.Size(239, 22);
             this.ucVersion1.TabIndex = 0;
