@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DRAVOFEN.Student.PC.Core;
 using DRAVOFEN.Student.PC.Core.ApiClient;
@@ -8,6 +9,8 @@ using DRAVOFEN.Student.PC.Core.ApiClient.Protocal.Subject;
 using DRAVOFEN.Student.PC.Core.Manager;
 using DRAVOFEN.Student.PC.Model;
 using DRAVOFEN.Student.PC.UI.Common;
+using DRAVOFEN.Student.PC.UI.Pages;
+using DRAVOFEN.Student.PC.UI.TaskLayout;
 using DRAVOFEN.Student.PC.UI.UserControls.ucSubject;
 using Xunit;
 
@@ -49,6 +52,23 @@ namespace DRAVOFEN.Student.PC.Tests
 
             Assert.NotEqual(Guid.Empty, logId);
             Assert.Equal(logId, ExamManager.Instance.CurrentTaskInfo.TaskLogID);
+        }
+
+        [Fact]
+        public void BackFromAUnitPracticesResult_GoesToTheFreeStudyPage()
+        {
+            var unit = PracticeManager.Instance.GetWordUnitList(Volume("七年级上册").ID).First(u => u.Permission.AllowAccess);
+            var item = new UserTaskLogItem { PaperID = unit.ID, UnitId = unit.ID, PartId = unit.Parts[0].ID, Type = PaperType.Word, Title = unit.Title };
+            Assert.True(TaskHelper.CheckResource(item));
+            Assert.NotEqual(Guid.Empty, ExamManager.Instance.StartPratice(item));
+
+            using (var main = new MainWindowStandIn())
+            {
+                var back = ViewTaskPageLayoutBack.Instance.Controls.Find("skBtnBack", true).Single();
+                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(back, new object[] { EventArgs.Empty });
+
+                Assert.IsType<frmPracticeMain>(main.Pages.Controls.Cast<Control>().Single());
+            }
         }
 
         [Fact]

@@ -2,7 +2,10 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using DRAVOFEN.Student.PC.Core.Manager;
+using DRAVOFEN.Student.PC.Model;
 using DRAVOFEN.Student.PC.UI.TaskLayout;
+using DRAVOFEN.Utils;
 
 namespace DRAVOFEN.Student.PC.UI.Pages
 {
@@ -55,8 +58,13 @@ namespace DRAVOFEN.Student.PC.UI.Pages
         /// </summary>
         private void skBtnBack_Click(object sender, EventArgs e)
         {
-            // Back always returns to frmTaskView and calls Init with null.
-            App.ShowView<frmTaskView>(v => v.Init(null));
+            // Back returns to frmTaskView, which shows the current task's records. A textbook
+            // unit's practice has no subject paper and so no records: it goes back to free study.
+            var info = SingletonClass<ExamManager>.Instance.CurrentTaskInfo;
+            if (info != null && info.TaskType == TaskType.Subject && info.SubjectPaperId == Guid.Empty)
+                App.ShowView<frmPracticeMain>();
+            else
+                App.ShowView<frmTaskView>(v => v.Init(null));
         }
 
         /// <summary>
