@@ -67,6 +67,9 @@ namespace DRAVOFEN.Student.PC.UI.UserControls.ucSubject
                 // getting clicks.
                 dravofenPanel3.Enabled = true;
                 dravofenPanel3.Controls.Add(p);
+                // Added last, the overlay lies under the disabled parts, and Mono hands a click on
+                // a disabled control to its nearest enabled parent, this card: it prompts as well.
+                dravofenPanel3.Click += Panel_Click;
             }
         }
         void Panel_Click(object sender, EventArgs e)
@@ -228,6 +231,7 @@ namespace DRAVOFEN.Student.PC.UI.UserControls.ucSubject
                 picCharge.Visible = true;
                 dravofenPanel3.Enabled = true;
                 dravofenPanel3.Controls.Add(p);
+                dravofenPanel3.Click += Panel_Click;
             }
         }
         void Panel_Click(object sender, EventArgs e)
