@@ -19,6 +19,7 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
         private Label lbExplain;
         private PictureBox btnPlay;
         private UcWordExample ucWordExample;
+        private DRAVOFEN.UI.Custom.DravofenButton btnOK;
 
         public dlgWord(Guid id)
         {
@@ -53,6 +54,11 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
             }
         }
 
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            this.DialogResult = DialogResult.OK;
+        }
+
         private void InitializeComponent()
         {
             this.lbWord = new System.Windows.Forms.Label();
@@ -60,6 +66,7 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
             this.lbExplain = new System.Windows.Forms.Label();
             this.btnPlay = new System.Windows.Forms.PictureBox();
             this.ucWordExample = new DRAVOFEN.Student.PC.UI.UserControls.Word.UcWordExample();
+            this.btnOK = new DRAVOFEN.UI.Custom.DravofenButton();
             ((System.ComponentModel.ISupportInitialize)(this.btnPlay)).BeginInit();
             this.SuspendLayout();
             // 
@@ -103,14 +110,28 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
             this.ucWordExample.Name = "ucWordExample";
             this.ucWordExample.Size = new System.Drawing.Size(551, 196);
             // 
+            // btnOK
+            // 
+            this.btnOK.Location = new System.Drawing.Point(228, 500);
+            this.btnOK.Name = "btnOK";
+            this.btnOK.RoundedRadius = 8;
+            this.btnOK.Size = new System.Drawing.Size(110, 36);
+            this.btnOK.Style = DRAVOFEN.UI.Custom.DravofenButtonStyle.Primary;
+            this.btnOK.TabIndex = 0;
+            this.btnOK.Text = "知道了";
+            this.btnOK.TextFont = new System.Drawing.Font("微软雅黑", 10.5F);
+            this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
+            // 
             // dlgWord
             // 
-            this.ClientSize = new System.Drawing.Size(566, 440);
+            this.CancelButton = this.btnOK;
+            this.ClientSize = new System.Drawing.Size(566, 550);
             this.Controls.Add(this.lbWord);
             this.Controls.Add(this.btnPlay);
             this.Controls.Add(this.lbPhonetic);
             this.Controls.Add(this.lbExplain);
             this.Controls.Add(this.ucWordExample);
+            this.Controls.Add(this.btnOK);
             this.Font = new System.Drawing.Font("微软雅黑", 12F);
             this.Name = "dlgWord";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
