@@ -143,7 +143,7 @@ namespace DRAVOFEN.Student.PC.UI.Dialogs
             this.lblHint.ForeColor = System.Drawing.Color.FromArgb(102, 102, 102);
             this.lblHint.Location = new System.Drawing.Point(-12, 86);
             this.lblHint.Name = "lblHint";
-            this.lblHint.Size = new System.Drawing.Size(416, 21);
+            this.lblHint.Size = new System.Drawing.Size(416, 30);
             this.lblHint.TabIndex = 47;
             this.lblHint.Text = "更新程序检测中，请稍后......";
             this.lblHint.TextAlign = System.Drawing.ContentAlignment.TopCenter;
