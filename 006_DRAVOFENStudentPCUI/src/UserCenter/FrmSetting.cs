@@ -9,7 +9,7 @@ using DRAVOFEN.Utils;
 namespace DRAVOFEN.Student.PC.UI.UserCenter
 {
     /// <summary>
-    /// 设置：修改密码、清空缓存、关于、检查更新
+    /// 设置：修改密码、清空缓存、关于（其中可检查更新）
     /// </summary>
     public class FrmSetting : UserControl
     {
@@ -18,7 +18,6 @@ namespace DRAVOFEN.Student.PC.UI.UserCenter
         private Label lbUpdatePwd;
         private Label lbClean;
         private Label lbAbout;
-        private Label lbCheckVersion;
         private Panel pnlContent;
 
         public FrmSetting()
@@ -63,17 +62,6 @@ namespace DRAVOFEN.Student.PC.UI.UserCenter
             }
         }
 
-        /// <summary>
-        /// 检查更新
-        /// </summary>
-        private void lbCheckVersion_Click(object sender, EventArgs e)
-        {
-            using (var dlg = new UCCheckVersion())
-            {
-                dlg.ShowDialog();
-            }
-        }
-
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)
@@ -83,29 +71,12 @@ namespace DRAVOFEN.Student.PC.UI.UserCenter
             base.Dispose(disposing);
         }
 
-        private static Label MenuLabel(string name, string text, EventHandler click)
-        {
-            var lb = new Label
-            {
-                AutoSize = true,
-                Cursor = Cursors.Hand,
-                Font = new Font("微软雅黑", 10.5F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134))),
-                ForeColor = Color.FromArgb(1, 162, 248),
-                Margin = new Padding(0, 8, 30, 0),
-                Name = name,
-                Text = text
-            };
-            lb.Click += click;
-            return lb;
-        }
-
         private void InitializeComponent()
         {
             this.pnlMenu = new FlowLayoutPanel();
-            this.lbUpdatePwd = MenuLabel("lbUpdatePwd", "修改密码", this.lbUpdatePwd_Click);
-            this.lbClean = MenuLabel("lbClean", "清空缓存", this.lbClean_Click);
-            this.lbAbout = MenuLabel("lbAbout", "关于", this.lbAbout_Click);
-            this.lbCheckVersion = MenuLabel("lbCheckVersion", "检查更新", this.lbCheckVersion_Click);
+            this.lbUpdatePwd = new Label();
+            this.lbClean = new Label();
+            this.lbAbout = new Label();
             this.pnlContent = new Panel();
             this.pnlMenu.SuspendLayout();
             this.SuspendLayout();
@@ -115,11 +86,46 @@ namespace DRAVOFEN.Student.PC.UI.UserCenter
             this.pnlMenu.Controls.Add(this.lbUpdatePwd);
             this.pnlMenu.Controls.Add(this.lbClean);
             this.pnlMenu.Controls.Add(this.lbAbout);
-            this.pnlMenu.Controls.Add(this.lbCheckVersion);
             this.pnlMenu.Dock = DockStyle.Top;
             this.pnlMenu.Name = "pnlMenu";
             this.pnlMenu.Size = new Size(624, 40);
             this.pnlMenu.TabIndex = 0;
+            // 
+            // lbUpdatePwd
+            // 
+            this.lbUpdatePwd.AutoSize = true;
+            this.lbUpdatePwd.Cursor = Cursors.Hand;
+            this.lbUpdatePwd.Font = new Font("微软雅黑", 10.5F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+            this.lbUpdatePwd.ForeColor = Color.FromArgb(1, 162, 248);
+            this.lbUpdatePwd.Margin = new Padding(0, 8, 30, 0);
+            this.lbUpdatePwd.Name = "lbUpdatePwd";
+            this.lbUpdatePwd.TabIndex = 0;
+            this.lbUpdatePwd.Text = "修改密码";
+            this.lbUpdatePwd.Click += new EventHandler(this.lbUpdatePwd_Click);
+            // 
+            // lbClean
+            // 
+            this.lbClean.AutoSize = true;
+            this.lbClean.Cursor = Cursors.Hand;
+            this.lbClean.Font = new Font("微软雅黑", 10.5F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+            this.lbClean.ForeColor = Color.FromArgb(1, 162, 248);
+            this.lbClean.Margin = new Padding(0, 8, 30, 0);
+            this.lbClean.Name = "lbClean";
+            this.lbClean.TabIndex = 1;
+            this.lbClean.Text = "清空缓存";
+            this.lbClean.Click += new EventHandler(this.lbClean_Click);
+            // 
+            // lbAbout
+            // 
+            this.lbAbout.AutoSize = true;
+            this.lbAbout.Cursor = Cursors.Hand;
+            this.lbAbout.Font = new Font("微软雅黑", 10.5F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+            this.lbAbout.ForeColor = Color.FromArgb(1, 162, 248);
+            this.lbAbout.Margin = new Padding(0, 8, 30, 0);
+            this.lbAbout.Name = "lbAbout";
+            this.lbAbout.TabIndex = 2;
+            this.lbAbout.Text = "关于";
+            this.lbAbout.Click += new EventHandler(this.lbAbout_Click);
             // 
             // pnlContent
             // 
