@@ -36,7 +36,11 @@ namespace DRAVOFEN.Student.PC.UI.UserCenter
         private void lbUpdatePwd_Click(object sender, EventArgs e)
         {
             this.pnlContent.Controls.Clear();
-            this.pnlContent.Controls.Add(new ucUpdatePwd { Dock = DockStyle.Fill });
+            // The control is laid out for a width this panel lacks: it keeps its own size,
+            // centred as the main window centres its pages, so its fields and messages show.
+            var pwd = new ucUpdatePwd { Anchor = AnchorStyles.Top };
+            this.pnlContent.Controls.Add(pwd);
+            pwd.Left = (this.pnlContent.Width - pwd.Width) / 2;
         }
 
         /// <summary>
