@@ -114,6 +114,8 @@ namespace DRAVOFEN.Student.PC.Tests
                 Assert.False(Find<Control>(page, "ucProgressStatus").Visible);
                 Assert.Equal(SingletonRecorder.Instance.OutputFilePath, page.recordFilePath);
                 Assert.True(File.Exists(page.recordFilePath));
+                // Leaving the page lets go of the shared recorder.
+                page.Deactivating(new System.ComponentModel.CancelEventArgs());
             }
         }
 

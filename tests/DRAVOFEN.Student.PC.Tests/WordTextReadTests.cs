@@ -257,7 +257,8 @@ namespace DRAVOFEN.Student.PC.Tests
 
                 Assert.Equal(passage, title.Text);
                 Assert.True(DRAVOFEN.Media.SingletonRecorder.Instance.IsRecording);
-                DRAVOFEN.Media.SingletonRecorder.Instance.Stop();
+                // Leaving the page stops the recording and lets go of the shared recorder.
+                view.Deactivating(new System.ComponentModel.CancelEventArgs());
             }
         }
 
