@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DRAVOFEN.Student.PC.Core;
 using DRAVOFEN.Student.PC.Core.ApiClient;
@@ -8,6 +9,7 @@ using DRAVOFEN.Student.PC.Core.ApiClient.Protocal.Subject;
 using DRAVOFEN.Student.PC.Core.Manager;
 using DRAVOFEN.Student.PC.Model;
 using DRAVOFEN.Student.PC.UI.Common;
+using DRAVOFEN.Student.PC.UI.Pages;
 using DRAVOFEN.Student.PC.UI.TaskLayout;
 using DRAVOFEN.Student.PC.UI.UserControls.ucSubject;
 using Xunit;
@@ -50,6 +52,23 @@ namespace DRAVOFEN.Student.PC.Tests
 
             Assert.NotEqual(Guid.Empty, logId);
             Assert.Equal(logId, ExamManager.Instance.CurrentTaskInfo.TaskLogID);
+        }
+
+        [Fact]
+        public void BackFromAUnitPracticesResult_GoesToTheFreeStudyPage()
+        {
+            var unit = PracticeManager.Instance.GetWordUnitList(Volume("七年级上册").ID).First(u => u.Permission.AllowAccess);
+            var item = new UserTaskLogItem { PaperID = unit.ID, UnitId = unit.ID, PartId = unit.Parts[0].ID, Type = PaperType.Word, Title = unit.Title };
+            Assert.True(TaskHelper.CheckResource(item));
+            Assert.NotEqual(Guid.Empty, ExamManager.Instance.StartPratice(item));
+
+            using (var main = new MainWindowStandIn())
+            {
+                var back = ViewTaskPageLayoutBack.Instance.Controls.Find("skBtnBack", true).Single();
+                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(back, new object[] { EventArgs.Empty });
+
+                Assert.IsType<frmPracticeMain>(main.Pages.Controls.Cast<Control>().Single());
+            }
         }
 
         [Fact]
@@ -99,7 +118,7 @@ namespace DRAVOFEN.Student.PC.Tests
         }
 
         [Fact]
-        public void RecordsPageRestart_MakesThePagesPracticeCurrent_WithNoEarlierAnswers()
+        public void RecordsPageRestart_OpensThePagesPractice_WithNoEarlierAnswers()
         {
             Func<PaperType, UserTaskLogItem> first = type =>
             {
@@ -108,22 +127,22 @@ namespace DRAVOFEN.Student.PC.Tests
                 return new UserTaskLogItem { AreaID = p.AreaID, PaperID = p.MIVOTOPaperId, SubjectPaperId = p.SubjectPaperId, Title = p.SubjectName, Type = p.Type };
             };
             var practice = first(PaperType.ExamPaper);
-            var papers = new[] { practice, first(PaperType.Paper) };
+            var other = first(PaperType.Paper);
             // Another practice is current, with an answer, as when the page was reached from elsewhere.
-            Assert.True(TaskHelper.CheckResource(practice));
-            Assert.True(TaskHelper.CheckResource(papers[1]));
-            var other = ExamManager.Instance.InitCurrentTask(papers[1]).PaperController;
-            other.SaveUnSubmitAnswer(new Model.QueueAnswer { Id = other.QuestionItems.First().Id, UserAnswer = 1 });
+            Assert.True(TaskHelper.CheckResource(other));
+            var answered = ExamManager.Instance.InitCurrentTask(other).PaperController;
+            answered.SaveUnSubmitAnswer(new Model.QueueAnswer { Id = answered.QuestionItems.First().Id, UserAnswer = 1 });
 
+            using (var main = new MainWindowStandIn())
             using (var records = new frmTaskView())
             {
                 records.Init(practice);
-                // The outline it then opens needs the main window, which a test has not.
-                Assert.Throws<NullReferenceException>(() => ((Button)records.Controls.Find("btnRestart", true).Single()).PerformClick());
-            }
+                ((Button)records.Controls.Find("btnRestart", true).Single()).PerformClick();
 
+                var outline = (PaperOutlineView)main.Pages.Controls.Cast<Control>().Single();
+                Assert.Equal(practice.Title, outline.Controls["lbTitle"].Text);
+            }
             var current = ExamManager.Instance.CurrentTaskInfo;
-            Assert.Same(practice, current.CoverItem);
             Assert.All(current.PaperController.QuestionItems, q => Assert.False(current.IsAsnwered(q.Id)));
         }
     }
