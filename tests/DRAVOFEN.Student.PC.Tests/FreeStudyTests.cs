@@ -129,7 +129,7 @@ namespace DRAVOFEN.Student.PC.Tests
             var practice = first(PaperType.ExamPaper);
             var other = first(PaperType.Paper);
             // Another practice is current, with an answer, as when the page was reached from elsewhere.
-            Assert.True(TaskHelper.CheckResource(other));
+            Assert.True(TaskHelper.CheckResource(practice) && TaskHelper.CheckResource(other));
             var answered = ExamManager.Instance.InitCurrentTask(other).PaperController;
             answered.SaveUnSubmitAnswer(new Model.QueueAnswer { Id = answered.QuestionItems.First().Id, UserAnswer = 1 });
 
