@@ -143,6 +143,7 @@ namespace DRAVOFEN.Student.PC.Tests
                 Assert.Equal(practice.Title, outline.Controls["lbTitle"].Text);
             }
             var current = ExamManager.Instance.CurrentTaskInfo;
+            Assert.NotEmpty(current.PaperController.QuestionItems);
             Assert.All(current.PaperController.QuestionItems, q => Assert.False(current.IsAsnwered(q.Id)));
         }
     }

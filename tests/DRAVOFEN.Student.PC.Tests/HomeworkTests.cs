@@ -166,7 +166,9 @@ namespace DRAVOFEN.Student.PC.Tests
             Assert.InRange(kept.Duration, 9, 30);
             var analysis = TaskManager.Instance.PaperAnalysis(logId);
             Assert.Equal(2m, analysis.Topics.Single(t => t.TopicID == choice.Id).Score);
-            Assert.All(analysis.Topics.Where(t => t.AnswerType == AnswerType.Audio), t => Assert.True(t.Score > 0));
+            var recorded = analysis.Topics.Where(t => t.AnswerType == AnswerType.Audio).ToList();
+            Assert.NotEmpty(recorded);
+            Assert.All(recorded, t => Assert.True(t.Score > 0));
         }
 
         [Fact]
