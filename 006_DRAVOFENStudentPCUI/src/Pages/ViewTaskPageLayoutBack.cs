@@ -60,9 +60,12 @@ namespace DRAVOFEN.Student.PC.UI.Pages
         {
             // Back returns to frmTaskView, which shows the current task's records. A textbook
             // unit's practice has no subject paper and so no records: it goes back to free study.
+            // A homework that TaskController opened shows its records through the controller.
             var info = SingletonClass<ExamManager>.Instance.CurrentTaskInfo;
             if (info != null && info.TaskType == TaskType.Subject && info.SubjectPaperId == Guid.Empty)
                 App.ShowView<frmPracticeMain>();
+            else if (info?.TaskVo != null)
+                SingletonClass<TaskController>.Instance.ViewTaskRecords();
             else
                 App.ShowView<frmTaskView>(v => v.Init(null));
         }

@@ -55,12 +55,6 @@ namespace DRAVOFEN.Student.PC.UI.TaskLayout
 
         public void Init(UserTaskLogItem tempTask = null)
         {
-            // A homework that TaskController opened shows its records through the controller.
-            if (tempTask == null && SingletonClass<ExamManager>.Instance.CurrentTaskInfo?.TaskVo != null)
-            {
-                SingletonClass<TaskController>.Instance.ViewTaskRecords();
-                return;
-            }
             m_Controlled = false;
             if (tempTask != null)
             {
