@@ -171,6 +171,54 @@ namespace DRAVOFEN.Student.PC.Tests
             Assert.All(recorded, t => Assert.True(t.Score > 0));
         }
 
+        /// <summary>
+        /// A paper that runs to its end leaves its answer card to the window's thread: built on the
+        /// step's timer thread that ended it, the card left that pool thread a Windows Forms context,
+        /// and a later request's continuation run there waited for the window's thread, which was
+        /// waiting for the request (the window stalled until the request timed out).
+        /// </summary>
+        [Fact]
+        public void ListeningPaperRunToItsEnd_PostsItsAnswerCardToTheWindowsThread()
+        {
+            Guid logId;
+            Start(LISTENING, out logId);
+            var window = new WindowContext();
+            var syncContext = typeof(App).GetProperty("SyncContext");
+            using (new MainWindowStandIn())
+            using (var form = new Form())
+            using (var view = new MainView { Dock = DockStyle.Fill })
+            {
+                form.Controls.Add(view);
+                form.Show();
+                syncContext.SetValue(null, window);
+                // The stand-in runs the view's posted work inline, so its questions are built on
+                // the steps' timer threads; those pool threads are not left a context.
+                WindowsFormsSynchronizationContext.AutoInstall = false;
+                try
+                {
+                    view.Active();
+                    Assert.True(window.Posted.Wait(TimeSpan.FromSeconds(60)));
+                    Assert.Empty(Application.OpenForms.OfType<frmPaperCard>());
+                    view.Deactivating(new System.ComponentModel.CancelEventArgs());
+                }
+                finally
+                {
+                    WindowsFormsSynchronizationContext.AutoInstall = true;
+                    syncContext.SetValue(null, null);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The window thread's context: it only notes that something was posted to it.
+        /// </summary>
+        private sealed class WindowContext : SynchronizationContext
+        {
+            public ManualResetEventSlim Posted { get; } = new ManualResetEventSlim();
+
+            public override void Post(SendOrPostCallback d, object state) => Posted.Set();
+        }
+
         [Fact]
         public void WrittenPaper_ChosenAndTypedAnswersAreMarked_AnEmptyOneShowsOnTheAnswerCard()
         {

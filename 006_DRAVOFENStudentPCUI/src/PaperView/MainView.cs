@@ -62,12 +62,16 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
 
             // Start runs on a worker thread so OnActive returns at once. Screen updates from that
             // flow go through App.PostContext, and Submit is handed in as the callback for when
-            // the paper is done.
+            // the paper is done. A paper ends on its last step's timer thread, which still holds
+            // the steps' locks, so Submit is posted to the window's thread without waiting there.
+            // Its answer card built on that pool thread would leave it a Windows Forms context, and
+            // a request's continuation run there later is posted to the window's thread while
+            // that thread waits for the request.
             Task.Factory.StartNew(() =>
             {
                 paperController.Start(() =>
                 {
-                    Submit();
+                    App.SyncContext.Post(o => Submit(), null);
                 });
             });
 
