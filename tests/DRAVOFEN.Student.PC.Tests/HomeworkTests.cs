@@ -172,6 +172,31 @@ namespace DRAVOFEN.Student.PC.Tests
         }
 
         /// <summary>
+        /// Each paper's answer loop holds a pool thread until its paper controller is disposed: a
+        /// paper opened again (重新开始) replaces the task, and a listening paper's log replaces the
+        /// controller it was opened with. Left running, the loops starved the pool.
+        /// </summary>
+        [Fact]
+        public void OpeningAnotherPaper_EndsTheAnswerLoopsOfThePaperItReplaces()
+        {
+            var detail = Details(LISTENING);
+            Assert.True(HWPackageManager.Instance.TryInitTaskPackage(detail));
+            var logId = HomeWorkManager.Instance.Start(detail.Id).LogId;
+            var info = ExamManager.Instance.InitCurrentTask(detail);
+            var replaced = new List<AnswerSubmitter> { info.PaperController.AnswerSubmitter };
+            info.BuildCurrLog(logId, true);
+            replaced.Add(info.PaperController.AnswerSubmitter);
+            var current = Start(LISTENING, out logId).AnswerSubmitter;
+
+            // A loop takes an item of a type it sends nowhere and counts it as submitted.
+            foreach (var submitter in replaced.Concat(new[] { current }))
+                submitter.Enqueue(new Core.QueueAnswer { Type = PaperType.ReadAloud });
+            WaitSubmitted(current);
+            Thread.Sleep(3000);
+            Assert.All(replaced, p => Assert.Equal(0, p.SubmitedCount));
+        }
+
+        /// <summary>
         /// A paper that runs to its end leaves its answer card to the window's thread: built on the
         /// step's timer thread that ended it, the card left that pool thread a Windows Forms context,
         /// and a later request's continuation run there waited for the window's thread, which was

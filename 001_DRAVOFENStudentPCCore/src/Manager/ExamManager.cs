@@ -68,6 +68,8 @@ namespace DRAVOFEN.Student.PC.Core.Manager
         {
             if (item == null)
                 return null;
+            // The task replaced is disposed, which ends its paper's answer loop.
+            ExitTask();
             CurrentTaskInfo = new TaskInfo()
             {
                 Name = item.Title,
@@ -103,6 +105,7 @@ namespace DRAVOFEN.Student.PC.Core.Manager
         {
             if (vo == null)
                 return null;
+            ExitTask();
             var contentId = vo.HWContent == null ? Guid.Empty : vo.HWContent.ContentId;
             CurrentTaskInfo = new TaskInfo()
             {
@@ -210,8 +213,8 @@ namespace DRAVOFEN.Student.PC.Core.Manager
         }
 
         /// <summary>
-        /// Rebuilds the resolvers for the current task; called again when a log is set, so it must
-        /// tolerate running on a task whose resolvers already exist.
+        /// Rebuilds the resolvers for the current task; called again when a log is set, so the
+        /// resolvers and paper controller it replaces are disposed first.
         /// </summary>
         public void ResolvePaperContent()
         {
@@ -220,6 +223,7 @@ namespace DRAVOFEN.Student.PC.Core.Manager
             {
                 return;
             }
+            task.Dispose();
             // Word papers are picked by the cover item's type, text papers by the task's own
             // PaperType; both come from the same item in InitCurrentTask.
             if (task.CoverItem.Type == PaperType.WORD试卷)
