@@ -56,7 +56,7 @@ namespace DRAVOFEN.Student.PC.Core
                 Password = pwd;
 
             byte[] filebyte;
-            using (var fs = new FileStream(m_FilePath, FileMode.Open))
+            using (var fs = new FileStream(m_FilePath, FileMode.Open, FileAccess.Read))
             {
                 using (StreamReader sr = new StreamReader(fs))
                 {
