@@ -66,6 +66,10 @@ namespace DRAVOFEN.Student.PC.Core.ApiClient
             var req = CreateWebRequest(uri, param.GetRequestMethod());
 
             T ret = default(T);
+            Exception = null;
+            Error = null;
+            StatusCode = null;
+            ResponseContent = null;
 
             try
             {
@@ -75,8 +79,7 @@ namespace DRAVOFEN.Student.PC.Core.ApiClient
                 using (HttpWebResponse response = (HttpWebResponse)req.GetResponse())
                 {
                     StatusCode = response.StatusCode;
-                    // A 204 leaves ResponseContent as it was, which can be text left over from an
-                    // earlier attempt on the same requester.
+                    // A 204 leaves ResponseContent empty for this call.
                     if (StatusCode != HttpStatusCode.NoContent)
                         ResponseContent = ReadResponseAsString(response, System.Text.Encoding.UTF8);
                 }
