@@ -78,6 +78,9 @@ namespace DRAVOFEN.Student.PC.Core.Download
                     }
                 }
             }
+
+            if (CompletedEvent != null)
+                CompletedEvent();
         }
 
         /// <summary>
@@ -91,9 +94,9 @@ namespace DRAVOFEN.Student.PC.Core.Download
             };
             MemoryStream ms = new MemoryStream();
 
-            using ( Stream m_stream = SingletonClass<ExamManager>.Instance.GetFileStream(fileParam))
+            try
             {
-                try
+                using ( Stream m_stream = SingletonClass<ExamManager>.Instance.GetFileStream(fileParam))
                 {
                     byte[] buff = new byte[BUFFER_SIZE * 4];
                     int len;
@@ -104,15 +107,15 @@ namespace DRAVOFEN.Student.PC.Core.Download
                         OnProgressChangedEvent();
                     }
                 }
-                catch (Exception ex)
-                {
-                    // The partial stream is thrown away, so a caller never receives a truncated
-                    // file.
-                    ms.Dispose();
-                    ms = null;
-                    if (ExceptionEvent != null)
-                        ExceptionEvent(this, new ExceptionEventArgs(ex));
-                }
+            }
+            catch (Exception ex)
+            {
+                // The partial stream is thrown away, so a caller never receives a truncated
+                // file.
+                ms.Dispose();
+                ms = null;
+                if (ExceptionEvent != null)
+                    ExceptionEvent(this, new ExceptionEventArgs(ex));
             }
 
             return ms;
