@@ -78,7 +78,10 @@ namespace DRAVOFEN.Student.PC.Core.Download
         public bool Receive(byte[] data, int length)
         {
             // The stream is locked so that DisposeFileStream cannot close it during a write.
-            lock (m_fileStream)
+            FileStream stream = m_fileStream;
+            if (stream == null)
+                return false;
+            lock (stream)
             {
                 if (m_fileStream != null)
                 {
