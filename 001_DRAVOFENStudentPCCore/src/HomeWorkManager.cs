@@ -205,9 +205,9 @@ namespace DRAVOFEN.Student.PC.Core
                 throw new ParamIsEmptyException();
             }
 
-            // A null response makes files null, and the Select below then throws.
+            // A null response makes files null, and an empty array is returned.
             var files = ((GetContentFileInfoResponse)Expansion.Do(new GetContentFileInfoRequest { ID = id }))?.Files;
-            return files.Select(p => new HWFileInfo{ Url = p.Url, Type = p.Type }).ToArray();
+            return files?.Select(p => new HWFileInfo{ Url = p.Url, Type = p.Type }).ToArray() ?? new HWFileInfo[] { };
         }
         /// <summary>
         /// 开始任务（生成日志）
@@ -435,15 +435,11 @@ namespace DRAVOFEN.Student.PC.Core
                 result.Score = "待批阅";
             }
 
-            // Evaluation status decides the final text, overwriting the submitted and
-            // awaiting-review labels set above.
-            if (hwResult.EvalComplete)
+            // Evaluation status decides the final text, unless the submitted or
+            // awaiting-review labels were set above.
+            if (hwResult.ShowScore && !(type == PaperType.QA && !hwResult.Review))
             {
-                result.Score = hwResult.Score;
-            }
-            else
-            {
-                result.Score = "计分中";
+                result.Score = hwResult.EvalComplete ? hwResult.Score : "计分中";
             }
             return result;
         }
