@@ -120,7 +120,7 @@ namespace DRAVOFEN.Student.PC.Core.Manager
             {
                 groupIndex++;
                 //找到当前组
-                if (item.Words.Count(p => p.ID == CurWordInfo.WordId) > 0)
+                if ((CurWordInfo.WordId == Guid.Empty && allWords.Count == 0) || item.Words.Count(p => p.ID == CurWordInfo.WordId) > 0)
                 {
                     // Groups are matched by title, so two groups with the last group's title would
                     // both count as the last one.
@@ -228,7 +228,8 @@ namespace DRAVOFEN.Student.PC.Core.Manager
                     else
                     {
                         CurWordInfo.WordIndex = 0;
-                        word = CurGroupWords.ElementAtOrDefault(CurWordInfo.WordIndex);
+                        word = CurGroupWords?.ElementAtOrDefault(CurWordInfo.WordIndex);
+                        if (word == null) return null;
                         CurWordInfo.ContentType = word.Type = type;
                     }
                 }
@@ -259,7 +260,7 @@ namespace DRAVOFEN.Student.PC.Core.Manager
                             type -= 1;
                             // Stepping back from index 0 goes to the last word of the previous
                             // stage. With 5 words, index -1 in Test becomes index 4 in Listen.
-                            CurWordInfo.WordIndex = CurGroupWords.Count() - 1;
+                            CurWordInfo.WordIndex = (CurGroupWords?.Count() ?? 0) - 1;
                             break;
                         default:
                             // Any other stage below 0 is clamped to the first Listen word.
@@ -274,8 +275,8 @@ namespace DRAVOFEN.Student.PC.Core.Manager
                 {
                     //找到了,修改type
                     CurWordInfo.ContentType = word.Type = type;
+                    CurWordInfo.WordId = word.Id;
                 }
-                CurWordInfo.WordId = word.Id;
                 return word;
             }
         }
