@@ -299,8 +299,8 @@ namespace DRAVOFEN.Student.PC.Core.Manager
                     return true;
                 }
             }
-            // This line assumes Error is set whenever data is missing or the code is not 200.
-            msg = result.Error.ErrorMessage;
+            // The message is read from Error when the response carries one.
+            msg = result?.Error?.ErrorMessage ?? msg;
             return false;
         }
 
