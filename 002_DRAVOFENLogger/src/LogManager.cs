@@ -32,7 +32,7 @@ namespace DRAVOFEN.Logger
         public static void Init_Path(string logPath)
         {
             var dirPath = Path.GetDirectoryName(logPath);
-            if (!Directory.Exists(dirPath))
+            if (!string.IsNullOrEmpty(dirPath) && !Directory.Exists(dirPath))
                 Directory.CreateDirectory(dirPath);
             Writer = new Writer(logPath);
         }
@@ -134,10 +134,8 @@ namespace DRAVOFEN.Logger
         public static ILogger GetLogger(string module)
         {
             ILogger logger;
-            if (m_ModuleDict.TryGetValue(module, out logger))
-                return logger;
-
-            // Checked again under the lock so two threads cannot both add the same module.
+            // Looked up and added under one lock, so no read meets a write and two threads cannot
+            // both add the same module.
             lock (m_ModuleDict)
             {
                 if (m_ModuleDict.TryGetValue(module, out logger))
