@@ -42,7 +42,7 @@ namespace DRAVOFEN.Logger
             // File.Open does not create missing folders, so the directory must exist before the
             // Writer opens the file.
             var dirName = Path.GetDirectoryName(filePath);
-            if (!Directory.Exists(dirName))
+            if (!string.IsNullOrEmpty(dirName) && !Directory.Exists(dirName))
                 Directory.CreateDirectory(dirName);
             var writer = new Writer(filePath);
             // Marks the writer as owned here so the finalizer disposes it.
