@@ -45,12 +45,13 @@ namespace DRAVOFEN.Media
 
         /// <summary>
         /// The update timer polls every 50 ms. Once the channel reports any state other than
-        /// playing, the timer stops first so that later ticks cannot raise the event again. Only
+        /// playing or paused, the timer stops first so that later ticks cannot raise the event again. Only
         /// then does it raise PlaybackStopped and call Stop.
         /// </summary>
         private void timerUpdate_Tick(object sender, EventArgs e)
         {
-            if (GetState() != BASSActive.BASS_ACTIVE_PLAYING)
+            var state = GetState();
+            if (state != BASSActive.BASS_ACTIVE_PLAYING && state != BASSActive.BASS_ACTIVE_PAUSED)
             {
                 _updateTimer.Stop();
                 if (PlaybackStopped != null)
@@ -216,8 +217,8 @@ namespace DRAVOFEN.Media
             if (this.InternalState != PlaybackState.Stopped)
             {
                 Bass.BASS_ChannelStop(this.stream);
-                Bass.BASS_StreamFree(this.stream);
             }
+            Bass.BASS_StreamFree(this.stream);
             if (hGCFile.IsAllocated)
                 hGCFile.Free();
         }
