@@ -3,6 +3,7 @@ namespace DRAVOFEN.Media.Recorder
     using NAudio.CoreAudioApi;
     using System;
     using System.Linq;
+    using System.Runtime.InteropServices;
 
     public class DefaultDeviceMeter:IRecordingDeviceMeter, IDisposable
     {
@@ -19,9 +20,16 @@ namespace DRAVOFEN.Media.Recorder
             m_Enumerator = new MMDeviceEnumerator();
 
             var devices = m_Enumerator.EnumerateAudioEndPoints(NAudio.CoreAudioApi.DataFlow.Capture, NAudio.CoreAudioApi.DeviceState.Active).ToArray();
-            m_DefaultDevice = m_Enumerator.GetDefaultAudioEndpoint(NAudio.CoreAudioApi.DataFlow.Capture, NAudio.CoreAudioApi.Role.Console);
+            try
+            {
+                m_DefaultDevice = m_Enumerator.GetDefaultAudioEndpoint(NAudio.CoreAudioApi.DataFlow.Capture, NAudio.CoreAudioApi.Role.Console);
+            }
+            catch (COMException)
+            {
+                m_DefaultDevice = null;
+            }
 
-            m_SelectedDevice = devices.FirstOrDefault(c=>c.ID== m_DefaultDevice.ID);
+            m_SelectedDevice = m_DefaultDevice == null ? null : devices.FirstOrDefault(c=>c.ID== m_DefaultDevice.ID);
         }
 
         public int GetCurrentMicVolume()
