@@ -15,7 +15,12 @@ namespace DRAVOFEN.Student.PC.ORM.Converter
         public static IFieldValueConverter Get(Type type)
         {
             IFieldValueConverter converter;
-            if (!m_Dict.TryGetValue(type,out converter))
+            bool found;
+            lock (m_Dict)
+            {
+                found = m_Dict.TryGetValue(type, out converter);
+            }
+            if (!found)
             {
                 // Checked before locking, so a wrong type is rejected without creating anything or
                 // adding to the cache.
