@@ -274,14 +274,14 @@ namespace DRAVOFEN.Student.PC.UI
         }
 
         /// <summary>
-        /// Signs out by restarting. It hides the main form, starts logout on a background task,
-        /// launches a new process of the same executable from the current directory, then ends this
-        /// process with exit code 0.
+        /// Signs out by restarting. It hides the main form and starts logout on a background task.
+        /// Once the logout has finished, it launches a new process of the same executable from the
+        /// current directory, then ends this process with exit code 0.
         /// </summary>
         public static void LoginOut()
         {
             MainForm.Visible = false;
-            Task.Factory.StartNew(() =>
+            var logoutTask = Task.Factory.StartNew(() =>
             {
                 SingletonClass<SystemManager>.Instance.Logout();
             });
@@ -294,9 +294,11 @@ namespace DRAVOFEN.Student.PC.UI
             pcss2.StartInfo = info;
             pcss2.StartInfo.UseShellExecute = false;
 
-            pcss2.Start();
-
-            Environment.Exit(0);
+            logoutTask.ContinueWith(t =>
+            {
+                pcss2.Start();
+                Environment.Exit(0);
+            });
         }
 
         /// <summary>
