@@ -26,10 +26,14 @@ namespace DRAVOFEN.Student.PC.UI
                 }
                 ctrl.Cursor = Cursors.Hand;
 
-                ctrl.Click += (s, e) =>
-                 {
-                     act?.Invoke(s, e);
-                 };
+                // A control with children gets its handler below, as the parent of its own call.
+                if (!(ctrl.Controls?.Count > 0))
+                {
+                    ctrl.Click += (s, e) =>
+                    {
+                        act?.Invoke(s, e);
+                    };
+                }
 
                 if (ctrl.Controls?.Count > 0)
                 {

@@ -35,6 +35,25 @@ namespace DRAVOFEN.Student.PC.Tests
             return PracticeManager.Instance.GetMaterialList().Single().Materials.Single(m => m.Title == title);
         }
 
+        /// <summary>
+        /// A subject tile runs its action once for a click, also on a part of the tile that holds
+        /// controls of its own (that part was handed the action both as a child and as a parent).
+        /// </summary>
+        [Fact]
+        public void TileClick_OnAPartWithControlsOfItsOwn_RunsTheActionOnce()
+        {
+            int runs = 0;
+            using (var tile = new UserControl())
+            {
+                var part = new Panel();
+                part.Controls.Add(new Label());
+                tile.Controls.Add(part);
+                UI.AppHelper.SetControlEvent(tile, (s, e) => runs++);
+                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(part, new object[] { EventArgs.Empty });
+            }
+            Assert.Equal(1, runs);
+        }
+
         [Fact]
         public void SubjectsAreListed_AChosenTextbookListsItsUnits_AndAWordPracticeStarts()
         {
