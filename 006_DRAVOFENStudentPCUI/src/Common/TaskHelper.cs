@@ -546,9 +546,12 @@ namespace DRAVOFEN.Student.PC.UI.Common
                         PaperAnalysisResponse analysis = SingletonClass<TaskManager>.Instance.PaperAnalysis(logId);
                         if (analysis != null)
                         {
-                            App.ShowView<ViewPaperResult>((v) =>
+                            App.PostContext(() =>
                             {
-                                v.InitData(logId, analysis);
+                                App.ShowView<ViewPaperResult>((v) =>
+                                {
+                                    v.InitData(logId, analysis);
+                                });
                             });
                         }
                         break;
@@ -556,9 +559,12 @@ namespace DRAVOFEN.Student.PC.UI.Common
                         ReadAnalysisResponse read = SingletonClass<TaskManager>.Instance.ReadAnalysis(logId);
                         if (read != null)
                         {
-                            App.ShowView<ViewReadResult>((o) =>
+                            App.PostContext(() =>
                             {
-                                o.InitData(read);
+                                App.ShowView<ViewReadResult>((o) =>
+                                {
+                                    o.InitData(read);
+                                });
                             });
                         }
                         break;
@@ -568,7 +574,11 @@ namespace DRAVOFEN.Student.PC.UI.Common
                         break;
                 }
                 App.MainForm.HideWaiting();
-            });
+            }).ContinueWith(t =>
+            {
+                TipDialog.Show(t.Exception.GetBaseException().Message, 504, 406);
+                App.MainForm.HideWaiting();
+            }, TaskContinuationOptions.OnlyOnFaulted);
         }
 
         /// <summary>
@@ -589,6 +599,7 @@ namespace DRAVOFEN.Student.PC.UI.Common
             }
             // For allowed papers PaperAnalysis is called here and again inside InitTaskData.
             PaperAnalysisResponse response = SingletonClass<TaskManager>.Instance.PaperAnalysis(logId);
+            if (response == null) { return; }
             switch (response.ShowAnalysisType)
             {
                 case ShowResultType.NoLimit:
