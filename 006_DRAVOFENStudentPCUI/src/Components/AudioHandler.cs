@@ -275,7 +275,15 @@ namespace DRAVOFEN.Student.PC.UI.Components
                     this.timerPolling.Start();//开启 线程 等待结果出来
                 });
 
-            });
+            }).ContinueWith(t =>
+            {
+                t.Exception?.Handle(ex => true);
+                m_Recorder.FinishHandler -= Recorder_FinishHandler;
+                App.SafeInvoke(this, () =>
+                {
+                    SetButtonStatus();
+                });
+            }, TaskContinuationOptions.OnlyOnFaulted);
         }
 
         private void timerPolling_Tick(object sender, EventArgs e)
@@ -420,6 +428,7 @@ namespace DRAVOFEN.Student.PC.UI.Components
             m_Player.Stop();
             m_Recorder.Stop();
             this.timerPolling.Stop();
+            base.Dispose();
         }
         #endregion
     }
