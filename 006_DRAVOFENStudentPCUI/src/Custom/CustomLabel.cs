@@ -83,7 +83,7 @@ namespace DRAVOFEN.Student.PC.UI.Custom
             }
             if (Multiline)
             {
-                this.Size = new Size(this.Width, (int)dty);
+                this.Size = new Size(this.Width, (int)(dtx > 0 ? dty + sizeA.Height : dty));
             }
         }
 
