@@ -75,9 +75,10 @@ namespace DRAVOFEN.Student.PC.UI
             //停止倒计时
             SingletonClass<ExamManager>.Instance.CurrentTaskInfo?.PaperController?.Stop();
             // The old container still points at the cleared panel, so a fresh one is created; the
-            // PageChanged handler is not attached to the new container.
+            // PageChanged handler is attached to the new container.
             pnlMain.Controls.Clear(); 
             SingleViewContainer = new SingletonViewContainer(pnlMain);
+            SingleViewContainer.PageChanged += SingleViewContainer_PageChanged;
         }
 
         private void SingleViewContainer_PageChanged(object sender, SingletonViewContainer.PageChangedArgs e)
