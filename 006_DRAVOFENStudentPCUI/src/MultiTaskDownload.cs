@@ -41,8 +41,13 @@ namespace DRAVOFEN.Student.PC.UI
             if (m_DownIndex >= RemoteFileInfos.Length)
             {
                 this.SetProgressText("下载完成，请稍候");
-                DialogResult = DialogResult.OK;
-                this.Close();
+                // Posted without waiting: the download thread that reports the last file holds its
+                // task's lock, which closing the dialog takes to cancel the task.
+                this.BeginInvoke(new Action(() =>
+                {
+                    DialogResult = DialogResult.OK;
+                    this.Close();
+                }));
                 return;
             }
             var task = RemoteFileInfos.ElementAt(m_DownIndex);
@@ -51,7 +56,7 @@ namespace DRAVOFEN.Student.PC.UI
                 return;
             }
             //文件已存在
-            if (File.Exists(Path.Combine(this.TargetPath, task.Name)))
+            if (File.Exists(Path.Combine(Setting.AppDataDir, this.TargetPath, task.Name)))
             {
                 this.m_DownIndex++;
                 this.StartDown();
@@ -83,7 +88,7 @@ namespace DRAVOFEN.Student.PC.UI
             {
                 return;
             }
-            var dir = Path.GetDirectoryName(this.TargetPath);
+            var dir = Path.Combine(Setting.AppDataDir, this.TargetPath);
             if (!Directory.Exists(dir))
             {
                 Directory.CreateDirectory(dir);

@@ -10,6 +10,7 @@ using DRAVOFEN.Student.PC.Core.Manager;
 using DRAVOFEN.Student.PC.Core.View;
 using DRAVOFEN.Student.PC.Model;
 using DRAVOFEN.Student.PC.UI;
+using DRAVOFEN.Student.PC.UI.Common;
 using DRAVOFEN.Student.PC.UI.Manager;
 using DRAVOFEN.Student.PC.UI.PaperView;
 using DRAVOFEN.Student.PC.UI.UserControls;
@@ -297,6 +298,27 @@ namespace DRAVOFEN.Student.PC.Tests
             Assert.Equal(scored.Result, analysis.Data[0].Items.Single().Result);
             Assert.Empty(analysis.Data[1].Items);
             Assert.True(TaskManager.Instance.ViewTask(detail.Id).Logs.Single(p => p.LogID == logId).EndTime > 0);
+        }
+
+        /// <summary>
+        /// Audio the reading window finds missing is fetched in the download dialog, which closes
+        /// itself after the last file: it closed by a call that waited on the download thread, which
+        /// held the task's lock that closing the dialog takes, and both threads waited for good.
+        /// </summary>
+        [Fact]
+        public void ReadAloud_AudioNotCachedYet_IsFetched_AndTheDownloadDialogClosesByItself()
+        {
+            HWDetailsVo detail;
+            var logId = Open(PaperType.ReadAloud, out detail);
+            ExamReadManager.Instance.GetContents(detail.HWContent.ContentId, logId);
+            var items = ExamReadManager.Instance.PaperInfo.Items;
+            foreach (var cached in TaskHelper.TryGetReadFile(items).Values)
+                File.Delete(cached);
+
+            var fetched = TaskHelper.TryGetReadFile(items);
+
+            Assert.Equal(items.Length, fetched.Count);
+            Assert.All(fetched.Values, p => Assert.True(File.Exists(p)));
         }
 
         [Fact]
