@@ -73,10 +73,12 @@ namespace DRAVOFEN.Student.PC.UI.Pages
                     case ShowResultType.NoScore:
                     case ShowResultType.None:
                     default:
-                        length = 2;
+                        length = Math.Min(2, _Resp.Data.Length);
                         break;
                 }
-                foreach (var item in _Resp.Data)
+                // Only a partial result is cut to length rows, so that the ellipsis below counts
+                // every row not shown; a whole result lists all its rows.
+                foreach (var item in allResult ? _Resp.Data.Take(length) : _Resp.Data)
                 {
                     var uc = new TextTableRow(item) { LogId = _Resp.LogId };
                     addChild(uc);
