@@ -51,12 +51,12 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
             
 
             // Start runs on a worker task so activation returns at once. Handlers that touch
-            // controls marshal through App.PostContext, and the completion callback opens the
-            // hand-in card.
+            // controls marshal through App.PostContext, and the completion callback posts the
+            // hand-in card to the window's thread without waiting.
             Task.Factory.StartNew(() =>
             {
                 paperController.Start(()=> {
-                    Sumbit();
+                    App.SyncContext.Post(o => Sumbit(), null);
                 });
             });
 
