@@ -201,7 +201,7 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
             }
             else
             {
-                SetWindowLong(c.Handle, GWL_STYLE, WS_DISABLED + GetWindowLong(c.Handle, GWL_STYLE)); // 禁用 
+                SetWindowLong(c.Handle, GWL_STYLE, WS_DISABLED | GetWindowLong(c.Handle, GWL_STYLE)); // 禁用 
             }
         }
     }
