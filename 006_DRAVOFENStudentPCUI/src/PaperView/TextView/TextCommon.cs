@@ -23,7 +23,7 @@ namespace DRAVOFEN.Student.PC.UI.PaperView.TextView
                 list.Add(new TextChar()
                 {
                     Text = normal,
-                    Color = normal
+                    Color = normalColor
                 });
             }
             if (chars == null || chars.Length < 1) { return list.ToArray(); }
