@@ -54,12 +54,13 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
             }
 
             // Start runs on a worker task so the screen stays responsive; the callback passed to
-            // it hands in the paper through Sumbit.
+            // it hands in the paper through Sumbit, posted to the window's thread without waiting,
+            // since the step that ends the paper still holds the steps' locks.
             Task.Factory.StartNew(() =>
             {
                 this.paperController.Start(() =>
                 {
-                    Sumbit();
+                    App.SyncContext.Post(o => Sumbit(), null);
                 });
             });
 
