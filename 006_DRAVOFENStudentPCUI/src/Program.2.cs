@@ -224,13 +224,17 @@ namespace DRAVOFEN.Student.PC.UI
         /// </summary>
         public static void LoginOut()
         {
-            // Logout runs on a background task that nothing waits for; Environment.Exit below ends
-            // the process right after the new instance starts.
+            // Logout runs on a background task; messages are pumped until it completes, then
+            // Environment.Exit below ends the process right after the new instance starts.
             MainForm.Visible = false;
-            Task.Factory.StartNew(() =>
+            Task logoutTask = Task.Factory.StartNew(() =>
             {
                 SingletonClass<SystemManager>.Instance.Logout();
             });
+            while (!logoutTask.IsCompleted)
+            {
+                Application.DoEvents();
+            }
 
             Process p = new Process();
             ProcessStartInfo processStartInfo = new ProcessStartInfo();
@@ -259,9 +263,13 @@ namespace DRAVOFEN.Student.PC.UI
 
                     // The avatar is downloaded synchronously on every read of this property, and
                     // any failure falls back to the default image.
-                    Image image = Image.FromStream(System.Net.WebRequest.Create(new Uri(user.HeadImage)).GetResponse().GetResponseStream());
-                    // The whole source image is scaled into a 150x150 circle.
-                    return CutEllipse(image, new Rectangle(0, 0, image.Width, image.Height), new Size(150, 150));
+                    using (System.Net.WebResponse response = System.Net.WebRequest.Create(new Uri(user.HeadImage)).GetResponse())
+                    using (Stream stream = response.GetResponseStream())
+                    using (Image image = Image.FromStream(stream))
+                    {
+                        // The whole source image is scaled into a 150x150 circle.
+                        return CutEllipse(image, new Rectangle(0, 0, image.Width, image.Height), new Size(150, 150));
+                    }
                 }
                 catch (Exception ex)
                 {
