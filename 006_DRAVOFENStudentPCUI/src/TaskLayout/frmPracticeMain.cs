@@ -20,6 +20,7 @@ namespace DRAVOFEN.Student.PC.UI.TaskLayout
         SubjectDisplayEntity _CurSubject;
         UcSubjectStudyHeader _ucSubjectStudyHeader;
         private PageWait _pageWait;
+        private int _unitLoadVersion;
 
         public frmPracticeMain()
         {
@@ -215,6 +216,8 @@ namespace DRAVOFEN.Student.PC.UI.TaskLayout
         {
             // With no textbook item selected, this shows the header and the no-content notice
             // without starting a background load.
+            int version = ++_unitLoadVersion;
+            var subject = _CurSubject;
             if(materialItem==null)
             {
                 this.pnlContent.Controls.Clear();
@@ -228,16 +231,20 @@ namespace DRAVOFEN.Student.PC.UI.TaskLayout
                 List<WordUnitItem> unitList=null;
                 // Paper types other than Text and Word leave the list null, which leads to the
                 // no-content notice.
-                if (_CurSubject.PaperType == Model.PaperType.Text)
+                if (subject.PaperType == Model.PaperType.Text)
                 {
                     unitList=SingletonClass<PracticeManager>.Instance.GetTextUnitList(materialItem.ID);
                 }
-                else if(_CurSubject.PaperType == Model.PaperType.Word)
+                else if(subject.PaperType == Model.PaperType.Word)
                 {
                     unitList = SingletonClass<PracticeManager>.Instance.GetWordUnitList(materialItem.ID);
                 }
                 App.PostContext(() =>
                 {
+                    if (version != _unitLoadVersion || subject != _CurSubject)
+                    {
+                        return;
+                    }
                     this.pnlContent.SuspendLayout();
                     this.pnlContent.Controls.Clear();
                     this.pnlContent.RowStyles.Clear();
