@@ -39,6 +39,12 @@ namespace DRAVOFEN.Student.PC.UI.TaskLayout
                         return;
                     }
 
+                    // Brings the panel back if an earlier empty load replaced it with the notice.
+                    if (!Controls.Contains(flpContents))
+                    {
+                        Controls.Clear();
+                        Controls.Add(flpContents);
+                    }
                     // Drops tiles from any earlier load so they are not listed twice.
                     flpContents.Controls.Clear();
                     // Defers layout so the panel arranges once, not per tile.
