@@ -280,11 +280,21 @@ namespace DRAVOFEN.Student.PC.UI.TaskLayout
                     var resp = TaskHelper.InitTaskResult(CurTask, logId);
                     if (resp != null)
                     {
-                        App.ShowView<ViewPageExamResult>(v => v.InitData(resp));
+                        App.SafeInvoke(this, () => App.ShowView<ViewPageExamResult>(v => v.InitData(resp)));
                         return;
                     }
                 }
-            });
+
+                App.SafeInvoke(this, () => App.ShowView<frmTaskView>(v => v.Init(CurTask)));
+            }).ContinueWith(t =>
+            {
+                var msg = t.Exception.GetBaseException().Message;
+                App.SafeInvoke(this, () =>
+                {
+                    App.ShowView<frmTaskView>(v => v.Init(CurTask));
+                    TipDialog.Show(msg);
+                });
+            }, TaskContinuationOptions.OnlyOnFaulted);
         }
 
         private void btnRestart_Click(object sender, EventArgs e)
