@@ -111,8 +111,14 @@ namespace DRAVOFEN.Student.PC.UI.UserControls
             {
                 if (m_SkipType == ProgressSkipType.OnWait)
                 {
-                    var currentTime = m_FixedTime.CurrentTime.TotalSeconds;
-                    var totalTime = m_FixedTime.TotalTime.TotalSeconds;
+                    var fixedTime = m_FixedTime;
+                    if (fixedTime == null)
+                    {
+                        return;
+                    }
+
+                    var currentTime = fixedTime.CurrentTime.TotalSeconds;
+                    var totalTime = fixedTime.TotalTime.TotalSeconds;
                     if (currentTime > totalTime / 5)
                     {
                         this.lbSkip.Visible = true;
