@@ -64,20 +64,20 @@ namespace DRAVOFEN.Student.PC.UI.UserControls.ucSubject
                     }
                     // The grade is looked up only within the chosen textbook. A saved grade that
                     // is not in it falls back to that textbook's first grade.
-                    if (gradePo != null && Material.Materials.Any(w => w.ID == Guid.Parse(gradePo.Value)))
+                    if (gradePo != null && Material?.Materials.Any(w => w.ID == Guid.Parse(gradePo.Value)) == true)
                     {
                         MaterialItem = Material.Materials.First(f => f.ID == Guid.Parse(gradePo.Value));
                     }
                     else
                     {
-                        MaterialItem = Material.Materials.FirstOrDefault();
+                        MaterialItem = Material?.Materials.FirstOrDefault();
                     }
                 }
                 else
                 {
                     // With no saved textbook, the first material and its first grade are used.
                     Material = SingletonClass<PracticeManager>.Instance.Materials.FirstOrDefault();
-                    MaterialItem = Material.Materials.FirstOrDefault();
+                    MaterialItem = Material?.Materials.FirstOrDefault();
                 }
             }
             // Speller papers show "单词", and every other paper type shows "课文".
