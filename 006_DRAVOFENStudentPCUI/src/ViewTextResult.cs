@@ -89,9 +89,10 @@ namespace DRAVOFEN.Student.PC.UI
                     {
                         if (item.Type == TopicContentType.PracticeSpeaking)
                         {
-                            // A summary is added once for each PracticeSpeaking item, so one with
-                            // two such items appears twice and counts twice.
+                            // A summary is added once, at its first PracticeSpeaking item, so it
+                            // appears and counts once however many such items it holds.
                             list.Add(text);
+                            break;
                         }
                     }
                 }
