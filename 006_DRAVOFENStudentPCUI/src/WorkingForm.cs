@@ -49,6 +49,7 @@ namespace DRAVOFEN.Student.PC.UI
             this.MaximizedBounds = Screen.PrimaryScreen.WorkingArea;
             //构造View容器
             SingleViewContainer = new SingletonViewContainer(this.pnlMain);
+            SingleViewContainer.PageChanged += SingleViewContainer_PageChanged;
 
             Login login = new Login();
             if (login.ShowDialog() != DialogResult.OK)
