@@ -239,21 +239,18 @@ namespace DRAVOFEN.Student.PC.ORM
 
         static Dictionary<Type, ClassMapInfo> m_ClassMapMap = new Dictionary<Type, ClassMapInfo>();
         /// <summary>
-        /// The first check runs without the lock, and the second check inside it stops two threads
-        /// from building the same map. Every map is built with Configuration.Default.
+        /// The lookup and the add run under one lock, so no read meets a write and two threads
+        /// cannot build the same map. Every map is built with Configuration.Default.
         /// </summary>
         public static ClassMapInfo GetOrAdd(Type type)
         {
             ClassMapInfo map = null;
-            if (!m_ClassMapMap.TryGetValue(type,out map))
+            lock (m_ClassMapMap)
             {
-                lock (m_ClassMapMap)
+                if (!m_ClassMapMap.TryGetValue(type, out map))
                 {
-                    if (!m_ClassMapMap.TryGetValue(type, out map))
-                    {
-                        map = new ClassMapInfo(type, Configuration.Default);
-                        m_ClassMapMap[type] = map;
-                    }
+                    map = new ClassMapInfo(type, Configuration.Default);
+                    m_ClassMapMap[type] = map;
                 }
             }
             return map;
