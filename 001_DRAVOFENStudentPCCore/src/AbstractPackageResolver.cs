@@ -127,12 +127,12 @@ namespace DRAVOFEN.Student.PC.Core
 
                 foreach (var file in query)
                 {
-                    MemoryStream memortStream = new MemoryStream();
-                    m_Extractor.ExtractFile(file.Index, memortStream);
+                    MemoryStream entryStream = new MemoryStream();
+                    m_Extractor.ExtractFile(file.Index, entryStream);
                     // Rewinds the stream so readers of the FileCache start at the first byte.
-                    memortStream.Position = 0;
-                    memortStream.Seek(0, SeekOrigin.Begin);
-                    FileCache value = new FileCache(file.FileName, memortStream);
+                    entryStream.Position = 0;
+                    entryStream.Seek(0, SeekOrigin.Begin);
+                    FileCache value = new FileCache(file.FileName, entryStream);
                     // Names that normalise to the same key overwrite each other. "Audio/A.mp3" and
                     // "audio\a.mp3" both become "audio\a.mp3", and the later one wins.
                     string key = GetFriendlyPath(file.FileName);

@@ -26,7 +26,7 @@ namespace DRAVOFEN.Student.PC.Core
         /// <summary>
         /// 停止标记
         /// </summary>
-        private CancellationTokenSource m_CancellationToken;
+        private CancellationTokenSource m_CancellationSource;
         /// <summary>
         /// 循环间隔，单位为毫秒
         /// </summary>
@@ -42,11 +42,11 @@ namespace DRAVOFEN.Student.PC.Core
         {
             m_Encoding = new UTF8Encoding(false);
             m_Queue = new ConcurrentQueue<QueueAnswer>();
-            m_CancellationToken = new CancellationTokenSource();
+            m_CancellationSource = new CancellationTokenSource();
 
             Task.Factory.StartNew(() =>
             {
-                while (!m_CancellationToken.IsCancellationRequested)
+                while (!m_CancellationSource.IsCancellationRequested)
                 {
                     QueueAnswer item;
                     // Peeks, sends, and only then dequeues. A failing item therefore stays at the
@@ -87,7 +87,7 @@ namespace DRAVOFEN.Student.PC.Core
                         Thread.Sleep(LOOP_INTERVAL);
                     }
                 }
-            }, m_CancellationToken.Token);
+            }, m_CancellationSource.Token);
         }
 
         /// <summary>
@@ -211,7 +211,7 @@ namespace DRAVOFEN.Student.PC.Core
         public void Dispose()
         {
             // Only stops the loop. Answers still queued are not sent.
-            m_CancellationToken.Cancel();
+            m_CancellationSource.Cancel();
         }
     }
 }

@@ -14,7 +14,7 @@ namespace DRAVOFEN.Student.PC.Core
             if (word == null)
                 return null;
 
-            WordQuestionVo wordOur = new WordQuestionVo
+            WordQuestionVo wordVo = new WordQuestionVo
             {
                 Id = word.ID,
                 Audio = word.Audio,
@@ -30,19 +30,19 @@ namespace DRAVOFEN.Student.PC.Core
             // Line breaks in the explanation become full-width semicolons, so "a\nb" becomes
             // "a；b".
             string substr = "\n";
-            wordOur.Explain = wordOur.Explain?.Replace(substr, "；");
+            wordVo.Explain = wordVo.Explain?.Replace(substr, "；");
 
-            if (string.IsNullOrEmpty(wordOur.Example?.Trim()))
-                return wordOur;
+            if (string.IsNullOrEmpty(wordVo.Example?.Trim()))
+                return wordVo;
 
-            int index = wordOur.Example.IndexOf("\n");
+            int index = wordVo.Example.IndexOf("\n");
             if (index > 0)
             {
-                wordOur.ExampleEn = wordOur.Example.Substring(0, index)?.Trim();
-                wordOur.ExampleCH = wordOur.Example.Substring(index)?.Trim();
+                wordVo.ExampleEn = wordVo.Example.Substring(0, index)?.Trim();
+                wordVo.ExampleCH = wordVo.Example.Substring(index)?.Trim();
             }
 
-            return wordOur;
+            return wordVo;
         }
 
         /// <summary>

@@ -38,17 +38,17 @@ namespace DRAVOFEN.Student.PC.Core
         {
             // The temp directory is created on demand, so the first save after a cleanup still
             // succeeds.
-            var tmepDir = TempDir;
-            if (!Directory.Exists(tmepDir))
+            var tempDir = TempDir;
+            if (!Directory.Exists(tempDir))
             {
-                Directory.CreateDirectory(tmepDir);
+                Directory.CreateDirectory(tempDir);
             }
-            var path = Path.Combine(tmepDir, Guid.NewGuid().ToString());
+            var path = Path.Combine(tempDir, Guid.NewGuid().ToString());
             // A fresh GUID is drawn until no file of that name exists, so an existing temp file is
             // never overwritten.
             while (File.Exists(path))
             {
-                path = Path.Combine(tmepDir, Guid.NewGuid().ToString());
+                path = Path.Combine(tempDir, Guid.NewGuid().ToString());
             }
             using (FileStream stream2 = File.Create(path))
             {

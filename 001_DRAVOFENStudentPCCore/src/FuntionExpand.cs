@@ -42,9 +42,9 @@ namespace DRAVOFEN.Student.PC.Core
             if (wordVo.Example != null && !string.IsNullOrEmpty(wordVo.Example.Trim()))
             {
                 char word_break = '\n';
-                string[] exampleTransparentrays = wordVo.Example.Split(new char[] { word_break });
-                wordVo.ExampleEn = exampleTransparentrays.ElementAtOrDefault(0)?.Trim();
-                wordVo.ExampleCH = exampleTransparentrays.ElementAtOrDefault(1)?.Trim();
+                string[] exampleLines = wordVo.Example.Split(new char[] { word_break });
+                wordVo.ExampleEn = exampleLines.ElementAtOrDefault(0)?.Trim();
+                wordVo.ExampleCH = exampleLines.ElementAtOrDefault(1)?.Trim();
             }
             return wordVo;
         }

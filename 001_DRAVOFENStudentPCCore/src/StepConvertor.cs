@@ -225,17 +225,17 @@ namespace DRAVOFEN.Student.PC.Core
             // TopicInfoList is dereferenced here without the null check used above, so a null list
             // throws at this point.
             QuestionItem firstItem = question.TopicInfoList.FirstOrDefault();
-            bool isAudo = true;
+            bool playQuestionAudio = true;
             if (firstItem != null)
             {
                 // A T10 question whose audio path is not hidden skips the question audio step;
                 // every other case plays it when a path exists.
-                if (firstItem.Type == QuestionTypeV2.T10 && !question.IsHideAudioPath) isAudo = false;
+                if (firstItem.Type == QuestionTypeV2.T10 && !question.IsHideAudioPath) playQuestionAudio = false;
             }
 
             var steps = new List<IStep>();
             AddCommonStep(steps, question);
-            if (isAudo) AddPlayQuestionAudioStep(steps, question);
+            if (playQuestionAudio) AddPlayQuestionAudioStep(steps, question);
             AddReadyAswnerStep(steps, question);
             AddAnswerStep(steps, question, isNeedRecord);
             return steps;

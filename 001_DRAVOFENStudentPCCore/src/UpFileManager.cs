@@ -55,7 +55,6 @@ namespace DRAVOFEN.Student.PC.Core
                 // Blocks on the async call with .Result, so a failure surfaces as an
                 // AggregateException.
                 using var response = client.PostAsync(param.UploadUrl, multipartContent).Result;
-                var statusCode = response.StatusCode;
                 if (response.IsSuccessStatusCode)
                 {
                     using (var stream =  response.Content.ReadAsStreamAsync().Result)

@@ -100,7 +100,7 @@ namespace DRAVOFEN.Student.PC.Core
         /// <remarks></remarks>
         private IControllable GetQuestionDescrStep(string title, string descr, string audioText = null)
         {
-            var step = new QuestionDescrView
+            var view = new QuestionDescrView
             {
                 ViewRenderer = this.m_PaperProcess,
                 Vo = new QuestionDescrVo()
@@ -113,8 +113,8 @@ namespace DRAVOFEN.Student.PC.Core
 
             // The QuestionDescrView only carries the Vo into the step; the step itself is a plain
             // NormalStep.
-            var mrStepModel = NormalStep.Create();
-            return new SimpleStep(null, mrStepModel) { Content = step.Vo };
+            var normalStep = NormalStep.Create();
+            return new SimpleStep(null, normalStep) { Content = view.Vo };
         }
 
         private List<IStep> GetQuestionStep(Question question)

@@ -85,12 +85,12 @@ namespace DRAVOFEN.Media
                 throw new ArgumentNullException("inputStream");
 
             var len = inputStream.Length;
-            var b = new Byte[len];
-            inputStream.Read(b, 0, (int)len);
-            hGCFile = GCHandle.Alloc(b, GCHandleType.Pinned);
-            IntPtr f = hGCFile.AddrOfPinnedObject();
+            var audioBytes = new Byte[len];
+            inputStream.Read(audioBytes, 0, (int)len);
+            hGCFile = GCHandle.Alloc(audioBytes, GCHandleType.Pinned);
+            IntPtr audioDataPtr = hGCFile.AddrOfPinnedObject();
             //创建音频流
-            stream = Bass.BASS_StreamCreateFile(f, 0, len, BASSFlag.BASS_DEFAULT);
+            stream = Bass.BASS_StreamCreateFile(audioDataPtr, 0, len, BASSFlag.BASS_DEFAULT);
 
             if (stream == 0)
                 throw new Exception("Stream error: " + Bass.BASS_ErrorGetCode());

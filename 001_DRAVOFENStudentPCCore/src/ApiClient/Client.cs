@@ -200,7 +200,7 @@ namespace DRAVOFEN.Student.PC.Core.ApiClient
             return requester;
         }
 
-        private T TryInternalRequest<T>(Requester request, IRequest<T> param) where T : new()
+        private T TryInternalRequest<T>(Requester requester, IRequest<T> param) where T : new()
         {
             T ret = default(T);
             // Retries are counted down after each failure, so RetryCount 3 allows up to four
@@ -208,15 +208,15 @@ namespace DRAVOFEN.Student.PC.Core.ApiClient
             var retryCount = param.RetryCount;
             do
             {
-                request.Exception = null;
-                ret = request.Do(param);
+                requester.Exception = null;
+                ret = requester.Do(param);
 
                 // A connection failure stops retrying at once, because repeating it right away is
                 // unlikely to help. The exception is still passed on to the handlers.
-                if (request.Exception == null || (request.Exception is WebException && ((WebException)request.Exception).Status == WebExceptionStatus.ConnectFailure))
+                if (requester.Exception == null || (requester.Exception is WebException && ((WebException)requester.Exception).Status == WebExceptionStatus.ConnectFailure))
                     break;
 
-                log.Warn("Api 请求失败：", request.Exception);
+                log.Warn("Api 请求失败：", requester.Exception);
 
                 System.Threading.Thread.Sleep(RETRY_INTERVAL);
             } while (retryCount-- > 0);

@@ -23,11 +23,11 @@ namespace DRAVOFEN.Student.PC.Core.Dao
         /// <summary>
         /// Dao构造函数
         /// </summary>
-        /// <param name="dbFielPath"></param>
+        /// <param name="dbFilePath"></param>
         /// <param name="isCreateTable"></param>
-        public DaoBase(string dbFielPath, bool isCreateTable = true)
+        public DaoBase(string dbFilePath, bool isCreateTable = true)
         {
-            this.DbFilePhysicalPath = dbFielPath;
+            this.DbFilePhysicalPath = dbFilePath;
             this.EntityMapper = new Mapper<T>();
             if (isCreateTable)
             {

@@ -124,9 +124,9 @@ namespace DRAVOFEN.Student.PC.Core.Download
             {
                 using (var input = Response.GetResponseStream())
                 {
-                    var buer = new byte[BUFFER_SIZE];
+                    var buffer = new byte[BUFFER_SIZE];
 
-                    var cSize = input.Read(buer, 0, buer.Length);
+                    var cSize = input.Read(buffer, 0, buffer.Length);
 
                     while (!isStop && cSize > 0)
                     {
@@ -136,8 +136,8 @@ namespace DRAVOFEN.Student.PC.Core.Download
                         }
                         // Handlers get the shared buffer and must copy its first Length bytes
                         // before returning, because the next read overwrites them.
-                        OnDataReceiveEvent(buer, cSize);
-                        cSize = input.Read(buer, 0, buer.Length);
+                        OnDataReceiveEvent(buffer, cSize);
+                        cSize = input.Read(buffer, 0, buffer.Length);
                     }
                 }
             }

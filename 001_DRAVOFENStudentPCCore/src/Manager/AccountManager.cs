@@ -140,7 +140,7 @@ namespace DRAVOFEN.Student.PC.Core.Manager
         public void PayOrder(Guid priceId)
         {
             PayOrderRequest req = new PayOrderRequest { ProID = priceId };
-            var resp = req.Do();
+            req.Do();
         }
 
         public GetFeedbackTypesResponse.TypeItem[] GetFeedbackTypes()

@@ -289,7 +289,6 @@ namespace DRAVOFEN.Student.PC.Core.Manager
         /// </summary>
         public Stream GetFileStream(DownloadFileParam param)
         {
-            string path = string.Empty;
             switch (param.FileType)
             {
                 case FileType.Paper:

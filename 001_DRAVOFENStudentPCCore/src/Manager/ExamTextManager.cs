@@ -33,11 +33,11 @@ namespace DRAVOFEN.Student.PC.Core.Manager
                 return;
             }
 
-            var dicts = TaskManager.Instance.GetTaskLogInfos(logId);
-            if (dicts != null && dicts.Count() > 0)
+            var logInfos = TaskManager.Instance.GetTaskLogInfos(logId);
+            if (logInfos != null && logInfos.Count() > 0)
             {
                 // ToDictionary throws if the log holds two records with the same UniqueID.
-                var data = dicts.ToDictionary(p => p.UniqueID, p => p);
+                var data = logInfos.ToDictionary(p => p.UniqueID, p => p);
 
                 foreach (var item in AllSentences)
                 {
@@ -48,7 +48,7 @@ namespace DRAVOFEN.Student.PC.Core.Manager
                 }
                 // Resumes at the sentence matching the last logged record; if none matches, the
                 // index is left unchanged.
-                var last = dicts.LastOrDefault();
+                var last = logInfos.LastOrDefault();
                 var next = AllSentences.Select((p, x) => new { Index = x, Id = p.Id }).Where(p => p.Id == last.UniqueID).FirstOrDefault();
                 if (next != null)
                 {

@@ -398,9 +398,7 @@ namespace DRAVOFEN.Student.PC.Core.Manager
         public TopicResponse CheckWord(Guid logId, Guid topicId, TopicContentType type)
         {
             if (logId == Guid.Empty || topicId == Guid.Empty) return null;
-            var re = TaskManager.Instance.CheckTopic(logId, topicId, type);
-            if (re == null) return null;
-            return re;
+            return TaskManager.Instance.CheckTopic(logId, topicId, type);
         }
     }
 }

@@ -15,8 +15,7 @@ namespace DRAVOFEN.Student.PC.Core.Manager
             {
                 // Any thrown exception gives false, and the finally block clears the session on
                 // every path, even when the server logout fails.
-                var no = Expansion.Do(new LogoutRequest()).HasError;
-                return !no;
+                return !Expansion.Do(new LogoutRequest()).HasError;
             }
             catch
             {
@@ -52,7 +51,7 @@ namespace DRAVOFEN.Student.PC.Core.Manager
                 return false;
             }
             
-            CurrentLogin = resp.Data as LoginResponse;
+            CurrentLogin = resp.Data;
             return true;
         }
 

@@ -45,14 +45,14 @@ namespace DRAVOFEN.Student.PC.Core.Manager
             }, null, millSecond, millSecond);
 
             //定时更新，减少IO压力
-            var updateSec = updateDuration * 1000;
+            var updateIntervalMs = updateDuration * 1000;
             // Saving every five seconds bounds disk writes; up to five seconds of time can be lost
             // if the process dies.
             timer = new Timer(o =>
             {
                 TaskLogDurationDao.Instance.UpdateDuration(log, Duration, DurationTime);
                 HwDurationDao.Instance.UpdateDuration(logDuration, DurationTime);
-            }, null, updateSec, updateSec);
+            }, null, updateIntervalMs, updateIntervalMs);
         }
 
         public LogCollect End(Guid logId)

@@ -119,7 +119,7 @@ namespace DRAVOFEN.Student.PC.Core.Manager
             {
                 return null;
             }
-            var extaskLogData = new List<UserTaskLogItem>();
+            var taskLogItems = new List<UserTaskLogItem>();
             foreach (var item in response.Data.taskListResponse)
             {
                 var task = new UserTaskLogItem();
@@ -143,10 +143,10 @@ namespace DRAVOFEN.Student.PC.Core.Manager
                         EndTime = item.Log.EndTime
                     };
                 }
-                extaskLogData.Add(task);
+                taskLogItems.Add(task);
 
             }
-            return extaskLogData.ToArray();
+            return taskLogItems.ToArray();
         }
 
         /// <summary>
