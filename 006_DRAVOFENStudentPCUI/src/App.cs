@@ -259,18 +259,18 @@ namespace DRAVOFEN.Student.PC.UI
         /// </summary>
         public static void SetControlEnabled(Control control, bool enabled)
         {
-            int lParam;
-            lParam = WinAPI.GetWindowLong(control.Handle, WinAPI.GWL_STYLE);
+            int style;
+            style = WinAPI.GetWindowLong(control.Handle, WinAPI.GWL_STYLE);
 
             if (enabled)
             {
-                lParam &= ~WinAPI.WS_DISABLED;
+                style &= ~WinAPI.WS_DISABLED;
             }
             else
             {
-                lParam |= WinAPI.WS_DISABLED;
+                style |= WinAPI.WS_DISABLED;
             }
-            WinAPI.SetWindowLong(control.Handle, WinAPI.GWL_STYLE, lParam);
+            WinAPI.SetWindowLong(control.Handle, WinAPI.GWL_STYLE, style);
         }
 
         /// <summary>
@@ -286,17 +286,17 @@ namespace DRAVOFEN.Student.PC.UI
                 SingletonClass<SystemManager>.Instance.Logout();
             });
 
-            var pcss2 = new Process();
+            var restartProcess = new Process();
             var info = new ProcessStartInfo();
             info.FileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DRAVOFEN.Student.PC.UI.exe");
             info.WindowStyle = ProcessWindowStyle.Normal;
             info.WorkingDirectory = Environment.CurrentDirectory + Path.DirectorySeparatorChar;
-            pcss2.StartInfo = info;
-            pcss2.StartInfo.UseShellExecute = false;
+            restartProcess.StartInfo = info;
+            restartProcess.StartInfo.UseShellExecute = false;
 
             logoutTask.ContinueWith(t =>
             {
-                pcss2.Start();
+                restartProcess.Start();
                 Environment.Exit(0);
             });
         }

@@ -18,9 +18,9 @@ namespace DRAVOFEN.Student.PC.UI
         /// </summary>
         public static void SetControlEvent(Control parent, Action<Object, EventArgs> act)
         {
-            foreach (var sender in parent?.Controls)
+            foreach (var child in parent?.Controls)
             {
-                if (sender is UserControls.UcTerm || !(sender is Control ctrl))
+                if (child is UserControls.UcTerm || !(child is Control ctrl))
                 {
                     continue;
                 }

@@ -167,9 +167,9 @@ namespace DRAVOFEN.Student.PC.UI
                 return string.Empty;
             try
             {
-                var key = string.Empty;
-                ZipHelper.TryGetEncrypt(this.FilePath, Setting.PACKAGE_CONTENT_FILE_NAME, out key);
-                return key;
+                var encryptContent = string.Empty;
+                ZipHelper.TryGetEncrypt(this.FilePath, Setting.PACKAGE_CONTENT_FILE_NAME, out encryptContent);
+                return encryptContent;
             }
             catch (Exception ex)
             {
@@ -203,8 +203,8 @@ namespace DRAVOFEN.Student.PC.UI
         {
             if (m_DownloadTask != null && m_DownloadTask.State == TaskState.Started)
             {
-                var dlgRslt = MessageBox.Show("确认取消下载吗？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
-                if (dlgRslt != DialogResult.OK)
+                var result = MessageBox.Show("确认取消下载吗？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+                if (result != DialogResult.OK)
                 {
                     e.Cancel = true;
                     return;

@@ -93,8 +93,8 @@ namespace DRAVOFEN.Student.PC.UI
             // 非最大化状态下绘制一个盒子，是其与任务栏有一个区分
             if (WindowState != FormWindowState.Maximized)
             {
-                Color boderColor = Color.FromArgb(0, 122, 204);//表框色
-                ControlPaint.DrawBorder(e.Graphics, ClientRectangle, boderColor, m_BorderSize, ButtonBorderStyle.Solid, boderColor, m_BorderSize, ButtonBorderStyle.Solid, boderColor, m_BorderSize, ButtonBorderStyle.Solid, boderColor, m_BorderSize, ButtonBorderStyle.Solid);
+                Color borderColor = Color.FromArgb(0, 122, 204);//表框色
+                ControlPaint.DrawBorder(e.Graphics, ClientRectangle, borderColor, m_BorderSize, ButtonBorderStyle.Solid, borderColor, m_BorderSize, ButtonBorderStyle.Solid, borderColor, m_BorderSize, ButtonBorderStyle.Solid, borderColor, m_BorderSize, ButtonBorderStyle.Solid);
             }
         }
 

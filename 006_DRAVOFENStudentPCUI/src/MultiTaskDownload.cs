@@ -50,13 +50,13 @@ namespace DRAVOFEN.Student.PC.UI
                 }));
                 return;
             }
-            var task = RemoteFileInfos.ElementAt(m_DownIndex);
-            if (task == null || string.IsNullOrEmpty(task.Url))
+            var remoteFile = RemoteFileInfos.ElementAt(m_DownIndex);
+            if (remoteFile == null || string.IsNullOrEmpty(remoteFile.Url))
             {
                 return;
             }
             //文件已存在
-            if (File.Exists(Path.Combine(Setting.AppDataDir, this.TargetPath, task.Name)))
+            if (File.Exists(Path.Combine(Setting.AppDataDir, this.TargetPath, remoteFile.Name)))
             {
                 this.m_DownIndex++;
                 this.StartDown();
@@ -65,9 +65,9 @@ namespace DRAVOFEN.Student.PC.UI
             System.Threading.Tasks.Task.Factory.StartNew(() =>
             {
                 m_DownloadTask = new DownloadFileTask();
-                m_DownloadTask.Url = task.Url;
+                m_DownloadTask.Url = remoteFile.Url;
                 //设置源文件名称作为附加名称
-                m_DownloadTask.AttachName = task.Name;
+                m_DownloadTask.AttachName = remoteFile.Name;
                 m_DownloadTask.ExceptionEvent += downloadTask_ExceptionEvent;
                 m_DownloadTask.StateChangedEvent += downloadTask_StateChangedEvent;
                 m_DownloadTask.DataReceivedEvent += downloadTask_DataReceivedEvent;
@@ -82,7 +82,7 @@ namespace DRAVOFEN.Student.PC.UI
         /// </summary>
         /// <param name="name">文件名称(带后缀)</param>
         /// <param name="path">源文件路径(带文件名)</param>
-        private void CopyToPath(string name, string path)
+        private void MoveToTargetPath(string name, string path)
         {
             if (string.IsNullOrEmpty(this.TargetPath) || string.IsNullOrEmpty(name) || string.IsNullOrEmpty(path))
             {
@@ -93,9 +93,8 @@ namespace DRAVOFEN.Student.PC.UI
             {
                 Directory.CreateDirectory(dir);
             }
-            var folder = Path.Combine(Setting.AppDataDir, this.TargetPath);
-            var target = Path.Combine(folder, name);
-            if (!IsInsideFolder(folder, target))
+            var target = Path.Combine(dir, name);
+            if (!IsInsideFolder(dir, target))
             {
                 return;
             }
@@ -151,7 +150,7 @@ namespace DRAVOFEN.Student.PC.UI
                     break;
                 case TaskState.Done:
                     this.m_DownIndex++;
-                    this.CopyToPath(sender.AttachName, sender.FilePath);
+                    this.MoveToTargetPath(sender.AttachName, sender.FilePath);
                     this.StartDown();
                     break;
                 case TaskState.Error:

@@ -228,7 +228,7 @@ namespace DRAVOFEN.Student.PC.UI.Components
             // inside goes through App.SafeInvoke.
             Task.Factory.StartNew(() => //开启多线程处理 音频数据
             {
-                var bytes = TaskHelper.GetFileStream(recordPath);
+                var audioStream = TaskHelper.GetFileStream(recordPath);
                 string answerId;
                 // Questions with a LogId go through SubmitRead and are later checked with
                 // CheckReadResult; those without go through SubmitFreedomSymbol and
@@ -240,13 +240,13 @@ namespace DRAVOFEN.Student.PC.UI.Components
                         answerId = AnswerManager.Instance.SubmitRead(new Answer()
                         {
                             Key = question.Id,
-                            Content = bytes,
+                            Content = audioStream,
                             LogId = question.LogId
                         });
                     }
                     else
                     {
-                        answerId = AnswerManager.Instance.SubmitFreedomSymbol(question.Id, bytes);
+                        answerId = AnswerManager.Instance.SubmitFreedomSymbol(question.Id, audioStream);
                     }
                 }
                 else

@@ -11,7 +11,7 @@ namespace DRAVOFEN.Student.PC.UI.Custom
         private System.ComponentModel.IContainer components = null;
 
         Font font = new Font("微软雅黑", 13);
-        float lineSpacing = 0.1f;
+        float wordSpacing = 0.1f;
 
         public CustomLabel()
         {
@@ -37,53 +37,53 @@ namespace DRAVOFEN.Student.PC.UI.Custom
             {
                 return;
             }
-            float dtx = 0;
-            float dty = 0;
+            float x = 0;
+            float y = 0;
             SizeF sizeA = e.Graphics.MeasureString("A", font);
-            Dictionary<string, SolidBrush> dic = Chars.GroupBy(p => p.Color).Select(p => p.First()).ToDictionary(p => p.Color, px => new SolidBrush(ColorTranslator.FromHtml(px.Color)));
-            bool br1;
+            Dictionary<string, SolidBrush> brushByColor = Chars.GroupBy(p => p.Color).Select(p => p.First()).ToDictionary(p => p.Color, px => new SolidBrush(ColorTranslator.FromHtml(px.Color)));
+            bool hasNewLine;
 
             foreach (var ch in Chars)
             {
-                SolidBrush brush = dic[ch.Color];
-                br1 = ch.Text.IndexOf(System.Environment.NewLine) >= 0;
-                var rrr = ch.Text.Split(new string[] { System.Environment.NewLine }, System.StringSplitOptions.RemoveEmptyEntries);
-                if (rrr.Length < 1)
+                SolidBrush brush = brushByColor[ch.Color];
+                hasNewLine = ch.Text.IndexOf(System.Environment.NewLine) >= 0;
+                var lines = ch.Text.Split(new string[] { System.Environment.NewLine }, System.StringSplitOptions.RemoveEmptyEntries);
+                if (lines.Length < 1)
                 {
-                    rrr = new string[] { ch.Text };
+                    lines = new string[] { ch.Text };
                 }
-                for (int rrc = 0; rrc < rrr.Length; rrc++)
+                for (int lineIndex = 0; lineIndex < lines.Length; lineIndex++)
                 {
-                    foreach (var par in rrr[rrc].Split(' '))
+                    foreach (var word in lines[lineIndex].Split(' '))
                     {
-                        var size = e.Graphics.MeasureString(par, font);
-                        if (dtx + size.Width + sizeA.Width * lineSpacing > this.Width)
+                        var size = e.Graphics.MeasureString(word, font);
+                        if (x + size.Width + sizeA.Width * wordSpacing > this.Width)
                         {
                             if (!Multiline)
                             {
-                                e.Graphics.DrawString("...", font, brush, dtx, dty);
+                                e.Graphics.DrawString("...", font, brush, x, y);
                                 return;
                             }
-                            dtx = 0;
-                            dty = dty + sizeA.Height;
+                            x = 0;
+                            y = y + sizeA.Height;
                         }
-                        e.Graphics.DrawString(par, font, brush, dtx, dty);
-                        dtx = dtx + size.Width + sizeA.Width * lineSpacing;
+                        e.Graphics.DrawString(word, font, brush, x, y);
+                        x = x + size.Width + sizeA.Width * wordSpacing;
                     }
                     if (!Multiline)
                     {
                         break;
                     }
-                    if (br1)
+                    if (hasNewLine)
                     {
-                        dtx = 0;
-                        dty = dty + sizeA.Height;
+                        x = 0;
+                        y = y + sizeA.Height;
                     }
                 }
             }
             if (Multiline)
             {
-                this.Size = new Size(this.Width, (int)(dtx > 0 ? dty + sizeA.Height : dty));
+                this.Size = new Size(this.Width, (int)(x > 0 ? y + sizeA.Height : y));
             }
         }
 

@@ -153,7 +153,7 @@ namespace DRAVOFEN.Student.PC.UI.Custom
                  if (questionVo.Items != null && questionVo.Items.Count() > 0)
                  {
                      var questionPanel = new QuestionGroupTitle();
-                     string numRangString;
+                     string rangeText;
                      var min = questionVo.Items.Min(p => p.Number);
                      
                      // The range runs from the lowest to the highest item number, so items 3, 4
@@ -161,11 +161,11 @@ namespace DRAVOFEN.Student.PC.UI.Custom
                      if (questionVo.Items != null && questionVo.Items.Count() > 1)
                      {
                          var max = questionVo.Items.Max(p => p.Number);
-                         numRangString = string.Format("{0}-{1}", min, max);
+                         rangeText = string.Format("{0}-{1}", min, max);
                      }
                      else
                      {
-                         numRangString = min.ToString();
+                         rangeText = min.ToString();
                      }
                      questionPanel.Dock = DockStyle.Top;
 
@@ -174,7 +174,7 @@ namespace DRAVOFEN.Student.PC.UI.Custom
                      questionPanel.IsButton = true;
                      questionPanel.Margin = new Padding(0);
                      questionPanel.Score = questionVo.Items.Sum(p => p.UserScore);
-                     questionPanel.Title = numRangString;
+                     questionPanel.Title = rangeText;
                      questionPanel.TotalScore = questionVo.Items.Sum(p => p.Score);
                      questionPanel.Size = new Size(187, 28);
                      questionPanel.Click += QuestionItem_Click;

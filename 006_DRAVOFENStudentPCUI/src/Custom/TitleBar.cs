@@ -231,20 +231,20 @@ namespace DRAVOFEN.Student.PC.UI.Custom
             GraphicsPath path = new GraphicsPath();
             int x = rect.X + 20;
             int y = rect.Y + 20;
-            int v = 1;
+            int strokeWidth = 1;
             Point left_top = new Point(x, y);
-            Point right_bottom = new Point(x + 20 - v, y + 20);
+            Point right_bottom = new Point(x + 20 - strokeWidth, y + 20);
             Point right_bottom_1 = new Point(x + 20, y + 20);
-            Point left_top_1 = new Point(x + v, y);
-            Point left_top_2 = new Point(x + 20, y);
-            Point right_bottom_2 = new Point(x + v, y + 20);
-            Point right_bottom_3 = new Point(x, y + 20);
-            Point right_bottom_4 = new Point(x + 20 - v, y);
+            Point left_top_1 = new Point(x + strokeWidth, y);
+            Point right_top = new Point(x + 20, y);
+            Point left_bottom = new Point(x + strokeWidth, y + 20);
+            Point left_bottom_1 = new Point(x, y + 20);
+            Point right_top_1 = new Point(x + 20 - strokeWidth, y);
             path.AddLine(left_top, right_bottom);
             path.AddLine(right_bottom_1, left_top_1);
             path.CloseFigure();
-            path.AddLine(left_top_2, right_bottom_2);
-            path.AddLine(right_bottom_3, right_bottom_4);
+            path.AddLine(right_top, left_bottom);
+            path.AddLine(left_bottom_1, right_top_1);
             path.CloseFigure();
             return path;
         }
@@ -252,11 +252,7 @@ namespace DRAVOFEN.Student.PC.UI.Custom
         protected override void WndProc(ref Message m)
         {
 
-            int result = 0;
-            if (result == 0)
-            {
-                base.WndProc(ref m);
-            }
+            base.WndProc(ref m);
         }
 
         protected override void OnMouseDown(MouseEventArgs e)

@@ -37,7 +37,7 @@ namespace DRAVOFEN.Student.PC.UI.Dialogs
         private void UCCheckVersion_Load(object sender, EventArgs e)
         {
             gmRollingBar1.StartRolling();
-            System.Threading.Tasks.Task.Factory.StartNew(gm);
+            System.Threading.Tasks.Task.Factory.StartNew(FetchVersionInfo);
         }
 
         private void UCCheckVersion_FormClosed(object sender, FormClosedEventArgs e)
@@ -267,7 +267,7 @@ namespace DRAVOFEN.Student.PC.UI.Dialogs
             this.ResumeLayout(false);
         }
 
-        private void gm()
+        private void FetchVersionInfo()
         {
             if (type == VersionType.Check)
             {
@@ -279,10 +279,10 @@ namespace DRAVOFEN.Student.PC.UI.Dialogs
                 PushVersionRequest req = new PushVersionRequest();
                 resp = req.Do();
             }
-            Invoke(new Action(gn));
+            Invoke(new Action(ShowVersionResult));
         }
 
-        private void gn()
+        private void ShowVersionResult()
         {
             this.gmRollingBar1.StopRolling();
             this.gmRollingBar1.Visible = false;

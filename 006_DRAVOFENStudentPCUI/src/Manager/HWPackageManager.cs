@@ -97,24 +97,24 @@ namespace DRAVOFEN.Student.PC.UI.Manager {
                 };
 
                 // One failed download aborts the whole call before the paper record is saved.
-                var remote = TaskHelper.DownFile(attachment, out var str_package);
-                if (string.IsNullOrEmpty(remote)) {
+                var downloadedPath = TaskHelper.DownFile(attachment, out var packageContent);
+                if (string.IsNullOrEmpty(downloadedPath)) {
                     return false;
                 }
 
                 if (info.Type == FileType.题目公共音频 && needDwn_commonFile) {
                     // The common audio is stored under the id parsed from the downloaded file
                     // name, or Guid.Empty if it does not parse.
-                    var musId = Utils.MIVOTOUtils.TryParse(Path.GetFileNameWithoutExtension(remote), Guid.Empty);
-                    paper.CommonPath = TaskManager.Instance.SaveCommonAudio(remote, musId);
+                    var musId = Utils.MIVOTOUtils.TryParse(Path.GetFileNameWithoutExtension(downloadedPath), Guid.Empty);
+                    paper.CommonPath = TaskManager.Instance.SaveCommonAudio(downloadedPath, musId);
                     continue;
                 }
 
                 if (info.Type == FileType.视频文本包 && needDwn_packFile) {
                     // Content is set before SavePackage, whose result replaces paper. A null
                     // result aborts without saving.
-                    paper.Content = str_package;
-                    paper = TaskManager.Instance.SavePackage(remote, paper);
+                    paper.Content = packageContent;
+                    paper = TaskManager.Instance.SavePackage(downloadedPath, paper);
                     if (paper == null) {
                         return false;
                     }
