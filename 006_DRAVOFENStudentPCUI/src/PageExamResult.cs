@@ -71,31 +71,31 @@ namespace DRAVOFEN.Student.PC.UI
 			// Correction (改错) and single-choice (单选) items count once per type. The total adds
 			// only the first item's Score, and the obtained score adds the highest UserScore of
 			// that type. All other types are summed item by item.
-			var okScore = paperController.QuestionItems.Where(p => p.Type == QuestionType.改错).FirstOrDefault();
-			var danScore = paperController.QuestionItems.Where(p => p.Type == QuestionType.单选).FirstOrDefault();
+			var firstCorrectionItem = paperController.QuestionItems.Where(p => p.Type == QuestionType.改错).FirstOrDefault();
+			var firstSingleChoiceItem = paperController.QuestionItems.Where(p => p.Type == QuestionType.单选).FirstOrDefault();
 
-			var num1 = paperController.QuestionItems.Where(p => p.Type != QuestionType.改错 && p.Type != QuestionType.单选).ToList();
-			var sum1 = num1.Count <= 0 ? 0 : num1.Sum(p => p.Score);
+			var otherItems = paperController.QuestionItems.Where(p => p.Type != QuestionType.改错 && p.Type != QuestionType.单选).ToList();
+			var otherTotalScore = otherItems.Count <= 0 ? 0 : otherItems.Sum(p => p.Score);
 
 
-			var num2 = paperController.QuestionItems.Where(p => p.Type == QuestionType.改错).ToList();
-			var userScore2 = num2.Count > 0 ? num2.Max(p => p.UserScore) : 0;
+			var correctionItems = paperController.QuestionItems.Where(p => p.Type == QuestionType.改错).ToList();
+			var correctionUserScore = correctionItems.Count > 0 ? correctionItems.Max(p => p.UserScore) : 0;
 
-			var num3 = paperController.QuestionItems.Where(p => p.Type == QuestionType.单选).ToList();
-			var userScore3 = num3.Count > 0 ? num3.Max(p => p.UserScore) : 0;
+			var singleChoiceItems = paperController.QuestionItems.Where(p => p.Type == QuestionType.单选).ToList();
+			var singleChoiceUserScore = singleChoiceItems.Count > 0 ? singleChoiceItems.Max(p => p.UserScore) : 0;
 
-			var num4 = paperController.QuestionItems.Where(p => p.Type != QuestionType.改错 && p.Type != QuestionType.单选).ToList();
-			var userScore4 = num4.Count > 0 ? num4.Sum(p => p.UserScore) : 0;
+			var otherItemsForUserScore = paperController.QuestionItems.Where(p => p.Type != QuestionType.改错 && p.Type != QuestionType.单选).ToList();
+			var otherUserScore = otherItemsForUserScore.Count > 0 ? otherItemsForUserScore.Sum(p => p.UserScore) : 0;
 
 			// Example: other items worth 10 and 6, and two single-choice items worth 4 each. The
 			// total is 10 + 6 + 4 = 20.
-			decimal score = sum1;
-			if (okScore != null)
-				score += okScore.Score;
-			if (danScore != null)
-				score += danScore.Score;
+			decimal score = otherTotalScore;
+			if (firstCorrectionItem != null)
+				score += firstCorrectionItem.Score;
+			if (firstSingleChoiceItem != null)
+				score += firstSingleChoiceItem.Score;
 
-			var userScore = userScore2 + userScore3 + userScore4;
+			var userScore = correctionUserScore + singleChoiceUserScore + otherUserScore;
 
 			// "0.##" prints at most two decimals and drops trailing zeros. For example, 24 shows
 			// as "24" and 20.5 as "20.5".

@@ -75,7 +75,7 @@ namespace DRAVOFEN.Student.PC.UI {
         /// <summary>
         /// The value 1 is SW_SHOWNORMAL, which restores a minimized window.
         /// </summary>
-        private const int WS_SHOWNORMAL = 1;
+        private const int SW_SHOWNORMAL = 1;
         public static bool IsAdministrator() {
             WindowsIdentity identity = WindowsIdentity.GetCurrent();
             WindowsPrincipal principal = new WindowsPrincipal(identity);
@@ -87,8 +87,8 @@ namespace DRAVOFEN.Student.PC.UI {
                 return;
             }
             // The window is shown by both async and sync calls, then brought to the foreground.
-            ShowWindowAsync(instance.MainWindowHandle, WS_SHOWNORMAL);
-            ShowWindow(instance.MainWindowHandle, WS_SHOWNORMAL);
+            ShowWindowAsync(instance.MainWindowHandle, SW_SHOWNORMAL);
+            ShowWindow(instance.MainWindowHandle, SW_SHOWNORMAL);
             SetForegroundWindow(instance.MainWindowHandle);
         }
 

@@ -266,9 +266,9 @@ namespace DRAVOFEN.Student.PC.UI
                 this.pnlPronunciation.Visible = false;
                 return;
             }
-            var color0 = ColorTranslator.FromHtml("#fbe7e9");
-            var color1 = ColorTranslator.FromHtml("#fdf5e8");
-            var color2 = ColorTranslator.FromHtml("#e7f5e6");
+            var badBackColor = ColorTranslator.FromHtml("#fbe7e9");
+            var normalBackColor = ColorTranslator.FromHtml("#fdf5e8");
+            var goodBackColor = ColorTranslator.FromHtml("#e7f5e6");
             Color bgcolor = Color.Transparent;
             Label label = new Label()
             {
@@ -286,13 +286,13 @@ namespace DRAVOFEN.Student.PC.UI
                     lbTip.ForeColor = DRAVOFENSkinConfig.BadForeColor;
                     label.Text = "仔细听示范音，再读一遍单词吧。";
                     flpResult.Controls.Add(label);
-                    bgcolor = color0;
+                    bgcolor = badBackColor;
                     break;
                 case ScoreLevel.Normal:
                     this.picLevel.Image = Properties.Resources.middle;
                     lbTip.Text = "建议练习音标，对比示范音与您的发音。";
                     lbTip.ForeColor = DRAVOFENSkinConfig.DefaultForeColor;
-                    bgcolor = color1;
+                    bgcolor = normalBackColor;
                     if (data.Phonemes != null)
                     {
                         foreach (var item in data.Phonemes)
@@ -330,7 +330,7 @@ namespace DRAVOFEN.Student.PC.UI
                     this.picLevel.Image = Properties.Resources.great;
                     lbTip.Text = "Your pronunciation is excellent!";
                     lbTip.ForeColor = DRAVOFENSkinConfig.GoodForeColor;
-                    bgcolor = color2;
+                    bgcolor = goodBackColor;
                     label.Text = "您的发音非常完美。";
                     flpResult.Controls.Add(label);
 

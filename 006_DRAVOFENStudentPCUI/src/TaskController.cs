@@ -176,9 +176,9 @@ namespace DRAVOFEN.Student.PC.UI
                         return;
                     }
                     // 作业包
-                    bool _Inited = Manager.HWPackageManager.Instance.TryInitTaskPackage(homeworkVo);
+                    bool packageReady = Manager.HWPackageManager.Instance.TryInitTaskPackage(homeworkVo);
 
-                    if (_Inited)
+                    if (packageReady)
                     {
                         // 1. 调用开始任务 
                         var logDetail = homeWorkManager.Start(homeworkVo.Id);
@@ -228,11 +228,11 @@ namespace DRAVOFEN.Student.PC.UI
                             log.Warn(fnfe.Message, null);
                             if (ConfirmDialog.Show("资源加载失败，【确定】清除缓存并重试；\n或联系客服。") == DialogResult.OK)
                             {
-                                bool b = taskManager.CleanAll();
+                                bool cacheCleared = taskManager.CleanAll();
                                 // The retry is posted rather than called directly, so it runs
                                 // after this handler returns. It runs only when the cache clear
                                 // succeeded, and each retry asks the user again.
-                                if (b) App.PostContext(() => StartTask());
+                                if (cacheCleared) App.PostContext(() => StartTask());
                             }
                             App.MainForm.HideWaiting();
                         }
@@ -317,8 +317,8 @@ namespace DRAVOFEN.Student.PC.UI
             if (m_taskType == TaskType.Homework)
             {
                 var detail = hWDetailsVo;
-                bool _inited = HWPackageManager.Instance.TryInitTaskPackage(detail);
-                if (_inited)
+                bool packageReady = HWPackageManager.Instance.TryInitTaskPackage(detail);
+                if (packageReady)
                 {
                     logId = examManager.Continue(detail);
                     examManager.InitCurrentTask(detail);
@@ -419,8 +419,8 @@ namespace DRAVOFEN.Student.PC.UI
                 // next group's result is shown, and the call still returns true. For example, a
                 // current GroupIndex of 2 asks for group 3, and no current word group asks for
                 // group 0.
-                var groups = wordManager.CurWord;
-                int nextGroupIndex = groups != null ? groups.GroupIndex + 1 : 0;
+                var curWord = wordManager.CurWord;
+                int nextGroupIndex = curWord != null ? curWord.GroupIndex + 1 : 0;
                 ViewWordResult(taskLogId, nextGroupIndex);
                 return true;
             }
@@ -525,9 +525,9 @@ namespace DRAVOFEN.Student.PC.UI
             if (m_taskType == TaskType.Homework)
             {
                 // 作业包
-                bool _Inited = Manager.HWPackageManager.Instance.TryInitTaskPackage(hWDetailsVo);
+                bool packageReady = Manager.HWPackageManager.Instance.TryInitTaskPackage(hWDetailsVo);
 
-                if (_Inited == false)
+                if (packageReady == false)
                 {
                     App.MainForm.HideWaiting();
                     return;

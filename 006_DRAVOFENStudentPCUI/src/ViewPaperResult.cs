@@ -159,7 +159,7 @@ namespace DRAVOFEN.Student.PC.UI {
 
             var answer = SingletonClass<HwAnswerResolver>.Instance.GetAnswer(key);
             if(answer != null && answer.Data != null && answer.Data.Count > 0) {
-                var first = (from p in answer.Data where p.Id == topicId select (object)p.UserAnswer).FirstOrDefault();
+                var first = (from p in answer.Data where p.Id == topicId select p.UserAnswer).FirstOrDefault();
                 // userAnswer is null when no entry matches topicId; File.Exists(null) returns
                 // false, so that case falls through to the download path.
                 var userAnswer = first?.ToString();

@@ -63,10 +63,10 @@ namespace DRAVOFEN.Student.PC.UI
                 showDetails(_Resp.Data, ref readCount);
                 // Count includes the recitation when present. Example: Count 10, Recite set, 6
                 // rows read gives 3 unread sentences, shown in one blank row.
-                int nullCount = _Resp.Count - (_Resp.Recite != null ? 1 : 0) - readCount;
-                if (nullCount > 0)
+                int unreadCount = _Resp.Count - (_Resp.Recite != null ? 1 : 0) - readCount;
+                if (unreadCount > 0)
                 {
-                    Custom.TextTableRow row = new Custom.TextTableRow(nullCount) { AutoSize = true };
+                    Custom.TextTableRow row = new Custom.TextTableRow(unreadCount) { AutoSize = true };
                     addTableRow(row);
                 }
             }
@@ -103,9 +103,9 @@ namespace DRAVOFEN.Student.PC.UI
 
             addTableHeader("语句跟读");
 
-            foreach (TextSummary sum in list)
+            foreach (TextSummary summary in list)
             {
-                Custom.TextTableRow row = new Custom.TextTableRow(sum) { LogId = logId };
+                Custom.TextTableRow row = new Custom.TextTableRow(summary) { LogId = logId };
                 addTableRow(row);
             }
             readCount = list.Count;
@@ -116,11 +116,11 @@ namespace DRAVOFEN.Student.PC.UI
             if (recite == null) return;
             addTableHeader("全文朗读");
 
-            bool isReited = recite.ShowPronType == ShowResultType.Grade || recite.ShowPronType == ShowResultType.GradeAndDetail;//是否朗读
-            Custom.TextTableRow row = new Custom.TextTableRow(recite, isReited) { AutoSize = true, LogId = logId };
+            bool isRecited = recite.ShowPronType == ShowResultType.Grade || recite.ShowPronType == ShowResultType.GradeAndDetail;//是否朗读
+            Custom.TextTableRow row = new Custom.TextTableRow(recite, isRecited) { AutoSize = true, LogId = logId };
             addTableRow(row);
 
-            if (!isReited)
+            if (!isRecited)
             {//显示空白行补齐
                 Custom.TextTableRow nullrow = new Custom.TextTableRow(0) { AutoSize = true };
                 addTableRow(nullrow);

@@ -235,10 +235,10 @@ namespace DRAVOFEN.Student.PC.UI
         {
             this.CancelAllNavButtonSelect();
             // A sender that is not a Button only clears the other highlights.
-            var sendBtn = sender as Button;
-            if (sendBtn != null)
+            var navButton = sender as Button;
+            if (navButton != null)
             {
-                sendBtn.BackColor = Color.FromArgb(59, 138, 245);
+                navButton.BackColor = Color.FromArgb(59, 138, 245);
             }
 
             // The name and VIP icon are refreshed on every navigation, so a VIP change shows after
@@ -301,7 +301,7 @@ namespace DRAVOFEN.Student.PC.UI
         }
 
         private Point mouseOffset;
-        private bool leftFlag;
+        private bool isDragging;
 
         private void titleBar_MouseDown(object sender, MouseEventArgs e)
         {
@@ -310,13 +310,13 @@ namespace DRAVOFEN.Student.PC.UI
                 // Store the press point negated; e.g. pressed at (100,20) with the cursor at
                 // screen (500,300) puts the form at (400,280).
                 mouseOffset = new Point(-e.X, -e.Y);
-                leftFlag = true;
+                isDragging = true;
             }
         }
 
         private void titleBar_MouseMove(object sender, MouseEventArgs e)
         {
-            if (leftFlag)
+            if (isDragging)
             {
                 Point mousePos = Control.MousePosition;
                 mousePos.Offset(mouseOffset.X, mouseOffset.Y);
@@ -326,9 +326,9 @@ namespace DRAVOFEN.Student.PC.UI
 
         private void titleBar_MouseUp(object sender, MouseEventArgs e)
         {
-            if (leftFlag)
+            if (isDragging)
             {
-                leftFlag = false;
+                isDragging = false;
             }
         }
 

@@ -58,7 +58,7 @@ namespace DRAVOFEN.Student.PC.UI.Pages
 
             // True whenever the server total differs from the rows received, e.g. Count 10 with 3
             // rows.
-            bool allResult = _Resp.Count != _Resp.Data?.Length;
+            bool isPartialResult = _Resp.Count != _Resp.Data?.Length;
 
             if (_Resp.Data != null)
             {
@@ -78,14 +78,14 @@ namespace DRAVOFEN.Student.PC.UI.Pages
                 }
                 // Only a partial result is cut to length rows, so that the ellipsis below counts
                 // every row not shown; a whole result lists all its rows.
-                foreach (var item in allResult ? _Resp.Data.Take(length) : _Resp.Data)
+                foreach (var item in isPartialResult ? _Resp.Data.Take(length) : _Resp.Data)
                 {
                     var uc = new TextTableRow(item) { LogId = _Resp.LogId };
                     addChild(uc);
                 }
 
                 //只显示部分结果时，添加省略显示项
-                if (allResult)
+                if (isPartialResult)
                 {
                     // Hidden count is the total minus length, e.g. Count 10 with 3 rows under
                     // OnlyScore gives 7.

@@ -72,7 +72,7 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
                 paperController.Start(() =>
                 {
                     //交卷时...
-                    Sumbit();
+                    Submit();
                 });
             });
         }
@@ -165,7 +165,7 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
             }
         }
 
-        private void Sumbit()
+        private void Submit()
         {
             App.ShowView<PageWaitUpload>();
         }
@@ -264,7 +264,7 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
             // The controller is stopped before the upload view is shown, so no step keeps running
             // after hand-in.
             paperController.Stop();
-            Sumbit();
+            Submit();
         }
 
         //针对可读秒制步骤的类型，准备进度条

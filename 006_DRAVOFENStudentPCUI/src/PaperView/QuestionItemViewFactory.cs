@@ -58,13 +58,13 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
         /// <summary>
         /// Kept apart for TopicContentType and read only by GetInstance(TopicContentType).
         /// </summary>
-        private static Dictionary<object, ViewConstructor> m_UserControlMap1;
+        private static Dictionary<object, ViewConstructor> m_TopicContentViewMap;
 
         static QuestionItemViewFactory()
         {
             m_UserControlMap = new Dictionary<object, ViewConstructor>();//包含控件类构造器的字典
 
-            m_UserControlMap1 = new Dictionary<object, ViewConstructor>();//包含控件类构造器的字典
+            m_TopicContentViewMap = new Dictionary<object, ViewConstructor>();//包含控件类构造器的字典
             //单选
             m_UserControlMap.Add(QuestionType.SingleChoice, ViewConstructor.Create<ChoiceQuestionView>());
             // Several types may share one view, but Add throws on a repeated key, which would fail
@@ -99,10 +99,10 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
             // Registered under both enums; the keys stay distinct because their enum types differ.
             m_UserControlMap.Add(QuestionTypeV2.Fill, ViewConstructor.Create<AnswerFillingQuestionView>());
 
-            m_UserControlMap1.Add(TopicContentType.Title, ViewConstructor.Create<WordQuestionView>());
-            m_UserControlMap1.Add(TopicContentType.Image, ViewConstructor.Create<WordImageView>());
-            m_UserControlMap1.Add(TopicContentType.Choice, ViewConstructor.Create<WordChoiceView>());
-            m_UserControlMap1.Add(TopicContentType.Write, ViewConstructor.Create<WordWriteView>());
+            m_TopicContentViewMap.Add(TopicContentType.Title, ViewConstructor.Create<WordQuestionView>());
+            m_TopicContentViewMap.Add(TopicContentType.Image, ViewConstructor.Create<WordImageView>());
+            m_TopicContentViewMap.Add(TopicContentType.Choice, ViewConstructor.Create<WordChoiceView>());
+            m_TopicContentViewMap.Add(TopicContentType.Write, ViewConstructor.Create<WordWriteView>());
         }
 
         /// <summary>
@@ -145,7 +145,7 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
         public static WordTextViewBase GetInstance(TopicContentType type)
         {
             ViewConstructor viewConstructor;
-            if (!m_UserControlMap1.TryGetValue(type, out viewConstructor))
+            if (!m_TopicContentViewMap.TryGetValue(type, out viewConstructor))
             {
                 return null;
             }

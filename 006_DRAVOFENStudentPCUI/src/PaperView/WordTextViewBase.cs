@@ -115,7 +115,7 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
                 // Stop before raising PollingFinished so a slow handler cannot let another tick
                 // fire and raise the event twice.
                 this.timerPolling.Stop();
-                this._WordVO.Score = (decimal)response.Score;
+                this._WordVO.Score = response.Score;
                 this._WordVO.UserScore = response.ScoreLevel;
                 //调用后续任务
                 PollingFinished?.Invoke(this, e);
@@ -197,7 +197,7 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
             }
             // The return value is not checked; the view is rebound even if there was no previous
             // question.
-            var result = ExamWordManager.Instance.LastWord();
+            ExamWordManager.Instance.LastWord();
             this.BindAction?.Invoke();
         }
 

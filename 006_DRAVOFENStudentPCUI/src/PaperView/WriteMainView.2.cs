@@ -56,7 +56,7 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
             Task.Factory.StartNew(() =>
             {
                 paperController.Start(()=> {
-                    App.SyncContext.Post(o => Sumbit(), null);
+                    App.SyncContext.Post(o => Submit(), null);
                 });
             });
 
@@ -146,7 +146,7 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
                     btnLast.Enabled = true;
                 }
 
-                // On the last step the next button reads as hand-in, and clicking it calls Sumbit
+                // On the last step the next button reads as hand-in, and clicking it calls Submit
                 // instead of Next.
                 if (!paperController.HasNextStep())
                 {
@@ -182,7 +182,7 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
 
 
 
-        private void Sumbit()
+        private void Submit()
         {
             frmPaperCard paperCard = new frmPaperCard();
             // The exam is stopped only when the card is confirmed with OK. Cancelling leaves it
@@ -213,7 +213,7 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
             }
             else
             {
-                Sumbit();
+                Submit();
             }
 
         }
@@ -248,12 +248,12 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
 
         private void btnSubmit_Click(object sender, EventArgs e)
         {
-            Sumbit();
+            Submit();
         }
 
         private void btnCard_Click(object sender, EventArgs e)
         {
-            Sumbit();
+            Submit();
         }
 
         private void panelContent_Leave(object sender, EventArgs e)

@@ -54,13 +54,13 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
             }
 
             // Start runs on a worker task so the screen stays responsive; the callback passed to
-            // it hands in the paper through Sumbit, posted to the window's thread without waiting,
+            // it hands in the paper through Submit, posted to the window's thread without waiting,
             // since the step that ends the paper still holds the steps' locks.
             Task.Factory.StartNew(() =>
             {
                 this.paperController.Start(() =>
                 {
-                    App.SyncContext.Post(o => Sumbit(), null);
+                    App.SyncContext.Post(o => Submit(), null);
                 });
             });
 
@@ -144,7 +144,7 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
                 {
                     this.btnLast.Enabled = true;
                 }
-                // On the last question the next button reads "交 卷", and clicking it calls Sumbit
+                // On the last question the next button reads "交 卷", and clicking it calls Submit
                 // instead of Next.
                 if (!this.paperController.HasNextStep())
                 {
@@ -184,7 +184,7 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
         /// Asks for confirmation with the answer card. On OK, all items are finished before the
         /// controller stops, then the upload wait page is shown.
         /// </summary>
-        private void Sumbit()
+        private void Submit()
         {
 
             frmPaperCard card = new frmPaperCard();
@@ -222,7 +222,7 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
             }
             else
             {
-                Sumbit();
+                Submit();
             }
         }
 
@@ -233,7 +233,7 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
 
         private void btnSubmit_Click(object sender, EventArgs e)
         {
-            Sumbit();
+            Submit();
         }
 
         public void RenderSimpleMessage(SimpleMessageVo vo)
@@ -253,7 +253,7 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
 
         private void btnCard_Click(object sender, EventArgs e)
         {
-            Sumbit();
+            Submit();
         }
 
         private void panelContent_Leave(object sender, EventArgs e)

@@ -39,8 +39,8 @@ namespace DRAVOFEN.Student.PC.UI.TaskLayout
 
                     // Left margin centres the indicator, e.g. panel 870 and indicator 200 give
                     // 335. It is computed only when the indicator is first created.
-                    int width = (pnlContent.Width - _pageWait.Width) / 2;
-                    _pageWait.Margin = new Padding(width, 0, 0, 0);
+                    int leftMargin = (pnlContent.Width - _pageWait.Width) / 2;
+                    _pageWait.Margin = new Padding(leftMargin, 0, 0, 0);
                 }
                 this.pnlContent.Controls.Clear();
                 this.pnlContent.Controls.Add(_pageWait);
@@ -99,8 +99,8 @@ namespace DRAVOFEN.Student.PC.UI.TaskLayout
 
                     if (childs == null || childs.Count() < 1)
                     {
-                        Control ctln = AppHelper.GetNoData(pnlContent.Width, 500, "没有可用的内容");
-                        this.pnlContent.Controls.Add(ctln);
+                        Control noDataNotice = AppHelper.GetNoData(pnlContent.Width, 500, "没有可用的内容");
+                        this.pnlContent.Controls.Add(noDataNotice);
                         return;
                     }
 
@@ -190,11 +190,11 @@ namespace DRAVOFEN.Student.PC.UI.TaskLayout
         {
             Task.Factory.StartNew(() =>
             {
-                var _materials=SingletonClass<PracticeManager>.Instance.Materials;
+                var materials=SingletonClass<PracticeManager>.Instance.Materials;
                 // The textbook list is kept on the manager and fetched only while it is null or
                 // empty.
-                SingletonClass<PracticeManager>.Instance.Materials = (_materials == null || !_materials.Any()) ?
-                    SingletonClass<PracticeManager>.Instance.GetMaterialList() : _materials;//教材列表
+                SingletonClass<PracticeManager>.Instance.Materials = (materials == null || !materials.Any()) ?
+                    SingletonClass<PracticeManager>.Instance.GetMaterialList() : materials;//教材列表
 
                 App.PostContext(() =>
                 {
@@ -263,20 +263,20 @@ namespace DRAVOFEN.Student.PC.UI.TaskLayout
                         return;
                     }
 
-                    UserControl ucit=null;
+                    UserControl unitPanel=null;
                     foreach (var item in unitList)
                     {
                         if (_CurSubject.PaperType == Model.PaperType.Text)//文言文
                         {
-                            ucit = new UcSubjectStudyTextPanel(item) { Anchor = AnchorStyles.Left | AnchorStyles.Right };
+                            unitPanel = new UcSubjectStudyTextPanel(item) { Anchor = AnchorStyles.Left | AnchorStyles.Right };
                         }
                         else if(_CurSubject.PaperType == Model.PaperType.Word)//单词
                         {
                             // Subtracting 30 allows for the panel's left and right padding of 15
                             // each.
-                            ucit=new UcSubjectStudyWordPanel(item) { Width=pnlContent.Width-30 };
+                            unitPanel=new UcSubjectStudyWordPanel(item) { Width=pnlContent.Width-30 };
                         }
-                        AddChildControl(ucit);
+                        AddChildControl(unitPanel);
                     }
                     this.pnlContent.ResumeLayout();
                     this.HideWait();

@@ -51,12 +51,12 @@ namespace DRAVOFEN.Student.PC.UI.TaskLayout
                     flpContents.SuspendLayout();
                     foreach (SubjectDisplayEntity item in allMenu)
                     {
-                        UcSubject item2 = new DRAVOFEN.Student.PC.UI.UserControls.UcSubject.UcSubject(item)
+                        UcSubject subjectTile = new DRAVOFEN.Student.PC.UI.UserControls.UcSubject.UcSubject(item)
                         {
                             Margin = new Padding(30, 10, 30, 10),
                             Cursor = Cursors.Hand
                         };
-                        flpContents.Controls.Add(item2);
+                        flpContents.Controls.Add(subjectTile);
                     }
                     flpContents.ResumeLayout();
                     App.MainForm.HideWaiting();

@@ -143,12 +143,12 @@ namespace DRAVOFEN.Student.PC.UI.TaskLayout
             dgv.DataSource = logItems;
 
             //检查计算中个数
-            int scoreCount = CurLogItems.Count(p => p.Score.Equals("计分中"));
+            int pendingScoreCount = CurLogItems.Count(p => p.Score.Equals("计分中"));
 
             // Polling backs off through the step table: a pending load waits 10 s, the next 30 s,
             // then 60 s. A fourth pending load falls through and stops the timer, so scores still
             // pending after about 100 s need a manual refresh.
-            if (scoreCount > 0 && _TimerSecondIndex < _TimerArray.Count())
+            if (pendingScoreCount > 0 && _TimerSecondIndex < _TimerArray.Count())
             {
                 timer1.Interval = _TimerArray[_TimerSecondIndex++] * 1000;
                 if (!timer1.Enabled)

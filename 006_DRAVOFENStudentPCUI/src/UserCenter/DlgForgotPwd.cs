@@ -71,8 +71,8 @@ namespace DRAVOFEN.Student.PC.UI.UserCenter
 		private void btnCode_Click(object sender, EventArgs e)
 		{
 			lbError.Text = string.Empty;
-			string text = txtPhone.Text.Trim();
-			if (!MIVOTOUtils.IsValidTel2(text))
+			string phone = txtPhone.Text.Trim();
+			if (!MIVOTOUtils.IsValidTel2(phone))
 			{
 				ShowError("请输入正确的手机号");
 				txtPhone.Select();
@@ -86,7 +86,7 @@ namespace DRAVOFEN.Student.PC.UI.UserCenter
 				}
 				try
 				{
-					SingletonClass<SystemManager>.Instance.SendCode(text, Model.VerifyForEnum.RESET_PASSWORD);
+					SingletonClass<SystemManager>.Instance.SendCode(phone, Model.VerifyForEnum.RESET_PASSWORD);
 					base.DialogResult = DialogResult.None;
 				}
 				catch (Exception ex)
@@ -121,36 +121,36 @@ namespace DRAVOFEN.Student.PC.UI.UserCenter
 
 		private void btnOK_Click(object sender, EventArgs e)
 		{
-			string text = this.txtPhone.Text.Trim();
-			string text2 = this.txtCode.Text.Trim();
-			string text3 = this.txtPassword.Text.Trim();
-			string strB = this.txtConfirmPwd.Text.Trim();
-			if (string.IsNullOrEmpty(text))
+			string phone = this.txtPhone.Text.Trim();
+			string code = this.txtCode.Text.Trim();
+			string password = this.txtPassword.Text.Trim();
+			string confirmPassword = this.txtConfirmPwd.Text.Trim();
+			if (string.IsNullOrEmpty(phone))
 			{
 				this.ShowError("请输入手机号");
 				this.txtPhone.Select();
 			}
-			else if (!MIVOTOUtils.IsValidTel2(text))
+			else if (!MIVOTOUtils.IsValidTel2(phone))
 			{
 				this.ShowError("请输入正确的手机号");
 				this.txtPhone.Select();
 			}
-			else if (string.IsNullOrEmpty(text2))
+			else if (string.IsNullOrEmpty(code))
 			{
 				this.ShowError("请输入验证码");
 				this.txtCode.Select();
 			}
-			else if (string.IsNullOrEmpty(text3))
+			else if (string.IsNullOrEmpty(password))
 			{
 				this.ShowError("请输入新密码");
 				this.txtPassword.Select();
 			}
-			else if (string.IsNullOrEmpty(strB))
+			else if (string.IsNullOrEmpty(confirmPassword))
 			{
 				this.ShowError("请输入确认密码");
 				this.txtConfirmPwd.Select();
 			}
-			else if (!text3.Equals(strB))
+			else if (!password.Equals(confirmPassword))
 			{
 				// Both passwords were trimmed; the comparison is ordinal and case-sensitive.
 				this.ShowError("两次密码输入不一致");
@@ -159,7 +159,7 @@ namespace DRAVOFEN.Student.PC.UI.UserCenter
 			{
 				try
 				{
-					SingletonClass<SystemManager>.Instance.ResetPwd(text, text2, text3);
+					SingletonClass<SystemManager>.Instance.ResetPwd(phone, code, password);
 					base.DialogResult = global::System.Windows.Forms.DialogResult.OK;
 				}
 				catch (CustomException ex)

@@ -70,10 +70,10 @@ namespace DRAVOFEN.Student.PC.UI.UserCenter
 
         private void lbBack_Click(object sender, EventArgs e)
         {
-            var user = _parent as UserMain;
+            var userMain = _parent as UserMain;
             // Back does nothing unless the parent is a UserMain.
-            if (user == null) return;
-            user.AddControl(new FrmVIPCenter(_parent), "");
+            if (userMain == null) return;
+            userMain.AddControl(new FrmVIPCenter(_parent), "");
         }
     }
 }

@@ -56,9 +56,9 @@ namespace DRAVOFEN.Student.PC.UI.UserCenter
 
         private void lbBack_Click(object sender, EventArgs e)
         {
-            var user = _parent as UserMain;
-            if (user == null) return;
-            user.AddControl(new FrmVIPCenter(_parent), "");
+            var userMain = _parent as UserMain;
+            if (userMain == null) return;
+            userMain.AddControl(new FrmVIPCenter(_parent), "");
         }
 
         protected override void Dispose(bool disposing)

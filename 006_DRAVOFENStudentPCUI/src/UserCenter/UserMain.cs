@@ -35,17 +35,17 @@ namespace DRAVOFEN.Student.PC.UI.UserCenter
         }
 
         //等待界面
-        DRAVOFEN.Student.PC.UI.Pages.PageWait _wating;
+        DRAVOFEN.Student.PC.UI.Pages.PageWait _waiting;
         private void showWaiting()
         {
-            if (_wating == null)
+            if (_waiting == null)
             {
                 // Created once and reused on every activation.
-                _wating = AppHelper.Waiting();
+                _waiting = AppHelper.Waiting();
             }
-            _wating.Visible = true;
+            _waiting.Visible = true;
             this.pnlContent.Controls.Clear();
-            this.pnlContent.Controls.Add(_wating);
+            this.pnlContent.Controls.Add(_waiting);
         }
 
         public void AddControl(UserControl uc, string navPath = "")

@@ -61,7 +61,7 @@ namespace DRAVOFEN.Student.PC.UI.UserControls
             {
                 stopwatch = new Stopwatch();
                 stopwatch.Start();
-                pList = new List<MeterInfo>();
+                meterSamples = new List<MeterInfo>();
                 timerMeter.Start();
                 try
                 {
@@ -99,16 +99,15 @@ namespace DRAVOFEN.Student.PC.UI.UserControls
         {
             double t = currentTime.TotalMilliseconds;
 
-            float precent;
+            float ratio;
             if (currentTime != new TimeSpan() && totalTime.TotalMilliseconds > 0)
-                precent = (float)(t / totalTime.TotalMilliseconds);
+                ratio = (float)(t / totalTime.TotalMilliseconds);
             else
-                precent = 0;
-            if (precent > 1)
-                precent = 1;
+                ratio = 0;
+            if (ratio > 1)
+                ratio = 1;
 
-            float f = precent;
-            float w = dravofenPnlWaveform.Width * f;
+            float w = dravofenPnlWaveform.Width * ratio;
 
             // Also covers a current time of zero, which would make the division below by zero.
             if (w <= 1)
@@ -121,21 +120,21 @@ namespace DRAVOFEN.Student.PC.UI.UserControls
             double zoom = w / t;
             int center = dravofenPnlWaveform.Height / 2;
 
-            PointF[] list = new PointF[pList.Count];
-            PointF[] list2 = new PointF[pList.Count];
+            PointF[] list = new PointF[meterSamples.Count];
+            PointF[] list2 = new PointF[meterSamples.Count];
             //绘图
-            for (int i = 0; i < pList.Count; i++)
+            for (int i = 0; i < meterSamples.Count; i++)
             {
                 // Peak is scaled by 1.2 and clamped: height 28 gives centre 14, peak 0.5 gives 8.4
                 // px each way, and peak 1.0 gives 16.8, cut to 13.
-                float max = center * pList[i].Value * 1.2f;//计算数据值
+                float max = center * meterSamples[i].Value * 1.2f;//计算数据值
                 if (max > center)
                 {
                     max = center - 1;
                 }
                 // Sample times come from the stopwatch while the scale comes from CurrentTime, so
                 // samples newer than CurrentTime are drawn beyond w.
-                float x = (float)(zoom * pList[i].Milliseconds);
+                float x = (float)(zoom * meterSamples[i].Milliseconds);
                 list[i] = new PointF(x, center - max);
                 list2[i] = new PointF(x, center + max);
             }
@@ -180,7 +179,7 @@ namespace DRAVOFEN.Student.PC.UI.UserControls
             }
         }
 
-        List<MeterInfo> pList = new List<MeterInfo>();
+        List<MeterInfo> meterSamples = new List<MeterInfo>();
 
         class MeterInfo
         {
@@ -192,7 +191,7 @@ namespace DRAVOFEN.Student.PC.UI.UserControls
         {
             // Samples are dropped here, while the timer and time resets are handed to
             // App.PostContext; the stopwatch is only stopped, not cleared.
-            pList = new List<MeterInfo>();
+            meterSamples = new List<MeterInfo>();
             if (stopwatch != null)
             {
                 stopwatch.Stop();
@@ -209,16 +208,16 @@ namespace DRAVOFEN.Student.PC.UI.UserControls
         {
             if (dravofenProgressBar.Visible)
             {
-                float precent;
+                float ratio;
                 // Zero current time or non-positive total shows empty; a current time past the
                 // total is capped at a full bar.
                 if (currentTime != new TimeSpan() && totalTime.TotalMilliseconds > 0)
-                    precent = (float)(currentTime.TotalMilliseconds / totalTime.TotalMilliseconds);
+                    ratio = (float)(currentTime.TotalMilliseconds / totalTime.TotalMilliseconds);
                 else
-                    precent = 0;
-                if (precent > 1)
-                    precent = 1;
-                dravofenProgressBar.Value = precent;
+                    ratio = 0;
+                if (ratio > 1)
+                    ratio = 1;
+                dravofenProgressBar.Value = ratio;
             }
             else if (dravofenPnlWaveform.Visible)
             {
@@ -248,14 +247,14 @@ namespace DRAVOFEN.Student.PC.UI.UserControls
             }
         }
 
-        private void AddWaveform(float f)
+        private void AddWaveform(float peakValue)
         {
             // Needs the stopwatch created by IsRecord; after ClearStatus it is stopped, so every
             // new sample gets the same time.
-            pList.Add(new MeterInfo()
+            meterSamples.Add(new MeterInfo()
             {
                 Milliseconds = stopwatch.ElapsedMilliseconds,
-                Value = f
+                Value = peakValue
             });
         }
     }

@@ -44,14 +44,14 @@ namespace DRAVOFEN.Student.PC.UI.UserControls
             foreach (var pItem in papers)
             {
                 //逐个创建控件
-                UcSubjectBlockItem followMenuItem = new UcSubjectBlockItem(type: pItem.Type,
+                UcSubjectBlockItem paperTile = new UcSubjectBlockItem(type: pItem.Type,
                     subContentId: pItem.SubjectPaperId,
                     id: pItem.MIVOTOPaperId,
                     title: pItem.ShowPaperName)
                 {
                     Padding = new Padding(5, 0, 5, 0)
                 };
-                this.flpBlocks.Controls.Add(followMenuItem);
+                this.flpBlocks.Controls.Add(paperTile);
             }
         }
     }

@@ -64,7 +64,7 @@ namespace DRAVOFEN.Student.PC.UI.PaperView.TextView
             // selection stays on the last match.
             if (string.IsNullOrEmpty(key.Trim())) return;
             Regex regex = new Regex(Regex.Escape(key));
-            foreach (Match match in regex.Matches(richTextBox.Text.ToString()))
+            foreach (Match match in regex.Matches(richTextBox.Text))
             {
                 richTextBox.SelectionStart = match.Index;
                 richTextBox.SelectionLength = key.Length;

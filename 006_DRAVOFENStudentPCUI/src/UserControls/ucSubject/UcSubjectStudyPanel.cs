@@ -48,10 +48,8 @@ namespace DRAVOFEN.Student.PC.UI.UserControls.ucSubject
             this.Height += row == 1 ? 130 : (row * 130);
             flowLayoutPanel1.ResumeLayout();
 
-            // The item must derive from ChargeContentItemBase, or the Permission read below
-            // throws. A null Permission counts as open content.
-            var crontent = _wordUnitItem as ChargeContentItemBase;
-            if (crontent.Permission != null && !crontent.Permission.AllowAccess)
+            // A null Permission counts as open content.
+            if (_wordUnitItem.Permission != null && !_wordUnitItem.Permission.AllowAccess)
             {
                 new ControlStyle().SetEnable(this.Controls);
                 // This transparent panel fills the card so that a click on it opens the membership
@@ -218,8 +216,7 @@ namespace DRAVOFEN.Student.PC.UI.UserControls.ucSubject
             dravofenPanel3.ResumeLayout();
             this.Height = py + 20;
 
-            var crontent = _textUnitItem as ChargeContentItemBase;
-            if (crontent.Permission != null && !crontent.Permission.AllowAccess)
+            if (_textUnitItem.Permission != null && !_textUnitItem.Permission.AllowAccess)
             {
                 new ControlStyle().SetEnable(this.Controls);
                 var p = new Panel
