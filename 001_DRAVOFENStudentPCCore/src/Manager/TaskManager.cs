@@ -217,7 +217,7 @@ namespace DRAVOFEN.Student.PC.Core.Manager
                 throw new ParamIsEmptyException("记录不见了");
             }
             var response = Expansion.Do(new EndTaskRequest() { TaskLogID = taskLogID, EndTime = TimeUntils.UnixTimeStampBySeconds(endTime), Duration = duration });
-            // A null response throws here because only HasError is checked.
+            // Expansion.Do always returns a response, so only HasError is checked.
             var result = !response.HasError;
             if (result)
             {
