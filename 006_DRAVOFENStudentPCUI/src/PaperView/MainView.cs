@@ -118,6 +118,18 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
             curStepIndex = 0;
             App.MainForm.GodKeyPress -= new System.EventHandler(this.MainForm_GodKeyPress);
             StopProgress();
+            // The handlers that OnActive attached come off once the steps are stopped, so a later
+            // activation attaches them once again.
+            if (paperController != null)
+            {
+                paperController.ItemStarting -= new System.EventHandler(this.PaperController_ItemStarting);
+                paperController.ItemStarted -= new System.EventHandler(this.PaperController_ItemStarted);
+                paperController.ItemFinished -= new System.EventHandler(this.PaperController_ItemStoped);
+                paperController.LeafItemStarting -= new System.EventHandler(this.PaperController_LeafItemStarting);
+                paperController.LeafItemStarted -= new System.EventHandler(this.PaperController_LeafItemStarted);
+                paperController.LeafItemStoping -= new System.EventHandler(this.PaperController_LeafItemStoping);
+                paperController.LeafItemFinishing -= new System.EventHandler(this.PaperController_LeafItemFinishing);
+            }
             SingletonClass<TaskDurationManager>.Instance.Stop();
             taskLogger?.Info("deactive", $"hasNext:{paperController?.HasNextStep()}");
         }
@@ -182,11 +194,11 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
                 var step = currentStep as AudioPlayerStep;
                 if (step.IsVideo)
                     questionView.ShowVideo(false);
-                // On audio failure the step is stopped first. Answering OK on the failure dialog
+                // On audio failure this step is stopped first. Answering OK on the failure dialog
                 // calls App.ShowView for this view again.
                 step.audioFailAction = o => App.PostContext(() =>
                 {
-                    currentStep.Stop();
+                    step.Stop();
                     if (TaskHelper.AudioFail(o.Message) == DialogResult.OK)
                     {
                         App.ShowView<MainView>(null);

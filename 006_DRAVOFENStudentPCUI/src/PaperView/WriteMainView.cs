@@ -72,6 +72,19 @@ namespace DRAVOFEN.Student.PC.UI.PaperView
         {
             base.OnDeactivated();
             this.progressStop();
+            // The handlers that OnActive attached come off once the controller is stopped, so a
+            // later activation attaches them once again.
+            if (this.paperController != null)
+            {
+                this.paperController.ItemStarting -= this.PaperController_ItemStarting;
+                this.paperController.ItemStarted -= this.PaperController_ItemStarted;
+                this.paperController.ItemStoped -= this.PaperController_ItemStoped;
+                this.paperController.ItemFinished -= this.PaperController_ItemStoped;
+                this.paperController.LeafItemStarting -= this.PaperController_LeafItemStarting;
+                this.paperController.LeafItemStarted -= this.PaperController_LeafItemStarted;
+                this.paperController.LeafItemStoping -= this.PaperController_LeafItemStoping;
+                this.paperController.LeafItemFinishing -= this.PaperController_LeafItemFinishing;
+            }
             SingletonClass<TaskDurationManager>.Instance.Stop();
         }
 
