@@ -56,6 +56,13 @@ namespace DRAVOFEN.Student.PC.Tests
                 Assert.True(failed.HasError);
                 Assert.IsAssignableFrom<WebException>(failed.Exception);
                 Assert.Equal(3, hits500);
+
+                // A request that finds no session yet makes one, and its own handler still sees
+                // its failure.
+                typeof(Client).GetProperty("IsInitialized").SetValue(Client.Instance, false);
+                var seen = false;
+                new HandRequest { TaskId = Guid.NewGuid(), RetryCount = 0 }.Failed(e => { seen = true; e.SetObserved(ExceptionOperation.Cancel); }).Do();
+                Assert.True(seen);
             }
             finally
             {

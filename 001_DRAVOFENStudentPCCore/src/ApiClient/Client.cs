@@ -145,10 +145,10 @@ namespace DRAVOFEN.Student.PC.Core.ApiClient
             if (!IsInitialized)
             {
 
-                // A lazy session attempt uses the caller's error handler. Its requester is
-                // returned only if this attempt failed, so that failure is reported to the caller
-                // below.
-                requester = InitSession(param.GetErrorHandler());
+                // A lazy session attempt gets a handler of its own, so the cancelling handler it
+                // registers stays off the caller's request. Its requester is returned only if this
+                // attempt failed, so that failure is reported to the caller below.
+                requester = InitSession();
             }
 
             T data = default(T);
