@@ -322,10 +322,18 @@ namespace DRAVOFEN.Student.PC.Core.Download
         public void Start()
         {
             // The task runs on a thread-pool thread. Events are therefore raised off the caller's
-            // thread.
+            // thread, and a start that cannot run (no Url, or after Dispose) is reported through
+            // ExceptionEvent instead of ending the process.
             ThreadPool.QueueUserWorkItem((o) =>
             {
-                TryDownload(TRY_COUNT); //最多尝试10次
+                try
+                {
+                    TryDownload(TRY_COUNT); //最多尝试10次
+                }
+                catch (Exception ex)
+                {
+                    this.OnExceptionEvent(ex);
+                }
             });
         }
 
@@ -363,7 +371,8 @@ namespace DRAVOFEN.Student.PC.Core.Download
             this.m_downloader.DataReceiveEvent += new Downloader.DataReceiveEventHandler(m_downloader_DataReceivEvent);
 
             // A pass that returns normally ends the loop. An exception marks the task as Error and
-            // tries again, up to tryCount passes. A Dispose stops the loop early.
+            // tries again, up to tryCount passes, unless a handler sets IsCancel. A Dispose stops
+            // the loop early.
             for (int i = 0; i < tryCount; i++)
             {
                 try
@@ -388,7 +397,8 @@ namespace DRAVOFEN.Student.PC.Core.Download
                     // An error response is closed so that it keeps no connection.
                     (ex as System.Net.WebException)?.Response?.Close();
                     this.SetState(DRAVOFEN.Student.PC.Model.TaskState.TaskError);
-                    this.OnExceptionEvent(ex);
+                    if (this.OnExceptionEvent(ex))
+                        break;
                     continue;
                 }
                 break;
@@ -559,6 +569,10 @@ namespace DRAVOFEN.Student.PC.Core.Download
         {
             lock (this)
             {
+                // The state is checked again under the lock, so a Pause or Cancel that came after
+                // the unlocked check leaves the partial file unrenamed.
+                if (!this.State.Equals(DRAVOFEN.Student.PC.Model.TaskState.TaskProcess))
+                    return;
                 // The rename to the final name happens before the state becomes Completed, so a
                 // Completed listener can open FilePath.
                 this.m_receiver.Finish();
