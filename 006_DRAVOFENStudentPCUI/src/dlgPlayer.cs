@@ -28,11 +28,11 @@ namespace DRAVOFEN.Student.PC.UI
 
         private void dlgPlayer_Load(object sender, EventArgs e)
         {
-            byte[] buffer = File.ReadAllBytes(m_Path);
-            MemoryStream stream = new MemoryStream(buffer);
-            stream.Read(buffer, 0, buffer.Length);
             try
             {
+                byte[] buffer = File.ReadAllBytes(m_Path);
+                MemoryStream stream = new MemoryStream(buffer);
+                stream.Read(buffer, 0, buffer.Length);
                 m_VlcVideo = new VlcVideoPlayer().InitControl(stream);
                 m_VlcVideo.BackColor = System.Drawing.Color.White;
                 m_VlcVideo.VlcMediaPlayer.Audio.IsMute = false;
@@ -44,7 +44,8 @@ namespace DRAVOFEN.Student.PC.UI
             }
             catch (Exception)
             {
-                // Abort tells the caller the player could not be created.
+                // Abort tells the caller the file could not be read or the player could not be
+                // created.
                 DialogResult = DialogResult.Abort;
             }
         }
