@@ -22,6 +22,8 @@ namespace DRAVOFEN.Student.PC
                     return QuestionTypeV2.Retell;
                 case QuestionType.短文朗读:
                     return QuestionTypeV2.Reading;
+                case QuestionType.单词朗读:
+                    return QuestionTypeV2.WordReading;
                 case QuestionType.听后选图:
                     return QuestionTypeV2.ChoiceImg;
                 case QuestionType.读后问答:
