@@ -107,6 +107,8 @@ namespace DRAVOFEN.Student.PC.Core.Download
                         OnProgressChangedEvent();
                     }
                 }
+                // Rewound, so an ItemCompleted handler reads the file from its start.
+                ms.Position = 0;
             }
             catch (Exception ex)
             {
